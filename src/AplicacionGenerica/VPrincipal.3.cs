@@ -1,0 +1,789 @@
+using AplicacionGenerica.LogicaRread;
+using AplicacionGenerica.LogicaRread.View;
+using AplicacionGenerica.LogicaWrite;
+using AplicacionGenerica.Message;
+using AplicacionGenerica.VMessage;
+using ExportITAReader;
+using ExportNonResident;
+using Microsoft.Win32;
+using PrintOut;
+using PruebaTesis.Logica.Actions.Serial.Commands;
+using SaveGraphicsProyect;
+using System;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.IO;
+using System.IO.Ports;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Timers;
+using System.Windows.Forms;
+
+namespace AplicacionGenerica
+{
+    public partial class VPrincipal : Form
+    {
+        private void Init4Lenguaje()
+        {
+            LTituloProyectos.Text = "Proyectos";
+            LAyuda_1.Text = "Detalles";
+            LAyuda_2.Text = "Ayuda";
+            LSubMenuTitle_3.Text = "Canales";
+            LMemoriaTitle.Text = "Memoria";
+            this.CBoxGuardar.Text = "Guardar en proyecto";
+            this.LVArchivo.Groups[0].Header = "Última semana";
+            this.LVArchivo.Groups[1].Header = "Hace tiempo";
+            this.agregarToolStripMenuItem.Text = "Agregar Widget";
+        }
+
+        private void InitDefaultValues()
+        {
+            Module1.yy = Module1.su;
+            Module1.zu = Module1.qm;
+            Module1.sf = Module1.sz;
+            Module1.tz = Module1.xs;
+            Module1.qn = Module1.ud;
+            Module1.tu = Module1.xl;
+            Module1.wi = Module1.zx;
+            Module1.tj = Module1.yh;
+            Module1.sy = Module1.yn;
+            Module1.sx = Module1.vs;
+            Module1.qp = Module1.pp;
+            Module1.qt = Module1.qy;
+            Module1.ry = Module1.yx;
+            Module1.zp = Module1.zj;
+            Module1.xi = Module1.tk;
+            Module1.ua = Module1.tb;
+            Module1.xo = Module1.yp;
+            Module1.wg = Module1.yj;
+            Module1.uk = Module1.qo;
+            Module1.uy = Module1.aaa;
+            Module1.st = Module1.ps;
+            Module1.za = Module1.sg;
+            Module1.sb = Module1.vb;
+            Module1.yf = Module1.zo;
+            Module1.xh = Module1.zf;
+            Module1.pu = Module1.um;
+            Module1.xf = Module1.yg;
+        }
+
+        private void InitProyectTemporal()
+        {
+            // Projects go under the user's Documents folder. CreateDirectory does nothing if the
+            // folder already exists, so this is safe on every start.
+            this.DirectorioDefault = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+            this.DirectorioDefault = this.DirectorioDefault + "\\EvsaTix Projects\\";
+            this.DirectorioPrincipal = this.DirectorioDefault;
+            Directory.CreateDirectory(this.DirectorioDefault);
+            this.NombreDefault = "Configuracion";
+            this.DirectorioDefaultCompleto = this.DirectorioDefault + this.NombreDefault;
+            this.NombreDefaultH = this.NombreDefault;
+            this.DirectorioDefaultH = this.DirectorioDefault;
+            // The "H" copies keep the starting folder and name so they can be restored later. They
+            // are plain string copies.
+            this.DirectorioDefaultCompletoH = this.DirectorioDefaultCompleto;
+        }
+
+        private string GetStringDirectory_Modelo(string Modelo, string Version)
+        {
+            // Example: model "R" with version "1.00" gives "R\1.00", which sits under "Recursos\".
+            string result = Modelo + "\\" + Version;
+            return result;
+        }
+
+        public void InitMenusModelo()
+        {
+            // The map menus must be loaded before the widget and function lists that follow.
+            InitEdicionDeMapas(ModeloProyecto, VersionProyecto);//este método tiene additional>>>InitOpCombos();
+            InitEdicionWidget(ModeloProyecto, VersionProyecto);
+            ResetPanelInf();
+            InitTLFunciones();
+        }
+
+        public void InitPanelCalculos(string Modelo, string Version)
+        {
+            // Each button gets a two-image list: index 0 is the normal image, and index 1 is the
+            // grey one. All paths are relative, so the working directory must contain "Recursos".
+            // A missing file throws.
+            Size size = new Size(28, 23);
+            this.ILSuma.ImageSize = size;
+            this.ILSuma.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VPrincipal\\Calculos\\" + "Op_Plus.png"));
+            this.ILSuma.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VPrincipal\\Calculos\\" + "Op_PlusGray.png"));
+            this.BSuma.ImageList = this.ILSuma;
+            this.BSuma.ImageIndex = 0;
+            Size size2 = new Size(28, 23);
+            this.ILResta.ImageSize = size2;
+            this.ILResta.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VPrincipal\\Calculos\\" + "Op_Less.png"));
+            this.ILResta.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VPrincipal\\Calculos\\" + "Op_LessGray.png"));
+            this.BResta.ImageList = this.ILResta;
+            this.BResta.ImageIndex = 0;
+            Size size3 = new Size(28, 23);
+            this.ILPorcientoPlus.ImageSize = size3;
+            this.ILPorcientoPlus.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VPrincipal\\Calculos\\" + "Op_PlusPorCiento.png"));
+            this.ILPorcientoPlus.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VPrincipal\\Calculos\\" + "Op_PlusPorCientoGray.png"));
+            this.BProducto.ImageList = this.ILPorcientoPlus;
+            this.BProducto.ImageIndex = 0;
+            Size size4 = new Size(28, 23);
+            this.ILPorcientoLess.ImageSize = size4;
+            this.ILPorcientoLess.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VPrincipal\\Calculos\\" + "Op_LessPorciento.png"));
+            this.ILPorcientoLess.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VPrincipal\\Calculos\\" + "Op_LessPorcientoGray.png"));
+            this.BProductoLess.ImageList = this.ILPorcientoLess;
+            this.BProductoLess.ImageIndex = 0;
+            Size size5 = new Size(28, 23);
+            this.ILIgual.ImageSize = size5;
+            this.ILIgual.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VPrincipal\\Calculos\\" + "Op_Equals.png"));
+            this.ILIgual.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VPrincipal\\Calculos\\" + "Op_EqualsGray.png"));
+            this.BIgual.ImageList = this.ILIgual;
+            this.BIgual.ImageIndex = 0;
+            Size size6 = new Size(28, 23);
+            this.ILInterpolado.ImageSize = size6;
+            this.ILInterpolado.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VPrincipal\\Calculos\\" + "Op_Interpolado.png"));
+            this.ILInterpolado.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VPrincipal\\Calculos\\" + "Op_InterpoladoGray.png"));
+            this.BInterpolado.ImageList = this.ILInterpolado;
+            this.BInterpolado.ImageIndex = 0;
+        }
+
+        public void InitPanelProyecto(string Modelo, string Version)
+        {
+
+            // The first three lists are sized to their buttons, so the images scale to the current
+            // button size. The rest use fixed sizes.
+            Size size = new Size(this.BClose2.Width, this.BClose2.Height);
+            this.ILClose2.ImageSize = size;
+            this.ILClose2.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VPrincipal\\MenuProyecto\\" + "BClose2.png"));
+            this.ILClose2.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VPrincipal\\MenuProyecto\\" + "BClose2V.png"));
+            this.BClose2.ImageList = this.ILClose2;
+            this.BClose2.ImageIndex = 0;
+            Size size2 = new Size(this.BHelp.Width, this.BHelp.Height);
+            this.ILHelp.ImageSize = size2;
+            this.ILHelp.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VPrincipal\\MenuProyecto\\" + "BHelp.png"));
+            this.ILHelp.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VPrincipal\\MenuProyecto\\" + "BHelpV.png"));
+            this.BHelp.ImageList = this.ILHelp;
+            this.BHelp.ImageIndex = 0;
+            Size size3 = new Size(this.BFullScreen.Width, this.BFullScreen.Height);
+            this.ILFullScreen.ImageSize = size3;
+            this.ILFullScreen.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VPrincipal\\MenuProyecto\\" + "BFullScreen.png"));
+            this.ILFullScreen.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VPrincipal\\MenuProyecto\\" + "BFullScreenV.png"));
+            this.BFullScreen.ImageList = this.ILFullScreen;
+            this.BFullScreen.ImageIndex = 0;
+            Size size4 = new Size(28, 23);
+            this.ILUndo.ImageSize = size4;
+            this.ILUndo.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VPrincipal\\MenuProyecto\\" + "BUndo.png"));
+            this.ILUndo.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VPrincipal\\MenuProyecto\\" + "BUndoV.png"));
+            this.BUndo.ImageList = this.ILUndo;
+            this.BUndo.ImageIndex = 0;
+            Size size5 = new Size(28, 23);
+            this.ILRedo.ImageSize = size5;
+            this.ILRedo.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VPrincipal\\MenuProyecto\\" + "BRedo.png"));
+            this.ILRedo.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VPrincipal\\MenuProyecto\\" + "BRedoV.png"));
+            this.BRedo.ImageList = this.ILRedo;
+            this.BRedo.ImageIndex = 0;
+            Size size6 = new Size(55, 55);
+            this.ILGuardar.ImageSize = size6;
+            this.ILGuardar.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VPrincipal\\MenuProyecto\\" + "LGuardar.png"));
+            this.ILGuardar.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VPrincipal\\MenuProyecto\\" + "LGuardarV.png"));
+            this.LGuardar.ImageList = this.ILGuardar;
+            this.LGuardar.ImageIndex = 0;
+        }
+
+        public void InitLVArchivo(string Modelo, string Version)
+        {
+            RichTextBox richTextBox = null;
+            string[] array = null;
+            string[] array2 = null;
+            richTextBox = new RichTextBox();
+            array = null;
+            array2 = null;
+            // The file name is relative to the working directory. LoadFile expects RTF content and
+            // throws if the file is not in that format.
+            richTextBox.LoadFile("Recursos\\VConexion\\" + "Versiones.txt");
+            array = richTextBox.Text.Split(new char[]
+            {
+                '%'
+            });
+            array2 = array[0].Split(new char[]
+            {
+                ','
+            });
+            this.LVArchivo.LargeImageList = this.ILIconos;
+            this.ILIconos.ColorDepth = ColorDepth.Depth32Bit;
+            Size size = new Size(140, 100);
+            this.ILIconos.ImageSize = size;
+            // Field 0 of the first '%' section is skipped. Fields 1..n name icon files, and the
+            // key for image i is field i+1. A missing file ends the loop, so only the icons before
+            // the first gap are loaded.
+            for (int i = 0; i < array2.Length - 1; i++)
+            {
+                try
+                {
+                    this.ILIconos.Images.Add(Image.FromFile("Recursos\\VConexion\\" + array2[i + 1] + ".png"));
+                    this.ILIconos.Images.SetKeyName(i, array2[i + 1]);
+                }
+                catch (FileNotFoundException)
+                {
+                    break;
+                }
+            }
+        }
+
+        public void InitTextLeft_Index1(int IndexIProgram, int IndexI, string Modelo, string Version)
+        {
+            RichTextBox richTextBox = null;
+            string[] array = null;
+            richTextBox = new RichTextBox();
+            array = null;
+            richTextBox.LoadFile(string.Concat(new string[]
+            {
+                "Recursos\\",
+                this.GetStringDirectory_Modelo(Modelo, Version),
+                "\\VPrincipal\\MenuLeft\\",
+                Convert.ToString(IndexIProgram),
+                ".txt"
+            }));
+            array = richTextBox.Text.Split(new char[]
+            {
+                '%'
+            });
+            // Only the outer array is sized here, one slot per '%' section. InitTextLeft_Index2
+            // fills each row.
+            this.Conversion_OF_IndexOfNivel2 = new byte[array.Length][];
+        }
+
+        public void InitTextLeft_Index2(int IndexIProgram, int IndexI, string Modelo, string Version)
+        {
+            RichTextBox richTextBox = null;
+            string[] array = null;
+            string[] array2 = null;
+            string[] array3 = null;
+            richTextBox = new RichTextBox();
+            array = null;
+            array2 = null;
+            array3 = null;
+            richTextBox.LoadFile(string.Concat(new string[]
+            {
+                "Recursos\\",
+                this.GetStringDirectory_Modelo(Modelo, Version),
+                "\\VPrincipal\\MenuLeft\\",
+                Convert.ToString(IndexIProgram),
+                ".txt"
+            }));
+            array = richTextBox.Text.Split(new char[]
+            {
+                '%'
+            });
+            // Each '%' section is one submenu, whose '&' items are "text,code" pairs. The code
+            // must parse as a byte from 0 to 255.
+            array2 = array[IndexI].Split(new char[]
+            {
+                '&'
+            });
+            this.Menu_Op[IndexIProgram][IndexI] = new string[array2.Length];
+            this.Conversion_OF_IndexOfNivel2[IndexI] = new byte[array2.Length];
+            for (int i = 0; i < this.Menu_Op[IndexIProgram][IndexI].Length; i++)
+            {
+                array3 = array2[i].Split(new char[]
+                {
+                    ','
+                });
+                this.Menu_Op[IndexIProgram][IndexI][i] = array3[0];
+                this.Conversion_OF_IndexOfNivel2[IndexI][i] = Convert.ToByte(array3[1]);
+                // An item text of "0" marks an empty slot and is shown as two spaces.
+                if (this.Menu_Op[IndexIProgram][IndexI][i] == "0")
+                {
+                    this.Menu_Op[IndexIProgram][IndexI][i] = "  ";
+                }
+            }
+        }
+
+        public void InitEdicionWidget(string Modelo, string Version)
+        {
+            // Widgets are loaded only when Module1.tt is not 2.
+            if (Module1.tt != 2)
+            {
+                this.InitPropertyWidgets(this.ModeloProyecto, this.VersionProyecto);
+                this.InitWidgets(this.ModeloProyecto, this.VersionProyecto);
+            }
+        }
+
+        /// <summary>
+        /// The order matters: the top menu sets the submenu count, the submenus set the tool-image
+        /// count, and the pin lists come last.
+        /// </summary>
+        public void InitEdicionDeMapas(string Modelo, string Version)
+        {
+            this.InitImagesTop_Index(1, Modelo, Version);
+            this.InitTextLeft(1, 1, Modelo, Version);
+            this.InitImagesMenu(Modelo, Version);
+            this.InitOpCombos(Modelo, Version);
+        }
+
+        /// <summary>
+        /// Returns the position of the first exact match. No match returns 0 as well, so a miss
+        /// cannot be told apart from a match in slot 0. Positions above 255 wrap on the cast.
+        /// </summary>
+        private byte GetIndexReal_Pines(string ValorString, string[] VectorString)
+        {
+            for (int i = 0; i < VectorString.Length; i++)
+            {
+                if (ValorString == VectorString[i])
+                {
+                    return (byte)i;
+                }
+            }
+            return 0;
+        }
+
+        public void InitOpCombos(string Modelo, string Version)
+        {
+            RichTextBox richTextBox = null;
+            string[] array = null;
+            string[] array2 = null;
+            richTextBox = new RichTextBox();
+            array = null;
+            array2 = null;
+
+            richTextBox.LoadFile(string.Concat(new string[]
+            {
+                "Recursos\\",
+                GetStringDirectory_Modelo(Modelo,Version),
+                "\\VPrincipal\\MenuPines\\Entradas_Independientes.txt"
+            }));//lectura de las entradas independientes
+            array = richTextBox.Text.Split(new char[]
+            {
+                '&'
+            });
+            // The last '&' field of the file is not a record. It holds the count of numbered
+            // inputs, and every array below is sized as that count plus the number of real
+            // records. The cast to byte wraps any count above 255.
+            NNum_Pin_In = (byte)Convert.ToInt32(array[array.Length - 1]);
+            OpFuncProgMagnitud = new string[array.Length - 1 + NNum_Pin_In];
+            OpFuncProg_Decimales = new double[array.Length - 1 + NNum_Pin_In];
+            OpFuncProg_Maximo = new int[array.Length - 1 + NNum_Pin_In];
+            OpFuncProg_Minimo = new int[array.Length - 1 + NNum_Pin_In];
+            OpFuncProg_State = new byte[array.Length - 1 + NNum_Pin_In];
+
+            for (int i = 0; i < array.Length - 1; i++)//este bucle sirve para leer los pines independientes (0vol, +5vol, variables y número)
+            {
+                array2 = array[i].Split(new char[]
+                {
+                    ','
+                });
+                // State is written at an offset of NNum_Pin_In here, while the other fields of the
+                // same record use plain i. With 3 records and NNum_Pin_In = 2, records land in
+                // slots 0..2 for magnitude and limits, but their states go to slots 2..4.
+                OpFuncProg_State[i+ NNum_Pin_In] = 0;
+                OpFuncProgMagnitud[i] = array2[0];
+                // The file stores a divisor and the array keeps its reciprocal. A value of 10
+                // gives a step of 0.1. A zero becomes infinity, not an exception.
+                OpFuncProg_Decimales[i] = 1.0 / Convert.ToDouble(array2[1]);
+                OpFuncProg_Maximo[i] = Convert.ToInt32(array2[2]);
+                OpFuncProg_Minimo[i] = Convert.ToInt32(array2[3]);
+            }
+            // The generated inputs come after the file records, named "Entrada1", "Entrada2", and
+            // so on, with a 0..1 range and a step of 1. Only the first one starts with state 0.
+            for (int i = 0; i < NNum_Pin_In; i++)
+            {
+                OpFuncProg_State[i] = 1;
+                if (i == 0)
+                {
+                    OpFuncProg_State[i] = 0;
+                }
+                OpFuncProgMagnitud[i + array.Length - 1] = "Entrada" + Convert.ToString(i + 1);
+                OpFuncProg_Decimales[i + array.Length - 1] = 1;
+                OpFuncProg_Maximo[i + array.Length - 1] = 1;
+                OpFuncProg_Minimo[i + array.Length - 1] = 0;
+            }
+
+            richTextBox.LoadFile(string.Concat(new string[]
+            {
+                "Recursos\\",
+                GetStringDirectory_Modelo(Modelo,Version),
+                "\\VPrincipal\\MenuPines\\Entradas.txt"
+            }));//lectura de los pines de las entradas 
+            array = richTextBox.Text.Split(new char[]
+            {
+                '&'
+            });
+            OpPinesEntradaA = new string[array.Length];
+            OpPinesEntradaAA = new string[array.Length];
+            IndexOf_TLFuncionX_In = new int[array.Length];
+            IndexOf_TLFuncionX_In2 = new int[array.Length];
+            OpPinesEntrada_Enabled = new int[array.Length];
+            OpFuncProgEnt_Decimales = new double[array.Length];
+            OpFuncProgEnt_Maximo = new int[array.Length];
+            OpFuncProgEnt_Minimo = new int[array.Length];
+            OpFuncProgEnt_State = new byte[array.Length];
+            OpFuncProgEnt_IdReverse = new byte[array.Length];
+            int i2 = 0;
+            for(int i = 0; i < array.Length; i++)
+            {
+                array2 = array[i].Split(new char[]
+                {
+                    ','
+                });
+                OpPinesEntradaA[i] = array2[0];
+                // Field 1 is a pin id used as an index into an array sized by the record count. An
+                // id at or above that count throws IndexOutOfRangeException. Duplicate ids keep
+                // the last record.
+                OpFuncProgEnt_IdReverse[Convert.ToByte(array2[1])] = (byte)i;//pines IdReverse
+                if (Convert.ToInt16(array2[3]) != 0)
+                {
+                    i2++;
+                    // The array grows by one for each flagged pin, but it is indexed by the record
+                    // position i. The write succeeds only while every earlier record was also
+                    // flagged.
+                    Array.Resize(ref this.OpPinesEntrada, i2);
+                    this.OpPinesEntrada[i] = array2[0];
+                }
+                // The name-only copy and state 1 are used when field 8 is anything other than "_".
+                // Exactly "_" appends the underscore and sets state 0. Records need at least 9
+                // fields.
+                if (array2[8] != "_")
+                {
+                    OpPinesEntradaAA[i] = OpPinesEntradaA[i];
+                    OpFuncProgEnt_State[i] = 1;
+                }
+                else
+                {
+                    OpPinesEntradaAA[i] = OpPinesEntradaA[i] + array2[8];
+                    OpFuncProgEnt_State[i] = 0;
+                }
+                OpFuncProgEnt_Decimales[i] = 1.0 / Convert.ToDouble(array2[4]);
+                OpFuncProgEnt_Maximo[i] = Convert.ToInt32(array2[5]);
+                OpFuncProgEnt_Minimo[i] = Convert.ToInt32(array2[6]);
+                IndexOf_TLFuncionX_In[i] = Convert.ToByte(array2[1]);
+                IndexOf_TLFuncionX_In2[i] = Convert.ToByte(array2[2]);
+                OpPinesEntrada_Enabled[i] =  Convert.ToByte(array2[7]);
+            }
+            // Slot 0 is always relabelled "Entrada", overriding whatever the first record held.
+            OpPinesEntradaAA[0] = "Entrada";
+
+            richTextBox.LoadFile(string.Concat(new string[]
+            {
+                "Recursos\\",
+                GetStringDirectory_Modelo(Modelo,Version),
+                "\\VPrincipal\\MenuPines\\Salidas.txt"
+            }));//lectura de los pines de salida
+            array = richTextBox.Text.Split(new char[]
+            {
+                '&'
+            });
+            this.OpPinesSalida = new string[array.Length];
+            IndexOf_TLFuncionX_Out = new int[array.Length];
+            this.OpPinesSalida_Enabled = new int[array.Length];
+            int num2 = 0;
+            for (int i = 0; i < array.Length; i++)
+            {
+                array2 = array[i].Split(new char[]
+                {
+                    ','
+                });
+                this.OpPinesSalida[i] = array2[0];
+                this.OpPinesSalida_Enabled[i] =  Convert.ToByte(array2[2]);
+                IndexOf_TLFuncionX_Out[i] = Convert.ToByte(array2[1]);
+                if (Convert.ToInt16(array2[3]) != 0)
+                {
+                    num2++;
+                    // This follows the same grow-by-count, index-by-position pattern as the input
+                    // pins above.
+                    Array.Resize(ref this.OpPinesSalidaA, num2);
+                    this.OpPinesSalidaA[i] = array2[0];
+                }
+            }
+
+            richTextBox.LoadFile(string.Concat(new string[]
+            {
+                "Recursos\\",
+                GetStringDirectory_Modelo(Modelo,Version),
+                "\\VPrincipal\\MenuPines\\Funciones.txt"
+            }));//lectura de los pines de funciones de programación
+            array = richTextBox.Text.Split(new char[]
+            {
+                '&'
+            });
+            OpPinesFunc = new string[array.Length];
+            for (int i = 0; i < array.Length; i++)
+            {
+                array2 = array[i].Split(new char[]
+                {
+                    ','
+                });
+                this.OpPinesFunc[i] = array2[0];
+                array2[1] = array2[1].Trim();
+                // OpPinesFunc_D is not allocated here, so it must already be sized to at least the
+                // number of function records.
+                this.OpPinesFunc_D[i] = array2[1];
+            }
+        }
+
+        public void InitTextLeft(int IndexIProgram, byte Offset, string Modelo, string Version)
+        {
+            if (IndexIProgram == 1)
+            {
+                this.InitTextLeft_Index1(IndexIProgram, 0, Modelo, Version);
+            }
+            // Offset drops trailing top-menu entries. With 5 top items and Offset 1, submenus 0..3
+            // are read. Menu_Top[IndexIProgram] must already be loaded, which is why
+            // InitEdicionDeMapas loads the top images first.
+            for (int i = 0; i < this.Menu_Top[IndexIProgram].Length - (int)Offset; i++)
+            {
+                this.InitTextLeft_Index2(IndexIProgram, i, Modelo, Version);
+            }
+        }
+
+        public void InitImagesTop_Index(int IndexI, string Modelo, string Version)
+        {
+            RichTextBox richTextBox = null;
+            string[] array = null;
+            string[] array2 = null;
+            richTextBox = new RichTextBox();
+            array = null;
+            array2 = null;
+            richTextBox.LoadFile(string.Concat(new string[]
+            {
+                "Recursos\\",
+                GetStringDirectory_Modelo(Modelo,Version),
+                "\\VPrincipal\\MenuTop\\Nombres.txt"
+            }));
+            array = richTextBox.Text.Split(new char[]
+            {
+                '&'
+            });
+            Label label = new Label();
+            string text = null;
+            int height = 81;
+            int height2 = 64;
+            // The icon size is derived from an 81x64 box minus half the height of a default Label.
+            // If the label is 23 high, num is 11, width is 70, num2 is 864, and height3 is 55,
+            // which keeps the 81:64 ratio.
+            int num = label.Height / 2;
+            int width = height - num;
+            int num2 = (height - num) * 1000 / height;
+            int height3 = num2 * height2 / 1000;
+            array2 = array[IndexI].Split(new char[]
+            {
+                ','
+            });
+            this.Menu_Top[IndexI] = new string[array2.Length];
+            this.ILMenu_Top[IndexI] = new ImageList[array2.Length];
+            for (int i = 0; i < this.Menu_Top[IndexI].Length; i++)
+            {
+                this.Menu_Top[IndexI][i] = array2[i];
+                text = Convert.ToString(IndexI) + "_" + Convert.ToString(i);
+                this.ILMenu_Top[IndexI][i] = new ImageList();
+                this.ILMenu_Top[IndexI][i].ColorDepth = ColorDepth.Depth32Bit;
+                Size imageSize = new Size(width, height3);
+                this.ILMenu_Top[IndexI][i].ImageSize = imageSize;
+                // Every entry ends up with exactly two images, active then alternate, so the keys
+                // set below at indexes 0 and 1 line up. A missing file is swallowed, and
+                // SetKeyName on an empty list then throws.
+                if (this.Menu_Top[IndexI][i] != "0")
+                {
+                    try
+                    {
+                        this.ILMenu_Top[IndexI][i].Images.Add(Image.FromFile(string.Concat(new string[]
+                        {
+                            "Recursos\\",
+                            GetStringDirectory_Modelo(Modelo,Version),
+                            "\\VPrincipal\\MenuTop\\",
+                            text,
+                            "A.png"
+                        })));
+                        this.ILMenu_Top[IndexI][i].Images.Add(Image.FromFile(string.Concat(new string[]
+                        {
+                            "Recursos\\",
+                            GetStringDirectory_Modelo(Modelo,Version),
+                            "\\VPrincipal\\MenuTop\\",
+                            text,
+                            "V.png"
+                        })));
+                    }
+                    catch (FileNotFoundException)
+                    {
+                        //没有啥东西啦 || nothing to do here...
+                    }
+                }
+                else
+                {
+                    // "0" marks an empty top slot, shown as blank text with the shared empty
+                    // image.
+                    this.Menu_Top[IndexI][i] = "  ";
+                    try
+                    {
+                        this.ILMenu_Top[IndexI][i].Images.Add(Image.FromFile("Recursos\\PreV\\" + "Empty.png"));
+                        this.ILMenu_Top[IndexI][i].Images.Add(Image.FromFile("Recursos\\PreV\\" + "Empty.png"));
+                    }
+                    catch (FileNotFoundException)
+                    {
+                        //没有啥东西啦 || nothing to do here...
+                    }
+                }
+                this.ILMenu_Top[IndexI][i].Images.SetKeyName(0, text + "A");
+                this.ILMenu_Top[IndexI][i].Images.SetKeyName(1, text + "V");
+            }
+        }
+
+        public void InitImagesTop()
+        {
+            // Three top-menu rows are loaded from the fixed model "R", version "1.00", regardless
+            // of the project model.
+            this.Menu_Top = new string[3][];
+            for (int i = 0; i < this.Menu_Top.Length; i++)
+            {
+                this.InitImagesTop_Index(i, "R", "1.00");
+            }
+        }
+
+        public void InitImagesMenu(string Modelo, string Version)
+        {
+            string path = null;
+            string text = null;
+            path = null;
+            text = null;
+            // The last top entry is excluded, matching the Offset of 1 used in InitEdicionDeMapas.
+            // Each submenu gets room for 60 images.
+            for (int i = 0; i < this.Menu_Top[1].Length -1; i++)
+            {
+                this.IMenu_Op[i] = new Image[60];
+                text = Convert.ToString(100) + "\\";
+                for (int j = 0; j < this.Menu_Op[1][i].Length; j++)
+                {
+                    // Every path is built with item index 0, so all images in one submenu are
+                    // loaded from the same file, and j never enters the name.
+                    path = Convert.ToString(1) + "_" + Convert.ToString(i) + "_" + Convert.ToString(0);
+                    this.IMenu_Op[i][j] = Image.FromFile("Recursos\\R\\1.00\\VPrincipal\\MenuTools\\" + path + ".bmp");
+                }
+            }
+        }
+
+        public void InitMessagesAlerta(string Version)
+        {
+        }
+
+        public void InitPropertyWidgets(string Modelo, string Version)
+        {
+            string[] array = null;
+            string[] array2 = null;
+            array = null;
+            array2 = null;
+            RichTextBox richTextBox = new RichTextBox();
+            richTextBox.LoadFile(string.Concat(new string[]
+            {
+                "Recursos\\",
+                GetStringDirectory_Modelo(Modelo,Version),
+                "\\VWidgets\\Property.txt"
+            }));
+
+            array = richTextBox.Text.Split(new char[]
+            {
+                '&'
+            });
+            // Each '&' record needs 17 comma fields. Field 0 is an id that also indexes the
+            // reverse table, so ids must be below the record count. Images come from the fixed
+            // "R\1.00" folder, not the project model.
+            VProperty.OpPropiedad = new PROPIEDAD[array.Length];
+            OpPropiedad_Reverse = new byte[array.Length];
+            for (int i = 0; i < array.Length; i++)
+            {
+                array2 = array[i].Split(new char[]
+                {
+                    ','
+                });
+                OpPropiedad_Reverse[Convert.ToInt16(array2[0])] = (byte)i;
+                VProperty.OpPropiedad[i] = new PROPIEDAD((ushort)Convert.ToInt16(array2[0]), Image.FromFile("Recursos\\R\\1.00\\VWidgets\\" + array2[1]), array2[2], array2[3], 1.0 / Convert.ToDouble(array2[4]), Convert.ToDouble(array2[5]), (byte)Convert.ToInt16(array2[6]), Convert.ToDouble(array2[7]), Convert.ToDouble(array2[8]), Convert.ToDouble(array2[9]), (byte)Convert.ToUInt16(array2[10]), (byte)Convert.ToInt16(array2[11]), Convert.ToInt16(array2[12]), Convert.ToInt16(array2[13]), Convert.ToInt16(array2[14]), Convert.ToInt16(array2[15]), (byte)Convert.ToInt16(array2[16]));
+            }
+        }
+
+        public void InitWidgets(string Modelo, string Version)
+        {
+            string[] array = null;
+            string[] array2 = null;
+            array = null;
+            array2 = null;
+            RichTextBox richTextBox = new RichTextBox();
+            richTextBox.LoadFile(string.Concat(new string[]
+            {
+                "Recursos\\",
+                GetStringDirectory_Modelo(Modelo,Version),
+                "\\VWidgets\\Position.txt"
+            }));
+            array = richTextBox.Text.Split(new char[]
+            {
+                '&'
+            });
+            // Position.txt is read record by record against the properties already loaded. It must
+            // have at least as many '&' records as Property.txt, each with 10 fields, and the same
+            // order.
+            for (int i = 0; i < VProperty.OpPropiedad.Length; i++)
+            {
+                array2 = array[i].Split(new char[]
+                {
+                    ','
+                });
+                VProperty.OpPropiedad[i].Divisiones = Convert.ToInt32(array2[0]);
+                VProperty.OpPropiedad[i].Maximo = Convert.ToInt32(array2[1]);
+                VProperty.OpPropiedad[i].Minimo = Convert.ToInt32(array2[2]);
+                VProperty.OpPropiedad[i].PuntoRojo = Convert.ToInt32(array2[3]);
+                VProperty.OpPropiedad[i].WidgetIndex = (byte)Convert.ToInt32(array2[4]);
+                VProperty.OpPropiedad[i].State = (byte)Convert.ToInt32(array2[5]);
+                VProperty.OpPropiedad[i].PosX = Convert.ToInt32(array2[6]);
+                VProperty.OpPropiedad[i].PosY = Convert.ToInt32(array2[7]);
+                VProperty.OpPropiedad[i].SizeX = Convert.ToInt32(array2[8]);
+                VProperty.OpPropiedad[i].SizeY = Convert.ToInt32(array2[9]);
+            }
+            // The widgets are built only after every property has its position and size.
+            Func_Init_Widgets_X();
+        }
+
+        /// <summary>
+        /// Counts the leading zero bits of a 16-bit value, scanning from bit 15 down and stopping
+        /// at the first set bit. Example: 0x0100 has bit 8 as its highest set bit, so the result is
+        /// 7. A zero input scans all 16 bits and returns 16.
+        /// </summary>
+        private byte GetInverseCorrimiento16(ushort Variable)
+        {
+            int num = 0;
+            byte result = 0;
+            num = 15;
+            ushort num2 = 0;
+            while (num > -1)
+            {
+                // The OR into num2 means the loop stops at the first set bit met from the top, so
+                // bits below it never affect the count.
+                num2 |= (ushort)((Variable & 1 << num) >> num);
+                if (num2 != 0)
+                {
+                    break;
+                }
+                result += 1;
+                num--;
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Reverses the order of the 16 bits: bit 15 moves to bit 0, bit 14 to bit 1, and so on.
+        /// Example: 0x8001 stays 0x8001, and 0x0001 becomes 0x8000.
+        /// </summary>
+        private ushort GetInverseBit16(ushort Variable)
+        {
+            int num = 0;
+            int num2 = 0;
+            ushort num3 = 0;
+            ushort result = 0;
+            num = 15;
+            num2 = 0;
+            while (num > -1)
+            {
+                // num walks from 15 down while num2 walks up from 0, so each source bit lands in
+                // the mirrored position.
+                num3 |= (ushort)(((Variable & 1 << num) >> num) << num2);
+                num--;
+                num2++;
+            }
+            result = num3;
+            return result;
+        }
+    }
+}
