@@ -72,9 +72,8 @@ internal class DATALOG_CANAL
 			{
 				Module1.oe = 0u;
 			}
-			// Only type 0 with bit 7 clear advances the cursor; other types reuse the previous
-			// od..oe range.
-			if (canal_Tipo_Var == 0)
+			// Only type 0 advances the cursor; other types reuse the previous od..oe range.
+			if (Tipo_Var == 0)
 			{
 				Module1.od = Module1.oe;
 				Module1.oe += Mask_Datalog_Bits;

@@ -20,4 +20,8 @@ internal class LVCItem
 	public LVCItem()
 	{
 	}
+
+	public LVCItem(int n)
+	{
+	}
 }

@@ -34,16 +34,16 @@ internal class StackComand
 		/// </summary>
 		public void Pre_AddCommand()
 		{
+			for (int i = 0; i < NumOp; i++)
+			{
+				if (!SControl[i].State)
+				{
+					NumOp = (NumOpI = (uint)i);
+					break;
+				}
+			}
 			if (NumOp < SControl.Length)
 			{
-				for (int i = 0; i < NumOp; i++)
-				{
-					if (!SControl[i].State)
-					{
-						NumOp = (NumOpI = (uint)i);
-						break;
-					}
-				}
 				return;
 			}
 			if (NumOp == SControl.Length)

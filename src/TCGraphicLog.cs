@@ -282,6 +282,12 @@ partial class TCGraphicLog
         //--
     }//---------
 
+    public void SetColor(byte A_NSerie, ValueType A_Color)
+    {
+        SeriesX[A_NSerie].Color = (Color)A_Color;
+        SeriesRealX[A_NSerie].Color = (Color)A_Color;
+    }
+
     public void AddPoint(byte A_NSerie, int A_NPunto, double A_X, double A_Y)
     {
         DataPointX[A_NSerie][A_NPunto] = new DataPoint();

@@ -231,6 +231,9 @@ namespace AplicacionGenerica
 			this.PBarra.ResumeLayout(false);
 			base.ResumeLayout(false);
 		}
+		private void TMain_Tick(object sender, EventArgs e)
+		{
+		}
 		private void Init4Lenguaje()
 		{
 			this.Text = "Actualización";

@@ -23,5 +23,9 @@ namespace AplicacionGenerica
         {
         	this.Text = "Conexión";
         }
+
+        private void TSerie_Tick(object sender, System.EventArgs e)
+        {
+        }
     }
 }

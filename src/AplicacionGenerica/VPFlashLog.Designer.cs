@@ -175,6 +175,7 @@ namespace AplicacionGenerica
             DTablaMemory.GridColor = Color.LightBlue;
             DTablaMemory.Location = new Point(0, 0);
             DTablaMemory.Margin = new System.Windows.Forms.Padding(0);
+            DTablaMemory.AllowUserToAddRows = false;
             DTablaMemory.MultiSelect = false;
             DTablaMemory.Name = "DTablaMemory";
             DTablaMemory.RowHeadersVisible = false;
