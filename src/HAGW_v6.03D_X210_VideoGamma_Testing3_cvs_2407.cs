@@ -601,6 +601,15 @@ public class VSPort
 
 //*****************************************************************************************
 
+        // Polled by the windows' serial timers; 1 means SPNuevo has just been connected. The
+        // ECU-link issue writes its work, until then nothing is connected.
+        public byte MainTick(byte Tipo)
+        {
+            return 0;
+        }
+
+//*****************************************************************************************
+
         public int ConectarConPuerto(string PuertoName)
         {
         PuertoNameAux = PuertoName;

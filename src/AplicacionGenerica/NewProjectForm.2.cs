@@ -21,7 +21,8 @@ namespace AplicacionGenerica
 			SFileGeneral.InitialDirectory = TBUbicacionArchivo.Text;
 
 			if (SFileGeneral.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
-				Directorio = SFileGeneral.FileName;
+				// The wizard works on Windows paths; Mono's dialog gives '/' separators.
+				Directorio = SFileGeneral.FileName.Replace('/', '\\');
 
 				// The dot is only treated as an extension when it comes after the last backslash,
 				// so a dot in a folder name such as "C:\a.b\proj" is kept.
@@ -30,9 +31,10 @@ namespace AplicacionGenerica
 					Directorio = Directorio.Remove(Punto);
 				}
 
-				TBUbicacionArchivo.Text = Directorio;
-
 				Carpetas = Directorio.Split('\\');
+				// The location has the form <folder>\<Name>\<Name>.rcb that TBNombreArchivo_TextChanged
+				// rebuilds, so the chosen folder is kept.
+				TBUbicacionArchivo.Text = Directorio + '\\' + Carpetas[Carpetas.Length - 1] + ".rcb";
 				TBNombreArchivo.Text = Carpetas[Carpetas.Length - 1];
 			}
 			

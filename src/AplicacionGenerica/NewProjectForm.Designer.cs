@@ -1231,7 +1231,7 @@ namespace AplicacionGenerica
             this.TLPanelPinera.Controls.Add(this.CBPin5, 5, 1);
             this.TLPanelPinera.Controls.Add(this.CBPin4, 4, 1);
             this.TLPanelPinera.Controls.Add(this.CBPin7, 7, 1);
-            this.TLPanelPinera.Controls.Add(this.CBPin1, 0, 1);
+            this.TLPanelPinera.Controls.Add(this.CBPin1, 1, 1);
             this.TLPanelPinera.Controls.Add(this.CBPin0, 0, 1);
             this.TLPanelPinera.Controls.Add(this.LPin0, 0, 0);
             this.TLPanelPinera.Controls.Add(this.CBPin2, 2, 1);
@@ -3342,5 +3342,43 @@ namespace AplicacionGenerica
             this.PTitulo_Bienvenido_Left.ResumeLayout(false);
             this.ResumeLayout(false);
         }
+
+        private System.ComponentModel.IContainer components;
+        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.ComboBox CBCaptor, CBCaptorSenal, CBCilindros, CBCompresionMotor,
+            CBCorreccion, CBDientes, CBFaseSeq, CBLeva, CBLevaSenal, CBPerfilLeva, CBPin0, CBPin1, CBPin10,
+            CBPin11, CBPin12, CBPin13, CBPin14, CBPin15, CBPin2, CBPin3, CBPin4, CBPin5, CBPin6, CBPin7,
+            CBPin8, CBPin9, CBPinEnc0, CBPinEnc1, CBPinEnc10, CBPinEnc11, CBPinEnc12, CBPinEnc13, CBPinEnc14,
+            CBPinEnc15, CBPinEnc2, CBPinEnc3, CBPinEnc4, CBPinEnc5, CBPinEnc6, CBPinEnc7, CBPinEnc8,
+            CBPinEnc9, CBRampas, CBSalidaEnc, CBSalidaIny, CBTiempos, CBTipoCombustible_1,
+            CBTipoCombustible_2, CBTipoEnc, CBTipoIny;
+        private System.Windows.Forms.ImageList ILAnt, ILSig;
+        private System.Windows.Forms.Label label1, label10, label11, label12, label13, label14, label15,
+            label2, label21, label22, label23, label24, label25, label26, label27, label28, label3, label33,
+            label34, label35, label4, label40, label41, label42, label43, label44, label45, label46, label47,
+            label48, label49, label5, label50, label51, label52, label53, label54, label55, label56, label57,
+            label58, label59, label6, label60, label61, label62, label63, label64, label65, label66, label67,
+            label68, label7, label8, label9, LApertura_1, LCaudal_Total_1, LCigRechazo, LCigTriguer,
+            LCigVentana, LCm32, LCombustible_1, LFileExist, LIniciarLuego, LLevaRechazo, LLevaTriguer,
+            LMapInicia, LMapIniciaKg, Lms2, LPin0, LPin1, LPin10, LPin11, LPin12, LPin13, LPin14, LPin15,
+            LPin2, LPin3, LPin4, LPin5, LPin6, LPin7, LPin8, LPin9, LPinEnc0, LPinEnc1, LPinEnc10, LPinEnc11,
+            LPinEnc12, LPinEnc13, LPinEnc14, LPinEnc15, LPinEnc2, LPinEnc3, LPinEnc4, LPinEnc5, LPinEnc6,
+            LPinEnc7, LPinEnc8, LPinEnc9, LRampa2, LRampa2Tabla, LTiempos, LTituloProyectos, LTpsInicia,
+            LTpsInicia100, NextLabel, PreviousLabel;
+        private System.Windows.Forms.NumericUpDown NDApertura_1, NDApertura_2, NDCaudal_1, NDCaudal_2,
+            NDCilindrada, NDDuracionBob, NDFonicaRechazo, NDFonicaTriguer, NDFonicaVentana, NDLatencia,
+            NDLevaRechazo, NDLevaTriguer, NDMapEtapa2, NDMapMax, NDOffset, NDRpmMax, NDTpsEtapa2;
+        private System.Windows.Forms.Panel PMarco0, PMarco1, PMarco10, PMarco11, PMarco12, PMarco2, PMarco3,
+            PMarco4, PMarco5, PMarco6, PMarco7, PMarco8, PMarco9, PPanelAyuda, PPanelBotonPaso1,
+            PPanelBotonPaso2, PPanelBotonPaso3, PPanelBotonPaso4, PPanelBotonPaso5, PPaso0, PPaso1, PPaso2,
+            PPaso3, PPaso4, PPasoFirst, PTitulo, PTitulo_Bienvenido_Left, PTitulo_Bienvenido_Right, PVersion;
+        private System.Windows.Forms.RichTextBox RTAyudaNuevo;
+        private System.Windows.Forms.SaveFileDialog SFileGeneral;
+        private System.Windows.Forms.TabControl TCAsistente;
+        private System.Windows.Forms.TabPage TP01, TP02, TP03, TP04, TP05;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1, tableLayoutPanel2, tableLayoutPanel3,
+            TLPanelPasos, TLPanelPinera, TLPanelPrincipal, TLPanelTitulo, TLPpasos;
+        private System.Windows.Forms.TextBox TBNombreArchivo, TBUbicacionArchivo;
+        private System.Windows.Forms.Timer TSerie;
     }
 }

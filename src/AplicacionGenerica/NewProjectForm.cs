@@ -7,6 +7,111 @@ namespace AplicacionGenerica
 {
 	public partial class NewProjectForm : Form
 	{
+        private string Directorio;
+        private string[] Carpetas;
+        private VSPort VSPortV;
+        private System.IO.Ports.SerialPort PuertoSerie;
+        private string PuertoNameAux;
+        private System.ComponentModel.BackgroundWorker BWSerialPort;
+        // Next image pair: normal and hover; steps below 4 use 0/1, step 4 uses 2/3.
+        private int[] ImageIndexSig = { 0, 1 };
+        // 1 skips the injection step.
+        private byte fModelo;
+        private byte fOpCilindros;
+        // Matches the cylinder combo's default, index 3 of OpCilindros.
+        private byte NCilindros = 4;
+
+        private string[] OpCilindros = { "1", "2", "3", "4", "5", "6", "8" };
+        // Column 1 is offered only with the distributor, column 2 only with a toothed wheel and
+        // column 5 only with a cam sensor; SetComboCilindrosIny sets those three columns.
+        private string[] OpTipoIny = { "Simultaneo", "Alternado", "Semisecuencial", "Por pares", "Por bancos", "Secuencial" };
+        // One row per cylinder count (row 0 unused), one column per OpTipoIny entry.
+        private byte[][] TablaCBIny = {
+            new byte[] { 0, 0, 0, 0, 0, 0 }, new byte[] { 1, 0, 0, 0, 0, 0 }, new byte[] { 1, 0, 0, 1, 0, 0 },
+            new byte[] { 1, 0, 0, 0, 0, 0 }, new byte[] { 1, 0, 0, 1, 1, 0 }, new byte[] { 1, 0, 0, 0, 0, 0 },
+            new byte[] { 1, 0, 0, 1, 1, 0 }, new byte[] { 1, 0, 0, 0, 0, 0 }, new byte[] { 1, 0, 0, 1, 1, 0 } };
+        private string[] STipoEnc = { "Secuencial", "Chispa Perdida", "Distribuidor" };
+        // Pin strings: character 0 is "no pin", then one output per character. SeqPinesEnc has six
+        // per cylinder count (STipoEnc order, then again for the rotary cycle); SeqPinesIny six
+        // per cylinder count in OpTipoIny order.
+        private string[] SeqPinesEnc = {
+            "-1", "-1", "-1", "-1", "-1", "-1",
+            "-12", "-1", "-1", "-12", "-1", "-1",
+            "-123", "-12", "-1", "-123", "-12", "-1",
+            "-1234", "-12", "-1", "-1234", "-12", "-1",
+            "-12345", "-123", "-1", "-12345", "-123", "-1",
+            "-123456", "-123", "-1", "-123456", "-123", "-1",
+            "-1234567", "-1234", "-1", "-1234567", "-1234", "-1",
+            "-12345678", "-1234", "-1", "-12345678", "-1234", "-1" };
+        private string[] SeqPinesIny = {
+            "-1", "-1", "-1", "-1", "-1", "-1",
+            "-1", "-12", "-12", "-1", "-12", "-12",
+            "-1", "-12", "-123", "-12", "-12", "-123",
+            "-1", "-12", "-1234", "-12", "-12", "-1234",
+            "-1", "-12", "-12345", "-123", "-12", "-12345",
+            "-1", "-12", "-123456", "-123", "-12", "-123456",
+            "-1", "-12", "-1234567", "-1234", "-12", "-1234567",
+            "-1", "-12", "-12345678", "-1234", "-12", "-12345678" };
+
+        public NewProjectForm()
+        {
+            InitializeComponent();
+            // The model and version lists are built on PVersion, as VConexion builds its own.
+            VSPortV = new VSPort(this.PVersion, 1);
+            VSPortV.SetStateConexion(Module1.tf, Module1.wk, Module1.yu);
+            Init4Lenguaje();
+        }
+
+        private void VNuevo_Load(object sender, EventArgs e)
+        {
+            this.CBDientes.SelectedIndex = 0;
+            this.CBTiempos.SelectedIndex = 0;
+            this.CBRampas.SelectedIndex = 0;
+            Module1.aai = 0;
+            this.SetPanel(Module1.aai);
+        }
+
+        // Shows the step's page with the Previous/Next bar and marks the step on the left; past
+        // the last page the wizard is finished and closes.
+        private void SetPanel(byte Paso)
+        {
+            Panel[] Pasos = { this.PPaso0, this.PPaso1, this.PPaso2, this.PPaso3, this.PPaso4 };
+            Panel[] Botones = { this.PPanelBotonPaso1, this.PPanelBotonPaso2, this.PPanelBotonPaso3, this.PPanelBotonPaso4, this.PPanelBotonPaso5 };
+            if (Paso >= Pasos.Length)
+            {
+                this.Close();
+                return;
+            }
+            Pasos[Paso].Controls.Add(this.TLPanelTitulo);
+            this.PreviousLabel.Visible = Paso != 0;
+            for (int i = 0; i < Botones.Length; i++)
+            {
+                Botones[i].BackColor = i == Paso ? Color.FromArgb(145, 185, 216) : Color.Transparent;
+            }
+            this.TCAsistente.SelectedIndex = Paso;
+        }
+
+        // 0 when the version's folder is under Recursos, 1 when it is missing. The full path is
+        // tested because Mono maps backslashes only in rooted paths.
+        private int GetVersionTabla_VectorX(string Modelo, string Version)
+        {
+            return System.IO.Directory.Exists(System.IO.Path.GetFullPath("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version))) ? 0 : 1;
+        }
+
+        private void SetFunc_CBTipoIny_SelectedIndexChanged()
+        {
+            int Tipo = Array.IndexOf(this.OpTipoIny, this.CBTipoIny.SelectedItem.ToString());
+            this.SetFuelPinCBAll(this.SeqPinesIny[(this.NCilindros - 1) * this.OpTipoIny.Length + Tipo], 0);
+        }
+
+        private void DisposeComponents()
+        {
+            if (this.components != null)
+            {
+                this.components.Dispose();
+            }
+        }
+
         private void Init4Lenguaje()
         {
             this.label11.Text = "Proyecto";
@@ -277,7 +382,9 @@ namespace AplicacionGenerica
         {
             // The "Distribuidor" wheel leaves no cam input, so the cam sensor, its signal and the
             // sequence phase are reset to their first entries and locked. Other wheels only unlock
-            // the cam combo; the other two stay as Refresh4ChangeLeva left them.
+            // the cam combo; the other two stay as Refresh4ChangeLeva left them. The injection
+            // types depend on the wheel, so their list is rebuilt first.
+            this.SetComboCilindrosIny(this.CBTipoIny, this.NCilindros, this.CBLeva.SelectedIndex);
             if (this.CBDientes.SelectedItem.ToString() == "Distribuidor")
             {
                 this.CBLeva.SelectedIndex = 0;
@@ -497,7 +604,7 @@ namespace AplicacionGenerica
                         // "Distribuidor" wheel option 1 is offered and option 2 is not; any other
                         // wheel reverses this. The same goes for column 5 below, which is set from
                         // the cam choice.
-                        for (int j = 0; j < this.OpTipoIny.Length; j = checked(j + 1))
+                        for (int j = 0; j < this.TablaCBIny.Length; j = checked(j + 1))
                         {
                             this.TablaCBIny[j][1] = 1;
                             this.TablaCBIny[j][2] = 0;
@@ -505,7 +612,7 @@ namespace AplicacionGenerica
                     }
                     else
                     {
-                        for (int j = 0; j < this.OpTipoIny.Length; j = checked(j + 1))
+                        for (int j = 0; j < this.TablaCBIny.Length; j = checked(j + 1))
                         {
                             this.TablaCBIny[j][1] = 0;
                             this.TablaCBIny[j][2] = 1;
@@ -513,14 +620,14 @@ namespace AplicacionGenerica
                     }
                     if (fLevaX != 0)
                     {
-                        for (int j = 0; j < this.OpTipoIny.Length; j = checked(j + 1))
+                        for (int j = 0; j < this.TablaCBIny.Length; j = checked(j + 1))
                         {
                             this.TablaCBIny[j][5] = 1;
                         }
                     }
                     else
                     {
-                        for (int j = 0; j < this.OpTipoIny.Length; j = checked(j + 1))
+                        for (int j = 0; j < this.TablaCBIny.Length; j = checked(j + 1))
                         {
                             this.TablaCBIny[j][5] = 0;
                         }

@@ -42,6 +42,13 @@ internal static class Ayuda
         o.GetType().GetMethod(nombre, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
     }
 
+    public static object[] Items(System.Windows.Forms.ComboBox cb)
+    {
+        object[] items = new object[cb.Items.Count];
+        cb.Items.CopyTo(items, 0);
+        return items;
+    }
+
     public static void Tick(object o, string nombre)
     {
         Llamar(o, nombre, o, EventArgs.Empty);

@@ -10,13 +10,6 @@ public class VentanasTests
         Ayuda.Preparar();
     }
 
-    private static object[] Items(ComboBox cb)
-    {
-        object[] items = new object[cb.Items.Count];
-        cb.Items.CopyTo(items, 0);
-        return items;
-    }
-
     [Fact]
     public void ElPanelDePuertoListaVersionesYCambiaDeEstado()
     {
@@ -24,7 +17,7 @@ public class VentanasTests
         VConexion v = new VConexion();
         v.Show();
         VSPort p = v.VSPortVentana;
-        Assert.Equal(new object[] { "-", "R" }, Items(p.CBModelo));
+        Assert.Equal(new object[] { "-", "R" }, Ayuda.Items(p.CBModelo));
         Assert.Equal("Automático", p.CBPuerto.Items[0]);
         Assert.Equal("Detectar", p.BDetectar.Text);
         Assert.False(p.CBModelo.Enabled);
@@ -35,7 +28,7 @@ public class VentanasTests
         Assert.False(p.CBPuerto.Enabled);
         Assert.Equal("Aceptar", p.BDetectar.Text);
         p.CBModelo.SelectedIndex = 1;
-        Assert.Equal(new object[] { "-", "1.00", "2.00" }, Items(p.CBVersion));
+        Assert.Equal(new object[] { "-", "1.00", "2.00" }, Ayuda.Items(p.CBVersion));
         Assert.True(p.CBVersion.Enabled);
         p.BDetectar.PerformClick();
         Assert.Equal(1, p.fCloseWindow);

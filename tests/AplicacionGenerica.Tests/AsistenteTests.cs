@@ -1,0 +1,162 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using AplicacionGenerica;
+using Xunit;
+
+public class AsistenteTests
+{
+    public AsistenteTests()
+    {
+        Ayuda.Preparar();
+    }
+
+    private static NewProjectForm Abrir()
+    {
+        Module1.tf = 0; Module1.wk = 0; Module1.yu = 0;
+        NewProjectForm f = new NewProjectForm();
+        f.Show();
+        return f;
+    }
+
+    // A temporary folder as the wizard writes it: a Windows path, which Mono maps.
+    private static string Carpeta(out string ruta)
+    {
+        ruta = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+        return ruta.Replace('/', '\\');
+    }
+
+    private static void Soltar(NewProjectForm f, string handler)
+    {
+        Ayuda.Llamar(f, handler, f, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+    }
+
+    [Fact]
+    public void SiguienteCreaLaCarpetaDelProyectoYRecorreLosPasos()
+    {
+        string ruta;
+        string carpeta = Carpeta(out ruta);
+        NewProjectForm f = Abrir();
+        VSPort p = Ayuda.Campo<VSPort>(f, "VSPortV");
+        p.CBOnline.Checked = true;
+        p.CBModelo.SelectedIndex = 1;
+        p.CBVersion.SelectedIndex = 1;
+        Ayuda.Campo<TextBox>(f, "TBUbicacionArchivo").Text = carpeta + "\\Viejo\\Viejo.rcb";
+        Ayuda.Campo<TextBox>(f, "TBNombreArchivo").Text = "Motor1";
+        TabControl pasos = Ayuda.Campo<TabControl>(f, "TCAsistente");
+        Label anterior = Ayuda.Campo<Label>(f, "PreviousLabel");
+
+        Soltar(f, "LSig_MouseUp");
+        Assert.True(Directory.Exists(Path.Combine(ruta, "Motor1", "Dataloggers")));
+        Assert.Equal(1, pasos.SelectedIndex);
+        Assert.True(anterior.Visible);
+
+        Soltar(f, "LAnt_MouseUp");
+        Assert.Equal(0, pasos.SelectedIndex);
+        Assert.False(anterior.Visible);
+
+        // Past the last page the wizard is finished and closes.
+        for (int i = 0; i < 5; i++) Soltar(f, "LSig_MouseUp");
+        Assert.Equal(5, Module1.aai);
+        Assert.False(f.Visible);
+        Directory.Delete(ruta, true);
+    }
+
+    [Fact]
+    public void ElNombreVacioOExistenteSeAvisa()
+    {
+        string ruta;
+        string carpeta = Carpeta(out ruta);
+        Directory.CreateDirectory(Path.Combine(ruta, "Motor1"));
+        File.WriteAllText(Path.Combine(ruta, "Motor1", "Motor1.rcb"), "");
+        NewProjectForm f = Abrir();
+        TextBox nombre = Ayuda.Campo<TextBox>(f, "TBNombreArchivo");
+        TextBox ubicacion = Ayuda.Campo<TextBox>(f, "TBUbicacionArchivo");
+        Label aviso = Ayuda.Campo<Label>(f, "LFileExist");
+        ubicacion.Text = carpeta + "\\Viejo\\Viejo.rcb";
+
+        nombre.Text = "Motor2";
+        Assert.Equal(carpeta + "\\Motor2\\Motor2.rcb", ubicacion.Text);
+        Assert.False(aviso.Visible);
+        nombre.Text = "Motor1";
+        Assert.True(aviso.Visible);
+        Assert.Equal("El Nombre ya existe", aviso.Text);
+        nombre.Text = "";
+        Assert.Equal("Escriba un nombre", aviso.Text);
+        f.Close();
+        Directory.Delete(ruta, true);
+    }
+
+    [Fact]
+    public void ElCicloRotativoDejaDosRotoresYSoloElTipoSecuencial()
+    {
+        NewProjectForm f = Abrir();
+        ComboBox cilindros = Ayuda.Campo<ComboBox>(f, "CBCilindros");
+        ComboBox ciclo = Ayuda.Campo<ComboBox>(f, "CBTiempos");
+        ComboBox encendido = Ayuda.Campo<ComboBox>(f, "CBTipoEnc");
+        Assert.Equal("4", cilindros.SelectedItem);
+        Assert.Equal(new object[] { "Chispa Perdida", "Distribuidor" }, Ayuda.Items(encendido));
+        Assert.Equal("2", Ayuda.Campo<ComboBox>(f, "CBPinEnc1").SelectedItem);
+        Assert.Equal("-", Ayuda.Campo<ComboBox>(f, "CBPinEnc2").SelectedItem);
+
+        ciclo.SelectedIndex = 2;
+        Assert.Equal(new object[] { "2" }, Ayuda.Items(cilindros));
+        Assert.Equal(new object[] { "Secuencial" }, Ayuda.Items(encendido));
+        Assert.Equal(new object[] { "Secuencial" }, Ayuda.Items(Ayuda.Campo<ComboBox>(f, "CBTipoIny")));
+
+        ciclo.SelectedIndex = 0;
+        Assert.Equal(7, cilindros.Items.Count);
+        Assert.Equal("2", cilindros.SelectedItem);
+        f.Close();
+    }
+
+    [Fact]
+    public void LosTiposDeInyeccionSiguenLaRuedaLaLevaYLosCilindros()
+    {
+        NewProjectForm f = Abrir();
+        ComboBox rueda = Ayuda.Campo<ComboBox>(f, "CBDientes");
+        ComboBox leva = Ayuda.Campo<ComboBox>(f, "CBLeva");
+        ComboBox inyeccion = Ayuda.Campo<ComboBox>(f, "CBTipoIny");
+        Assert.Equal(new object[] { "Simultaneo", "Semisecuencial", "Por pares", "Por bancos" }, Ayuda.Items(inyeccion));
+
+        rueda.SelectedIndex = 2;
+        Assert.Equal(new object[] { "Simultaneo", "Alternado", "Por pares", "Por bancos" }, Ayuda.Items(inyeccion));
+        Assert.False(leva.Enabled);
+
+        rueda.SelectedIndex = 0;
+        leva.SelectedIndex = 1;
+        Assert.Equal("Secuencial", inyeccion.Items[inyeccion.Items.Count - 1]);
+        Assert.Equal("Secuencial", Ayuda.Campo<ComboBox>(f, "CBTipoEnc").Items[0]);
+
+        // Eight cylinders: more rows than injection types, and each follows the wheel.
+        Ayuda.Campo<ComboBox>(f, "CBCilindros").SelectedItem = "8";
+        rueda.SelectedIndex = 2;
+        Assert.Equal(new object[] { "Simultaneo", "Alternado", "Por pares", "Por bancos" }, Ayuda.Items(inyeccion));
+        Assert.Equal("1", Ayuda.Campo<ComboBox>(f, "CBPin0").SelectedItem);
+        f.Close();
+    }
+
+    [Fact]
+    public void LaSegundaRampaMuestraSusControlesYAtaLosLimitesDeMap()
+    {
+        NewProjectForm f = Abrir();
+        Ayuda.Campo<TabControl>(f, "TCAsistente").SelectedIndex = 4;
+        ComboBox rampas = Ayuda.Campo<ComboBox>(f, "CBRampas");
+        NumericUpDown mapMax = Ayuda.Campo<NumericUpDown>(f, "NDMapMax");
+        NumericUpDown etapa2 = Ayuda.Campo<NumericUpDown>(f, "NDMapEtapa2");
+        Assert.False(etapa2.Visible);
+
+        rampas.SelectedIndex = 1;
+        Assert.True(etapa2.Visible);
+        etapa2.Value = 1.5m;
+        Assert.Equal(1.6m, mapMax.Minimum);
+        mapMax.Value = 3m;
+        Assert.Equal(2.9m, etapa2.Maximum);
+
+        rampas.SelectedIndex = 0;
+        Assert.False(etapa2.Visible);
+        etapa2.Value = 1m;
+        Assert.Equal(-0.9m, mapMax.Minimum);
+        f.Close();
+    }
+}
