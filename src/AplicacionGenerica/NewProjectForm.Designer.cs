@@ -3378,7 +3378,8 @@ namespace AplicacionGenerica
         private System.Windows.Forms.TabPage TP01, TP02, TP03, TP04, TP05;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1, tableLayoutPanel2, tableLayoutPanel3,
             TLPanelPasos, TLPanelPinera, TLPanelPrincipal, TLPanelTitulo, TLPpasos;
-        private System.Windows.Forms.TextBox TBNombreArchivo, TBUbicacionArchivo;
+        private System.Windows.Forms.TextBox TBNombreArchivo;
+        internal System.Windows.Forms.TextBox TBUbicacionArchivo;
         private System.Windows.Forms.Timer TSerie;
     }
 }

@@ -26,26 +26,26 @@ namespace AplicacionGenerica
             this.Visible = false;
             // Projects live under the user's Documents folder. CreateDirectory does nothing if the
             // folder already exists, so it is safe on every start.
-            this.DirectorioDefault = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-            this.DirectorioDefault += @"\RaceTec Projects\";
-            this.DirectorioPrincipal = this.DirectorioDefault;
-            Directory.CreateDirectory(this.DirectorioDefault);
-            this.NombreDefault = "Configuracion";
-            this.DirectorioDefaultCompleto = this.DirectorioDefault + this.NombreDefault;
-            this.SFileGeneral.Filter = this.FileFiltro_Guardar;
+            DirectorioDefault = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+            DirectorioDefault += @"\RaceTec Projects\";
+            DirectorioPrincipal = DirectorioDefault;
+            Directory.CreateDirectory(DirectorioDefault);
+            NombreDefault = "Configuracion";
+            DirectorioDefaultCompleto = DirectorioDefault + NombreDefault;
+            this.SFileGeneral.Filter = FileFiltro_Guardar;
             this.SFileGeneral.FilterIndex = 1;
             this.SFileGeneral.RestoreDirectory = true;
-            this.Controls.Add(this.RFileText);
-            this.OFileGeneral.Filter = this.FileFiltro;
+            this.Controls.Add(RFileText);
+            this.OFileGeneral.Filter = FileFiltro;
             this.OFileGeneral.FilterIndex = 1;
-            this.NombreDefaultH = this.NombreDefault;
-            this.DirectorioDefaultH = this.DirectorioDefault;
-            this.DirectorioDefaultCompletoH = this.DirectorioDefaultCompleto;
-            this.NombreDefaultD = "Datalog";
-            this.DirectorioDefaultD = this.DirectorioDefault;
+            NombreDefaultH = NombreDefault;
+            DirectorioDefaultH = DirectorioDefault;
+            DirectorioDefaultCompletoH = DirectorioDefaultCompleto;
+            NombreDefaultD = "Datalog";
+            DirectorioDefaultD = DirectorioDefault;
             // Datalogs go in a "Dataloguers" subfolder of the project root, with "Datalog" as the
             // default file name.
-            this.DirectorioDefaultCompletoD = (this.DirectorioDefaultD + "Dataloguers" + @"\") + this.NombreDefaultD;
+            DirectorioDefaultCompletoD = (DirectorioDefaultD + "Dataloguers" + @"\") + NombreDefaultD;
             this.Text = this.GetProgramTitle();
             this.SetStateTabla(2, 0f);
             this.SetStateTabla(3, 0f);
@@ -53,7 +53,7 @@ namespace AplicacionGenerica
             this.TLTablas.Visible = false;
             this.SetPanel(0);
             this.SetState(0);
-            this.PuertoDefault = "Automático";
+            PuertoDefault = "Automático";
             // Each toolbar button's width is set to its height so the buttons are square, which
             // depends on the designer having already set their heights.
             this.BSuma.Width = this.BSuma.Height;
@@ -67,101 +67,101 @@ namespace AplicacionGenerica
                 // Each numeric box copies its style from the designer template ND_1 and shares its
                 // handlers, so those handlers have to tell which box raised the event from the
                 // sender. ND_1 itself is hidden further down.
-                this.numericUpDowns[i] = new NumericUpDown();
-                this.numericUpDowns[i].BorderStyle = this.ND_1.BorderStyle;
-                this.numericUpDowns[i].TextAlign = this.ND_1.TextAlign;
-                this.numericUpDowns[i].KeyUp += new KeyEventHandler(this.ND_1_KeyUp);
-                this.numericUpDowns[i].ValueChanged += new EventHandler(this.ND_1_ValueChanged);
-                this.numericUpDowns[i].Enter += new EventHandler(this.ND_1_Enter);
-                this.numericUpDowns[i].MouseUp += new MouseEventHandler(this.ND_1_MouseUp);
-                this.numericUpDowns[i].Leave += new EventHandler(this.ND_1_Leave);
-                this.numericUpDowns[i].KeyPress += new KeyPressEventHandler(this.ND_X_KeyPress);
-                this.Panel2_Botones.Controls.Add(this.numericUpDowns[i]);
-                this.LND_X[i] = new Label();
-                this.LND_X[i].AutoSize = true;
-                this.Panel2_Botones.Controls.Add(this.LND_X[i]);
+                numericUpDowns[i] = new NumericUpDown();
+                numericUpDowns[i].BorderStyle = this.ND_1.BorderStyle;
+                numericUpDowns[i].TextAlign = this.ND_1.TextAlign;
+                numericUpDowns[i].KeyUp += new KeyEventHandler(this.ND_1_KeyUp);
+                numericUpDowns[i].ValueChanged += new EventHandler(this.ND_1_ValueChanged);
+                numericUpDowns[i].Enter += new EventHandler(this.ND_1_Enter);
+                numericUpDowns[i].MouseUp += new MouseEventHandler(this.ND_1_MouseUp);
+                numericUpDowns[i].Leave += new EventHandler(this.ND_1_Leave);
+                numericUpDowns[i].KeyPress += new KeyPressEventHandler(this.ND_X_KeyPress);
+                this.Panel2_Botones.Controls.Add(numericUpDowns[i]);
+                LND_X[i] = new Label();
+                LND_X[i].AutoSize = true;
+                this.Panel2_Botones.Controls.Add(LND_X[i]);
             }
             // 0x10 is 16 combo boxes, styled from the CB_1 template.
             for (int i = 0; i < 0x10; i++)
             {
-                this.comboBoxes[i] = new ComboBox();
-                this.comboBoxes[i].FlatStyle = this.CB_1.FlatStyle;
-                this.comboBoxes[i].DropDownStyle = this.CB_1.DropDownStyle;
-                this.comboBoxes[i].SelectedIndexChanged += new EventHandler(this.CB_1_SelectedIndexChanged);
-                this.comboBoxes[i].Enter += new EventHandler(this.CB_1_Enter);
-                this.Panel2_Botones.Controls.Add(this.comboBoxes[i]);
-                this.LCB_X[i] = new Label();
-                this.LCB_X[i].AutoSize = true;
-                this.Panel2_Botones.Controls.Add(this.LCB_X[i]);
+                comboBoxes[i] = new ComboBox();
+                comboBoxes[i].FlatStyle = this.CB_1.FlatStyle;
+                comboBoxes[i].DropDownStyle = this.CB_1.DropDownStyle;
+                comboBoxes[i].SelectedIndexChanged += new EventHandler(this.CB_1_SelectedIndexChanged);
+                comboBoxes[i].Enter += new EventHandler(this.CB_1_Enter);
+                this.Panel2_Botones.Controls.Add(comboBoxes[i]);
+                LCB_X[i] = new Label();
+                LCB_X[i].AutoSize = true;
+                this.Panel2_Botones.Controls.Add(LCB_X[i]);
             }
             for (int i = 0; i < 5; i++)
             {
-                this.BN_X[i] = new Button();
-                this.BN_X[i].FlatStyle = this.BN_1.FlatStyle;
-                this.BN_X[i].UseVisualStyleBackColor = this.BN_1.UseVisualStyleBackColor;
-                this.BN_X[i].BackColor = Color.White;
-                this.BN_X[i].Click += new EventHandler(this.BN_1_Click);
-                this.Panel2_Botones.Controls.Add(this.BN_X[i]);
-                this.LBN_X[i] = new Label();
-                this.LBN_X[i].AutoSize = true;
-                this.Panel2_Botones.Controls.Add(this.LBN_X[i]);
+                BN_X[i] = new Button();
+                BN_X[i].FlatStyle = this.BN_1.FlatStyle;
+                BN_X[i].UseVisualStyleBackColor = this.BN_1.UseVisualStyleBackColor;
+                BN_X[i].BackColor = Color.White;
+                BN_X[i].Click += new EventHandler(this.BN_1_Click);
+                this.Panel2_Botones.Controls.Add(BN_X[i]);
+                LBN_X[i] = new Label();
+                LBN_X[i].AutoSize = true;
+                this.Panel2_Botones.Controls.Add(LBN_X[i]);
             }
             for (int i = 0; i < 5; i++)
             {
                 // The bar fill PBR_X is docked Left inside its frame PB_X, so changing the fill's
                 // width sets how full the bar looks.
-                this.PB_X[i] = new Panel();
-                this.PB_X[i].BorderStyle = this.PB_1.BorderStyle;
-                this.PB_X[i].Width = this.PB_1.Width;
-                this.PB_X[i].Height = this.PB_1.Height;
-                this.PB_X[i].BackColor = Color.White;
-                this.Panel2_Botones.Controls.Add(this.PB_X[i]);
-                this.PBR_X[i] = new Panel();
-                this.PBR_X[i].BorderStyle = this.PBR_1.BorderStyle;
-                this.PBR_X[i].BackColor = this.PBR_1.BackColor;
-                this.PB_X[i].Controls.Add(this.PBR_X[i]);
-                this.PBR_X[i].Dock = DockStyle.Left;
-                this.LPB_X[i] = new Label();
-                this.LPB_X[i].AutoSize = true;
-                this.LPB_X[i].ForeColor = Color.White;
-                this.LPB_X[i].TextAlign = ContentAlignment.MiddleRight;
-                this.Panel2_Botones.Controls.Add(this.LPB_X[i]);
+                PB_X[i] = new Panel();
+                PB_X[i].BorderStyle = this.PB_1.BorderStyle;
+                PB_X[i].Width = this.PB_1.Width;
+                PB_X[i].Height = this.PB_1.Height;
+                PB_X[i].BackColor = Color.White;
+                this.Panel2_Botones.Controls.Add(PB_X[i]);
+                PBR_X[i] = new Panel();
+                PBR_X[i].BorderStyle = this.PBR_1.BorderStyle;
+                PBR_X[i].BackColor = this.PBR_1.BackColor;
+                PB_X[i].Controls.Add(PBR_X[i]);
+                PBR_X[i].Dock = DockStyle.Left;
+                LPB_X[i] = new Label();
+                LPB_X[i].AutoSize = true;
+                LPB_X[i].ForeColor = Color.White;
+                LPB_X[i].TextAlign = ContentAlignment.MiddleRight;
+                this.Panel2_Botones.Controls.Add(LPB_X[i]);
             }
             for (int i = 0; i < 10; i++)
             {
-                this.PL_X[i] = new Panel();
-                this.PL_X[i].Visible = false;
+                PL_X[i] = new Panel();
+                PL_X[i].Visible = false;
                 // The Tag holds the panel's index so the shared PDatos_Paint handler can tell
                 // which panel it is drawing.
-                this.PL_X[i].Tag = i;
-                this.PL_X[i].Paint += new PaintEventHandler(this.PDatos_Paint);
-                this.Panel2_Botones.Controls.Add(this.PL_X[i]);
-                this.LPL_X[i] = new Label();
-                this.LPL_X[i].Visible = false;
-                this.Panel2_Botones.Controls.Add(this.LPL_X[i]);
+                PL_X[i].Tag = i;
+                PL_X[i].Paint += new PaintEventHandler(this.PDatos_Paint);
+                this.Panel2_Botones.Controls.Add(PL_X[i]);
+                LPL_X[i] = new Label();
+                LPL_X[i].Visible = false;
+                this.Panel2_Botones.Controls.Add(LPL_X[i]);
             }
             for (int i = 0; i < 100; i++)
             {
-                this.LL_X[i] = new Label();
-                this.LL_X[i].Visible = false;
-                this.LL_X[i].ForeColor = Color.White;
-                this.LL_X[i].BackColor = this.Panel2_Botones.BackColor;
-                this.LL_X[i].Font = new Font("Microsoft Sans Serif", 8.5f, FontStyle.Regular, GraphicsUnit.Point, 0);
-                this.LL_X[i].AutoSize = true;
-                this.LL_X[i].TextAlign = ContentAlignment.BottomLeft;
-                this.Panel2_Botones.Controls.Add(this.LL_X[i]);
+                LL_X[i] = new Label();
+                LL_X[i].Visible = false;
+                LL_X[i].ForeColor = Color.White;
+                LL_X[i].BackColor = this.Panel2_Botones.BackColor;
+                LL_X[i].Font = new Font("Microsoft Sans Serif", 8.5f, FontStyle.Regular, GraphicsUnit.Point, 0);
+                LL_X[i].AutoSize = true;
+                LL_X[i].TextAlign = ContentAlignment.BottomLeft;
+                this.Panel2_Botones.Controls.Add(LL_X[i]);
             }
             // The menu strip is rebuilt from Menu_Up. Clearing it and setting ColumnCount to 0
             // first keeps each ShowNodoUp column index equal to its menu position.
             this.PTPanelMenu.Controls.Clear();
             this.PTPanelMenu.ColumnCount = 0;
             // The count is stored as a byte, so Menu_Up must hold no more than 255 entries.
-            Module1.MenuNodeCount = (byte)this.Menu_Up.Length;
-            this.PTMenu_X = new Panel[(byte)Module1.MenuNodeCount];
-            this.LTMenu_X = new Label[(byte)Module1.MenuNodeCount];
+            Module1.MenuNodeCount = (byte)Menu_Up.Length;
+            PTMenu_X = new Panel[(byte)Module1.MenuNodeCount];
+            LTMenu_X = new Label[(byte)Module1.MenuNodeCount];
             for (int i = 0; i < Module1.MenuNodeCount; i++)
             {
-                this.ShowNodoUp(this.Menu_Up[i], i);
+                this.ShowNodoUp(Menu_Up[i], i);
             }
             // An empty label fills the column after the last menu item, which adds one more
             // column.
@@ -170,33 +170,33 @@ namespace AplicacionGenerica
             int j = this.PTPanelMenu.ColumnCount++;
             // Index 0 of the left container, submenu panel and title arrays is a dummy new
             // control. Indexes 1 and 2 point at the real designer controls.
-            this.SContainerIzq_X[0] = new SplitContainer();
-            this.SContainerIzq_X[1] = this.LeftSplitContainer;
-            this.SContainerIzq_X[2] = this.SContainerIzq_3;
-            this.SContainerIzq_X[2].SplitterMoved += new SplitterEventHandler(this.SContainerIzq_SplitterMoved);
-            this.TLPanelSubMenu_X[0] = new TableLayoutPanel();
-            this.TLPanelSubMenu_X[1] = this.TLPanelSubMenu_2;
-            this.TLPanelSubMenu_X[2] = this.SubMenuLayoutPanel;
-            this.LSubMenuTitle_X[0] = new Label();
-            this.LSubMenuTitle_X[1] = this.LSubMenuTitle_2;
-            this.LSubMenuTitle_X[2] = this.LSubMenuTitle_3;
+            SContainerIzq_X[0] = new SplitContainer();
+            SContainerIzq_X[1] = this.LeftSplitContainer;
+            SContainerIzq_X[2] = this.SContainerIzq_3;
+            SContainerIzq_X[2].SplitterMoved += new SplitterEventHandler(this.SContainerIzq_SplitterMoved);
+            TLPanelSubMenu_X[0] = new TableLayoutPanel();
+            TLPanelSubMenu_X[1] = this.TLPanelSubMenu_2;
+            TLPanelSubMenu_X[2] = this.SubMenuLayoutPanel;
+            LSubMenuTitle_X[0] = new Label();
+            LSubMenuTitle_X[1] = this.LSubMenuTitle_2;
+            LSubMenuTitle_X[2] = this.LSubMenuTitle_3;
             // Resource paths are relative to the working directory. Image.FromFile throws if a
             // file is missing, and only the help RTF load further down is wrapped in a try.
             this.TLPanelSubMenu_2.BackgroundImage = Image.FromFile("Recursos\\R\\1.00\\VPrincipal\\SubMenuBackground.png");
             this.InitDataLog("R", "1.00");
 
 
-            for (int i = 0; i < this.TCGraphicLogX.Length; i++)
+            for (int i = 0; i < TCGraphicLogX.Length; i++)
             {
-                this.TCGraphicLogX[i] = new TCGraphicLog();
+                TCGraphicLogX[i] = new TCGraphicLog();
             }
-            this.TCGraficoLog.Margin = new Padding(0);
-            this.TCGraficoLog.Padding = new Point(15, 3);
-            this.PGraficoLog.Controls.Add(this.TCGraficoLog);
-            this.TCGraficoLog.MouseClick += new MouseEventHandler(this.TCGraficoLog_MouseClick);
+            TCGraficoLog.Margin = new Padding(0);
+            TCGraficoLog.Padding = new Point(15, 3);
+            this.PGraficoLog.Controls.Add(TCGraficoLog);
+            TCGraficoLog.MouseClick += new MouseEventHandler(this.TCGraficoLog_MouseClick);
 
-            this.TCGraphicDataX = new TCGraphicData();
-            this.TCGraphicDataX.AddChartAreaX(200);
+            TCGraphicDataX = new TCGraphicData();
+            TCGraphicDataX.AddChartAreaX(200);
 
 
             // Double buffering is turned on for each panel that is redrawn often, to reduce
@@ -298,7 +298,7 @@ namespace AplicacionGenerica
             // PSizeWidget_Click can find the widget whatever part of it was clicked.
             for (int i = 0; i < 50; i++)
             {
-                this.WidgetOL_X[i] = new WidgetOL(this.C_NDSeparator_Good);
+                this.WidgetOL_X[i] = new WidgetOL(C_NDSeparator_Good);
                 this.PSizeWidget[i] = new TableLayoutPanel();
                 this.PSizeWidget[i].BorderStyle = BorderStyle.FixedSingle;
                 this.PSizeWidget[i].BackColor = Color.FromArgb(34, 34, 34);
@@ -341,34 +341,38 @@ namespace AplicacionGenerica
             }
             for (int i = 0; i < 20; i++)
             {
-                this.TLFuncionX_In[i] = new TLFuncion(Convert.ToString(i));
-                this.TLFuncionX_Out[i] = new TLFuncion(Convert.ToString(i));
-                this.TLFuncionX_Func[i] = new TLFuncion(Convert.ToString(i));
+                TLFuncionX_In[i] = new TLFuncion(Convert.ToString(i));
+                TLFuncionX_Out[i] = new TLFuncion(Convert.ToString(i));
+                TLFuncionX_Func[i] = new TLFuncion(Convert.ToString(i));
             }
-            this.IConectado = Image.FromFile("Recursos\\R\\1.00\\VPrincipal\\Conectado.png");
-            this.IDesconectado = Image.FromFile("Recursos\\R\\1.00\\VPrincipal\\Desconectado.png");
-            this.PBConexion.Image = this.IDesconectado;
-            this.ICloseLog = new Image[2];
-            this.ICloseLog[0] = Image.FromFile("Recursos\\R\\1.00\\VDataloguer\\CloseNegro.png");
-            this.ICloseLog[1] = Image.FromFile("Recursos\\R\\1.00\\VDataloguer\\CloseRojo.png");
-            this.TCGraficoLog.DrawMode = TabDrawMode.OwnerDrawFixed;
+            IConectado = Image.FromFile("Recursos\\R\\1.00\\VPrincipal\\Conectado.png");
+            IDesconectado = Image.FromFile("Recursos\\R\\1.00\\VPrincipal\\Desconectado.png");
+            this.PBConexion.Image = IDesconectado;
+            ICloseLog = new Image[2];
+            ICloseLog[0] = Image.FromFile("Recursos\\R\\1.00\\VDataloguer\\CloseNegro.png");
+            ICloseLog[1] = Image.FromFile("Recursos\\R\\1.00\\VDataloguer\\CloseRojo.png");
+            TCGraficoLog.DrawMode = TabDrawMode.OwnerDrawFixed;
 
             this.InitPanelCalculos("R", "1.00");
             this.InitPanelProyecto("R", "1.00");
             this.InitLVArchivo("R", "1.00");
             this.InitImagesTop_Index(0, "R", "1.00");
             this.InitImagesTop_Index(2, "R", "1.00");
-            this.InitImagesMenu("R", "1.00");
+            // The model's own menus (top row 1 and its submenus, which InitImagesMenu reads), pins
+            // and widgets load once the model and version are known.
+            ModeloProyecto = "R";
+            VersionProyecto = "1.00";
+            this.InitMenusModelo();
             this.InitMessagesAlerta("1_00");
 
 
             // Menu entries 1 and 4 start disabled. This only works because the ShowNodoUp loop
             // above has already created LTMenu_X.
-            this.LTMenu_X[1].Enabled = false;
-            this.LTMenu_X[4].Enabled = false;
-            for (int i = 0; i < this.LVCItemX.Length; i++)
+            LTMenu_X[1].Enabled = false;
+            LTMenu_X[4].Enabled = false;
+            for (int i = 0; i < LVCItemX.Length; i++)
             {
-                this.LVCItemX[i] = new LVCItem();
+                LVCItemX[i] = new LVCItem();
             }
             // If the help text is missing or can't be read, the box is left empty instead of
             // stopping startup.
@@ -385,29 +389,38 @@ namespace AplicacionGenerica
                 this.RTAyuda_1.Clear();
             }
 
-            for (int i = 0; i < this.PBTabla.Length; i++)
+            for (int i = 0; i < PBTabla.Length; i++)
             {
-                this.PBTabla[i] = new PictureBox();
-                this.PBTabla[i].BackgroundImage = Image.FromFile("Recursos\\R\\1.00\\VPrincipal\\PTabla3.png");
-                this.PBTabla[i].BackgroundImageLayout = ImageLayout.Stretch;
-                this.PBTabla[i].BackColor = Color.Transparent;
-                this.PBTabla[i].Visible = false;
+                PBTabla[i] = new PictureBox();
+                PBTabla[i].BackgroundImage = Image.FromFile("Recursos\\R\\1.00\\VPrincipal\\PTabla3.png");
+                PBTabla[i].BackgroundImageLayout = ImageLayout.Stretch;
+                PBTabla[i].BackColor = Color.Transparent;
+                PBTabla[i].Visible = false;
                 // 0x10 makes each marker 16 by 16 pixels. The markers are hidden children of the
                 // first table grid.
-                this.PBTabla[i].Size = new Size(0x10, 0x10);
-                this.DTablaView.Controls.Add(this.PBTabla[i]);
+                PBTabla[i].Size = new Size(0x10, 0x10);
+                this.DTablaView.Controls.Add(PBTabla[i]);
             }
             // The watcher's path is set before the project list is first read, so both use the
             // same root folder.
-            this.FSWatcher.Path = this.DirectorioPrincipal;
+            this.FSWatcher.Path = DirectorioPrincipal;
             this.GetProyectos();
 
-            this.fFileSystemChanged = 0;
-            this.TimerSerialCont_MAX = 50;
-            this.SciTiempo_Carga_MAX = 30;
-            this.VPFlashLogM.StartPosition = FormStartPosition.CenterScreen;
-            this.VPropertyM.StartPosition = FormStartPosition.CenterScreen;
-            this.VMessageM.StartPosition = FormStartPosition.CenterScreen;
+            fFileSystemChanged = 0;
+            TimerSerialCont_MAX = 50;
+            SciTiempo_Carga_MAX = 30;
+            // The sub-windows and the undo stack are built once, here, before their first use.
+            VConexionM = new VConexion();
+            VActualizacionM = new VActualizacion();
+            VPropertyM = new VProperty();
+            VPFlashLogM = new VPFlashLog();
+            VMessageM = new VMessage();
+            VProcesoM = new VProceso();
+            VNuevoM = new NewProjectForm();
+            StackComando = new StackComand(100);
+            VPFlashLogM.StartPosition = FormStartPosition.CenterScreen;
+            VPropertyM.StartPosition = FormStartPosition.CenterScreen;
+            VMessageM.StartPosition = FormStartPosition.CenterScreen;
             // The designer templates were only needed as style sources for the cloned controls, so
             // they are hidden here.
             this.LCB_1.Visible = false;
@@ -420,7 +433,7 @@ namespace AplicacionGenerica
             this.PB_1.Visible = false;
             this.PBR_1.Visible = false;
             this.InitDefaultValues();
-            this.StateCursor = true;
+            StateCursor = true;
             this.PPrograma_1.Dock = DockStyle.Fill;
             this.ProgramPanel.Dock = DockStyle.Fill;
             this.PPrograma_3.Dock = DockStyle.Fill;
@@ -440,12 +453,12 @@ namespace AplicacionGenerica
             this.Panel1_Botones.Dock = DockStyle.Fill;
             this.Panel_Bienvenido.Dock = DockStyle.Fill;
             this.Panel2_Botones.Dock = DockStyle.Fill;
-            this.TCGraficoLog.Dock = DockStyle.Fill;
+            TCGraficoLog.Dock = DockStyle.Fill;
             this.PGraficoData.Dock = DockStyle.Fill;
             this.PGraficoLog.Dock = DockStyle.Fill;
             this.SetOpcion(1, 0, 0, true, false);
             this.GetCompileConfig();
-            this.VSPortP = new VSPort(this.Panel1_Botones, 0);
+            VSPortP = new VSPort(this.Panel1_Botones, 0);
             this.InitProgramConfig();
             this.KeyPreview = true;
             this.TSerie.Enabled = true;
@@ -565,12 +578,12 @@ namespace AplicacionGenerica
         }
         public void SetLPosXY(double position, byte channel)
         {
-            this.Dataloguer_Canal[channel].LPosXY.AutoSize = true;
-            this.Dataloguer_Canal[channel].LPosXY.Text = Convert.ToString(position);
+            Dataloguer_Canal[channel].LPosXY.AutoSize = true;
+            Dataloguer_Canal[channel].LPosXY.Text = Convert.ToString(position);
             // Keeps the label 20 pixels in from the right edge of the submenu panel and 5 pixels
             // from its top. AutoSize is turned on first so the label's width matches the new text.
             Point point = new Point((this.SubMenuLayoutPanel.Width - LPosXY[channel].Width) - 20, 5);
-            this.Dataloguer_Canal[channel].LPosXY.Location = point;
+            Dataloguer_Canal[channel].LPosXY.Location = point;
         }
         /// <summary>
         /// Adds a fixed-width column of 100 at the given index and puts the menu label in it. This
@@ -578,23 +591,23 @@ namespace AplicacionGenerica
         /// </summary>
         public void ShowNodoUp(string text, int index)
         {
-            this.LTMenu_X[index] = new Label();
+            LTMenu_X[index] = new Label();
             ColumnStyle item = new ColumnStyle();
             item.SizeType = SizeType.Absolute;
             item.Width = 100;
-            this.LTMenu_X[index].BackColor = Color.Transparent;
-            this.LTMenu_X[index].Margin = new Padding(0, 5, 0, 0);
-            this.LTMenu_X[index].AutoSize = true;
-            this.LTMenu_X[index].TextAlign = ContentAlignment.MiddleCenter;
-            this.LTMenu_X[index].Click += new EventHandler(this.LTMenu_X_Click);
-            this.LTMenu_X[index].MouseLeave += new EventHandler(this.LTMenu_X_MouseLeave);
-            this.LTMenu_X[index].MouseEnter += new EventHandler(this.LTMenu_X_MouseEnter);
-            this.LTMenu_X[index].Dock = DockStyle.Fill;
-            this.LTMenu_X[index].Visible = true;
-            this.LTMenu_X[index].Text = text;
-            this.LTMenu_X[index].Padding = new Padding(0, 5, 0, 0);
+            LTMenu_X[index].BackColor = Color.Transparent;
+            LTMenu_X[index].Margin = new Padding(0, 5, 0, 0);
+            LTMenu_X[index].AutoSize = true;
+            LTMenu_X[index].TextAlign = ContentAlignment.MiddleCenter;
+            LTMenu_X[index].Click += new EventHandler(this.LTMenu_X_Click);
+            LTMenu_X[index].MouseLeave += new EventHandler(this.LTMenu_X_MouseLeave);
+            LTMenu_X[index].MouseEnter += new EventHandler(this.LTMenu_X_MouseEnter);
+            LTMenu_X[index].Dock = DockStyle.Fill;
+            LTMenu_X[index].Visible = true;
+            LTMenu_X[index].Text = text;
+            LTMenu_X[index].Padding = new Padding(0, 5, 0, 0);
             this.PTPanelMenu.ColumnStyles.Insert(index, item);
-            this.PTPanelMenu.Controls.Add(this.LTMenu_X[index], index, 0);
+            this.PTPanelMenu.Controls.Add(LTMenu_X[index], index, 0);
             int columnCount = this.PTPanelMenu.ColumnCount++;
         }
 

@@ -1,14 +1,4 @@
-using AplicacionGenerica.LogicaRread;
-using AplicacionGenerica.LogicaRread.View;
-using AplicacionGenerica.LogicaWrite;
-using AplicacionGenerica.Message;
-using AplicacionGenerica.VMessage;
-using ExportITAReader;
-using ExportNonResident;
 using Microsoft.Win32;
-using PrintOut;
-using PruebaTesis.Logica.Actions.Serial.Commands;
-using SaveGraphicsProyect;
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -72,17 +62,17 @@ namespace AplicacionGenerica
         {
             // Projects go under the user's Documents folder. CreateDirectory does nothing if the
             // folder already exists, so this is safe on every start.
-            this.DirectorioDefault = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-            this.DirectorioDefault = this.DirectorioDefault + "\\EvsaTix Projects\\";
-            this.DirectorioPrincipal = this.DirectorioDefault;
-            Directory.CreateDirectory(this.DirectorioDefault);
-            this.NombreDefault = "Configuracion";
-            this.DirectorioDefaultCompleto = this.DirectorioDefault + this.NombreDefault;
-            this.NombreDefaultH = this.NombreDefault;
-            this.DirectorioDefaultH = this.DirectorioDefault;
+            DirectorioDefault = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+            DirectorioDefault = DirectorioDefault + "\\EvsaTix Projects\\";
+            DirectorioPrincipal = DirectorioDefault;
+            Directory.CreateDirectory(DirectorioDefault);
+            NombreDefault = "Configuracion";
+            DirectorioDefaultCompleto = DirectorioDefault + NombreDefault;
+            NombreDefaultH = NombreDefault;
+            DirectorioDefaultH = DirectorioDefault;
             // The "H" copies keep the starting folder and name so they can be restored later. They
             // are plain string copies.
-            this.DirectorioDefaultCompletoH = this.DirectorioDefaultCompleto;
+            DirectorioDefaultCompletoH = DirectorioDefaultCompleto;
         }
 
         private string GetStringDirectory_Modelo(string Modelo, string Version)
@@ -245,9 +235,10 @@ namespace AplicacionGenerica
             {
                 '%'
             });
-            // Only the outer array is sized here, one slot per '%' section. InitTextLeft_Index2
+            // Only the outer arrays are sized here, one slot per '%' section. InitTextLeft_Index2
             // fills each row.
-            this.Conversion_OF_IndexOfNivel2 = new byte[array.Length][];
+            Conversion_OF_IndexOfNivel2 = new byte[array.Length][];
+            Menu_Op[IndexIProgram] = new string[array.Length][];
         }
 
         public void InitTextLeft_Index2(int IndexIProgram, int IndexI, string Modelo, string Version)
@@ -278,20 +269,20 @@ namespace AplicacionGenerica
             {
                 '&'
             });
-            this.Menu_Op[IndexIProgram][IndexI] = new string[array2.Length];
-            this.Conversion_OF_IndexOfNivel2[IndexI] = new byte[array2.Length];
-            for (int i = 0; i < this.Menu_Op[IndexIProgram][IndexI].Length; i++)
+            Menu_Op[IndexIProgram][IndexI] = new string[array2.Length];
+            Conversion_OF_IndexOfNivel2[IndexI] = new byte[array2.Length];
+            for (int i = 0; i < Menu_Op[IndexIProgram][IndexI].Length; i++)
             {
                 array3 = array2[i].Split(new char[]
                 {
                     ','
                 });
-                this.Menu_Op[IndexIProgram][IndexI][i] = array3[0];
-                this.Conversion_OF_IndexOfNivel2[IndexI][i] = Convert.ToByte(array3[1]);
+                Menu_Op[IndexIProgram][IndexI][i] = array3[0];
+                Conversion_OF_IndexOfNivel2[IndexI][i] = Convert.ToByte(array3[1]);
                 // An item text of "0" marks an empty slot and is shown as two spaces.
-                if (this.Menu_Op[IndexIProgram][IndexI][i] == "0")
+                if (Menu_Op[IndexIProgram][IndexI][i] == "0")
                 {
-                    this.Menu_Op[IndexIProgram][IndexI][i] = "  ";
+                    Menu_Op[IndexIProgram][IndexI][i] = "  ";
                 }
             }
         }
@@ -301,8 +292,8 @@ namespace AplicacionGenerica
             // Widgets are loaded only when Module1.tt is not 2.
             if (Module1.tt != 2)
             {
-                this.InitPropertyWidgets(this.ModeloProyecto, this.VersionProyecto);
-                this.InitWidgets(this.ModeloProyecto, this.VersionProyecto);
+                this.InitPropertyWidgets(ModeloProyecto, VersionProyecto);
+                this.InitWidgets(ModeloProyecto, VersionProyecto);
             }
         }
 
@@ -433,8 +424,8 @@ namespace AplicacionGenerica
                     // The array grows by one for each flagged pin, but it is indexed by the record
                     // position i. The write succeeds only while every earlier record was also
                     // flagged.
-                    Array.Resize(ref this.OpPinesEntrada, i2);
-                    this.OpPinesEntrada[i] = array2[0];
+                    Array.Resize(ref OpPinesEntrada, i2);
+                    OpPinesEntrada[i] = array2[0];
                 }
                 // The name-only copy and state 1 are used when field 8 is anything other than "_".
                 // Exactly "_" appends the underscore and sets state 0. Records need at least 9
@@ -469,9 +460,9 @@ namespace AplicacionGenerica
             {
                 '&'
             });
-            this.OpPinesSalida = new string[array.Length];
+            OpPinesSalida = new string[array.Length];
             IndexOf_TLFuncionX_Out = new int[array.Length];
-            this.OpPinesSalida_Enabled = new int[array.Length];
+            OpPinesSalida_Enabled = new int[array.Length];
             int num2 = 0;
             for (int i = 0; i < array.Length; i++)
             {
@@ -479,16 +470,16 @@ namespace AplicacionGenerica
                 {
                     ','
                 });
-                this.OpPinesSalida[i] = array2[0];
-                this.OpPinesSalida_Enabled[i] =  Convert.ToByte(array2[2]);
+                OpPinesSalida[i] = array2[0];
+                OpPinesSalida_Enabled[i] =  Convert.ToByte(array2[2]);
                 IndexOf_TLFuncionX_Out[i] = Convert.ToByte(array2[1]);
                 if (Convert.ToInt16(array2[3]) != 0)
                 {
                     num2++;
                     // This follows the same grow-by-count, index-by-position pattern as the input
                     // pins above.
-                    Array.Resize(ref this.OpPinesSalidaA, num2);
-                    this.OpPinesSalidaA[i] = array2[0];
+                    Array.Resize(ref OpPinesSalidaA, num2);
+                    OpPinesSalidaA[i] = array2[0];
                 }
             }
 
@@ -503,17 +494,16 @@ namespace AplicacionGenerica
                 '&'
             });
             OpPinesFunc = new string[array.Length];
+            OpPinesFunc_D = new string[array.Length];
             for (int i = 0; i < array.Length; i++)
             {
                 array2 = array[i].Split(new char[]
                 {
                     ','
                 });
-                this.OpPinesFunc[i] = array2[0];
+                OpPinesFunc[i] = array2[0];
                 array2[1] = array2[1].Trim();
-                // OpPinesFunc_D is not allocated here, so it must already be sized to at least the
-                // number of function records.
-                this.OpPinesFunc_D[i] = array2[1];
+                OpPinesFunc_D[i] = array2[1];
             }
         }
 
@@ -526,7 +516,7 @@ namespace AplicacionGenerica
             // Offset drops trailing top-menu entries. With 5 top items and Offset 1, submenus 0..3
             // are read. Menu_Top[IndexIProgram] must already be loaded, which is why
             // InitEdicionDeMapas loads the top images first.
-            for (int i = 0; i < this.Menu_Top[IndexIProgram].Length - (int)Offset; i++)
+            for (int i = 0; i < Menu_Top[IndexIProgram].Length - (int)Offset; i++)
             {
                 this.InitTextLeft_Index2(IndexIProgram, i, Modelo, Version);
             }
@@ -565,24 +555,24 @@ namespace AplicacionGenerica
             {
                 ','
             });
-            this.Menu_Top[IndexI] = new string[array2.Length];
-            this.ILMenu_Top[IndexI] = new ImageList[array2.Length];
-            for (int i = 0; i < this.Menu_Top[IndexI].Length; i++)
+            Menu_Top[IndexI] = new string[array2.Length];
+            ILMenu_Top[IndexI] = new ImageList[array2.Length];
+            for (int i = 0; i < Menu_Top[IndexI].Length; i++)
             {
-                this.Menu_Top[IndexI][i] = array2[i];
+                Menu_Top[IndexI][i] = array2[i];
                 text = Convert.ToString(IndexI) + "_" + Convert.ToString(i);
-                this.ILMenu_Top[IndexI][i] = new ImageList();
-                this.ILMenu_Top[IndexI][i].ColorDepth = ColorDepth.Depth32Bit;
+                ILMenu_Top[IndexI][i] = new ImageList();
+                ILMenu_Top[IndexI][i].ColorDepth = ColorDepth.Depth32Bit;
                 Size imageSize = new Size(width, height3);
-                this.ILMenu_Top[IndexI][i].ImageSize = imageSize;
+                ILMenu_Top[IndexI][i].ImageSize = imageSize;
                 // Every entry ends up with exactly two images, active then alternate, so the keys
                 // set below at indexes 0 and 1 line up. A missing file is swallowed, and
                 // SetKeyName on an empty list then throws.
-                if (this.Menu_Top[IndexI][i] != "0")
+                if (Menu_Top[IndexI][i] != "0")
                 {
                     try
                     {
-                        this.ILMenu_Top[IndexI][i].Images.Add(Image.FromFile(string.Concat(new string[]
+                        ILMenu_Top[IndexI][i].Images.Add(Image.FromFile(string.Concat(new string[]
                         {
                             "Recursos\\",
                             GetStringDirectory_Modelo(Modelo,Version),
@@ -590,7 +580,7 @@ namespace AplicacionGenerica
                             text,
                             "A.png"
                         })));
-                        this.ILMenu_Top[IndexI][i].Images.Add(Image.FromFile(string.Concat(new string[]
+                        ILMenu_Top[IndexI][i].Images.Add(Image.FromFile(string.Concat(new string[]
                         {
                             "Recursos\\",
                             GetStringDirectory_Modelo(Modelo,Version),
@@ -608,19 +598,19 @@ namespace AplicacionGenerica
                 {
                     // "0" marks an empty top slot, shown as blank text with the shared empty
                     // image.
-                    this.Menu_Top[IndexI][i] = "  ";
+                    Menu_Top[IndexI][i] = "  ";
                     try
                     {
-                        this.ILMenu_Top[IndexI][i].Images.Add(Image.FromFile("Recursos\\PreV\\" + "Empty.png"));
-                        this.ILMenu_Top[IndexI][i].Images.Add(Image.FromFile("Recursos\\PreV\\" + "Empty.png"));
+                        ILMenu_Top[IndexI][i].Images.Add(Image.FromFile("Recursos\\PreV\\" + "Empty.png"));
+                        ILMenu_Top[IndexI][i].Images.Add(Image.FromFile("Recursos\\PreV\\" + "Empty.png"));
                     }
                     catch (FileNotFoundException)
                     {
                         //没有啥东西啦 || nothing to do here...
                     }
                 }
-                this.ILMenu_Top[IndexI][i].Images.SetKeyName(0, text + "A");
-                this.ILMenu_Top[IndexI][i].Images.SetKeyName(1, text + "V");
+                ILMenu_Top[IndexI][i].Images.SetKeyName(0, text + "A");
+                ILMenu_Top[IndexI][i].Images.SetKeyName(1, text + "V");
             }
         }
 
@@ -628,8 +618,8 @@ namespace AplicacionGenerica
         {
             // Three top-menu rows are loaded from the fixed model "R", version "1.00", regardless
             // of the project model.
-            this.Menu_Top = new string[3][];
-            for (int i = 0; i < this.Menu_Top.Length; i++)
+            Menu_Top = new string[3][];
+            for (int i = 0; i < Menu_Top.Length; i++)
             {
                 this.InitImagesTop_Index(i, "R", "1.00");
             }
@@ -643,16 +633,16 @@ namespace AplicacionGenerica
             text = null;
             // The last top entry is excluded, matching the Offset of 1 used in InitEdicionDeMapas.
             // Each submenu gets room for 60 images.
-            for (int i = 0; i < this.Menu_Top[1].Length -1; i++)
+            for (int i = 0; i < Menu_Top[1].Length -1; i++)
             {
-                this.IMenu_Op[i] = new Image[60];
+                IMenu_Op[i] = new Image[60];
                 text = Convert.ToString(100) + "\\";
-                for (int j = 0; j < this.Menu_Op[1][i].Length; j++)
+                for (int j = 0; j < Menu_Op[1][i].Length; j++)
                 {
                     // Every path is built with item index 0, so all images in one submenu are
                     // loaded from the same file, and j never enters the name.
                     path = Convert.ToString(1) + "_" + Convert.ToString(i) + "_" + Convert.ToString(0);
-                    this.IMenu_Op[i][j] = Image.FromFile("Recursos\\R\\1.00\\VPrincipal\\MenuTools\\" + path + ".bmp");
+                    IMenu_Op[i][j] = Image.FromFile("Recursos\\R\\1.00\\VPrincipal\\MenuTools\\" + path + ".bmp");
                 }
             }
         }

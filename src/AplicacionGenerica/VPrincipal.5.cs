@@ -117,7 +117,7 @@ namespace AplicacionGenerica
                 catch (Exception)
                 {
                 }
-                this.VConexionM.VSPortVentana.SetDesconectarState();
+                VConexionM.VSPortVentana.SetDesconectarState();
             }
         }
 
@@ -140,7 +140,7 @@ namespace AplicacionGenerica
                 // even when fewer bytes, or none, were read.
                 try
                 {
-                    this.serialPort.Read(this.DataRx, 0, (int)Module1.vo);
+                    this.serialPort.Read(DataRx, 0, (int)Module1.vo);
                 }
                 catch (TimeoutException exception)
                 {
@@ -172,12 +172,12 @@ namespace AplicacionGenerica
         {
             // Any earlier load window is disposed before a fresh one is created, so only one is
             // kept at a time.
-            if (this.VCargaM != null)
+            if (VCargaM != null)
             {
-                this.VCargaM.Dispose();
-                this.VCargaM.Close();
+                VCargaM.Dispose();
+                VCargaM.Close();
             }
-            this.VCargaM = new VCarga();
+            VCargaM = new VCarga();
             Module1.sp = 0;
             Module1.aag = 0;
             Module1.aac = 0;
@@ -185,17 +185,17 @@ namespace AplicacionGenerica
             // The limit is the expected byte count plus 5 percent; for example, 2000 expected
             // bytes give 2100. The integer division rounds down.
             Module1.yz = Module1.rc * 105u / 100u;
-            this.VCargaM.LCargando.Text = Titulo;
+            VCargaM.LCargando.Text = Titulo;
             Module1.xe = 0u;
-            this.VCargaM.LMensaje.Text = Subtitulo;
-            this.VCargaM.PBarraRellena.Width = 0;
-            this.VCargaM.LProgress.Text = "0%";
+            VCargaM.LMensaje.Text = Subtitulo;
+            VCargaM.PBarraRellena.Width = 0;
+            VCargaM.LProgress.Text = "0%";
         }
 
         private void InitVentanaMessage(string Titulo, string Texto)
         {
-            this.VMessageM.Text = Titulo;
-            this.VMessageM.LMessage.Text = Texto;
+            VMessageM.Text = Titulo;
+            VMessageM.LMessage.Text = Texto;
         }
 
         private void CBoxPuerto_DropDown(object sender, EventArgs e)
@@ -204,13 +204,13 @@ namespace AplicacionGenerica
 
         private void BuscarPuertos(ComboBox ComboBoxPuerto)
         {
-            this.ArrayPuertos = SerialPort.GetPortNames();
+            ArrayPuertos = SerialPort.GetPortNames();
             // The list is rebuilt on every call, so ports that have appeared or vanished since the
             // last search are picked up.
             ComboBoxPuerto.Items.Clear();
             // "Automático" always sits at index 0, so port names start at index 1.
             ComboBoxPuerto.Items.Add("Automático");
-            ComboBoxPuerto.Items.AddRange(this.ArrayPuertos);
+            ComboBoxPuerto.Items.AddRange(ArrayPuertos);
             // FindString returns -1 when no item starts with PuertoDefault, which leaves the combo
             // box with no selection.
             ComboBoxPuerto.SelectedIndex = ComboBoxPuerto.FindString(PuertoDefault);
@@ -295,7 +295,7 @@ namespace AplicacionGenerica
             {
                 splitContainer.Panel1Collapsed = true;
             }
-            if (!splitContainer.Panel1Collapsed && (int)this.IndexOfNivel0 == 3 && (int)this.IndexOfNivel1[(int)this.IndexOfNivel0] == 4)
+            if (!splitContainer.Panel1Collapsed && (int)this.IndexOfNivel0 == 3 && (int)IndexOfNivel1[(int)this.IndexOfNivel0] == 4)
             {
                 SetPaintLog();
             }
@@ -483,9 +483,9 @@ namespace AplicacionGenerica
                 }
                 // Clears the flag set in PreviewKeyDown once the key is released, so the next key
                 // press starts clean.
-                if (this.fBotonPlus != 0)
+                if (fBotonPlus != 0)
                 {
-                    this.fBotonPlus = 0;
+                    fBotonPlus = 0;
                 }
                 // The grid is made editable again after each key release.
                 DataGridViewAux.ReadOnly = false;
@@ -748,7 +748,7 @@ namespace AplicacionGenerica
             label.ForeColor = Color.Black;
             // A column whose flag is 0 goes back to transparent with white text; a flagged column
             // stays highlighted as the active one.
-            if (this.MouseLeaveTop[PTPanelMenu.GetColumn(label)] == 0)
+            if (MouseLeaveTop[PTPanelMenu.GetColumn(label)] == 0)
             {
                 transparent = Color.Transparent;
                 label.BackColor = transparent;
@@ -790,14 +790,14 @@ namespace AplicacionGenerica
 
         private void SetFileName_Empty(int NFile)
         {
-            this.VPFlashLog.OpPropiedad[NFile].Nombre = "VACIO";
-            this.VPFlashLog.OpPropiedad[NFile].Ocupado = false;
-            this.VPFlashLog.OpPropiedad[NFile].Frecuencia = 0;
-            this.VPFlashLog.OpPropiedad[NFile].SFrecuencia = " ";
-            this.VPFlashLog.OpPropiedad[NFile].Variables = 0;
-            this.VPFlashLog.OpPropiedad[NFile].SVariables = " ";
-            this.VPFlashLog.OpPropiedad[NFile].Tiempo = 0;
-            this.VPFlashLog.OpPropiedad[NFile].STiempo = "--:--:--:--";
+            VPFlashLog.OpPropiedad[NFile].Nombre = "VACIO";
+            VPFlashLog.OpPropiedad[NFile].Ocupado = false;
+            VPFlashLog.OpPropiedad[NFile].Frecuencia = 0;
+            VPFlashLog.OpPropiedad[NFile].SFrecuencia = " ";
+            VPFlashLog.OpPropiedad[NFile].Variables = 0;
+            VPFlashLog.OpPropiedad[NFile].SVariables = " ";
+            VPFlashLog.OpPropiedad[NFile].Tiempo = 0;
+            VPFlashLog.OpPropiedad[NFile].STiempo = "--:--:--:--";
         }
 
         private void LBMenu_X_MouseEnter(object sender, EventArgs e)
@@ -817,7 +817,7 @@ namespace AplicacionGenerica
             label.BackColor = Color.White;
             label.ImageIndex = 1;
             // The submenu icon stays in its highlighted form while that column is marked active.
-            if (this.MouseLeaveSup[TLPanelMenu.GetColumn(label)] == 0)
+            if (MouseLeaveSup[TLPanelMenu.GetColumn(label)] == 0)
             {
                 transparent = Color.Transparent;
                 label.BackColor = transparent;
@@ -842,65 +842,65 @@ namespace AplicacionGenerica
             {
                 if ((int)this.IndexOfNivel0 == 3)
                 {
-                    this.NSubOpciones = (byte)this.Menu_Op[2][3].Length;
+                    NSubOpciones = (byte)Menu_Op[2][3].Length;
                 }
                 if ((int)this.IndexOfNivel0 == 2)
                 {
-                    this.NSubOpciones = (byte)this.LSubMenu_X[1].Length;
+                    NSubOpciones = (byte)LSubMenu_X[1].Length;
                 }
                 for (i = 0; i < NSubOpciones; i = i + 1)
                 {
                     transparent = Color.Transparent;
-                    this.LSubMenu_X[this.IndexOfNivel0 - 1][i].BackColor = transparent;
-                    this.LSubMenu_X[this.IndexOfNivel0 - 1][i].Font = new Font("Mircosoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point);
-                    if (this.NTablasLog == 0 || (int)this.IndexOfNivel0 != 3)
+                    LSubMenu_X[this.IndexOfNivel0 - 1][i].BackColor = transparent;
+                    LSubMenu_X[this.IndexOfNivel0 - 1][i].Font = new Font("Mircosoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point);
+                    if (NTablasLog == 0 || (int)this.IndexOfNivel0 != 3)
                     {
                         systemColorWhite = Color.White;
-                        this.LSubMenu_X[this.IndexOfNivel0 - 1][i].ForeColor = systemColorWhite;
+                        LSubMenu_X[this.IndexOfNivel0 - 1][i].ForeColor = systemColorWhite;
                     }
-                    else if (i < this.TCGraphicLogX[(int)this.fLog_SelectedIndex[this.TCGraficoLog.SelectedIndex]].NSerie)
+                    else if (i < TCGraphicLogX[(int)fLog_SelectedIndex[TCGraficoLog.SelectedIndex]].NSerie)
                     {
                         systemColorControlLightLight = Color.White;
-                        this.LSubMenu_X[this.IndexOfNivel0 - 1][i].ForeColor = systemColorControlLightLight;
+                        LSubMenu_X[this.IndexOfNivel0 - 1][i].ForeColor = systemColorControlLightLight;
                     }
                     else
                     {
                         systemColorControlLightLight = Color.Gray;
-                        this.LSubMenu_X[this.IndexOfNivel0 - 1][i].ForeColor = systemColorControlLightLight;
+                        LSubMenu_X[this.IndexOfNivel0 - 1][i].ForeColor = systemColorControlLightLight;
                     }
                 }
-                if (this.NTablasLog != 0 && (int)this.IndexOfNivel0 == 3)
+                if (NTablasLog != 0 && (int)this.IndexOfNivel0 == 3)
                 {
                     this.InitSubMenu();
                 }
                 // Only the clicked row stays marked, so MouseLeave leaves just that row
                 // highlighted.
-                for (j = 0; j < this.MouseLeaveLeft.Length; j = j + 1)
+                for (j = 0; j < MouseLeaveLeft.Length; j = j + 1)
                 {
-                    this.MouseLeaveLeft[j] = 0;
+                    MouseLeaveLeft[j] = 0;
                 }
-                this.MouseLeaveLeft[this.TLPanelSubMenu_X[this.IndexOfNivel0 - 1].GetRow(SubMenuAux)] = 1;
+                MouseLeaveLeft[TLPanelSubMenu_X[this.IndexOfNivel0 - 1].GetRow(SubMenuAux)] = 1;
                 if ((int)this.IndexOfNivel0 == 2)
                 {
                     // Level 1 of menu 2 defaults to 1 so the conversion table below is never
                     // indexed at -1.
-                    if (this.IndexOfNivel1[(int)this.IndexOfNivel0] == 0)
+                    if (IndexOfNivel1[(int)this.IndexOfNivel0] == 0)
                     {
-                        this.IndexOfNivel1[(int)this.IndexOfNivel0] = 1;
+                        IndexOfNivel1[(int)this.IndexOfNivel0] = 1;
                     }
-                    this.IndexOfNivel2[(int)this.IndexOfNivel0] = this.Conversion_OF_IndexOfNivel2[(int)this.IndexOfNivel1[(int)this.IndexOfNivel0] - 1][this.TLPanelSubMenu_X[(int)this.IndexOfNivel0 - 1].GetRow(SubMenuAux)];
+                    IndexOfNivel2[(int)this.IndexOfNivel0] = Conversion_OF_IndexOfNivel2[(int)IndexOfNivel1[(int)this.IndexOfNivel0] - 1][TLPanelSubMenu_X[(int)this.IndexOfNivel0 - 1].GetRow(SubMenuAux)];
                 }
                 else
                 {
                     // Other menus use the 1-based row number directly as the level-2 index.
-                    this.IndexOfNivel2[(int)this.IndexOfNivel0] = (byte)(this.TLPanelSubMenu_X[(int)this.IndexOfNivel0 - 1].GetRow(SubMenuAux) + 1);
+                    IndexOfNivel2[(int)this.IndexOfNivel0] = (byte)(TLPanelSubMenu_X[(int)this.IndexOfNivel0 - 1].GetRow(SubMenuAux) + 1);
                 }
-                if ((int)this.IndexOfNivel0 == 2 && (int)this.IndexOfNivel1[(int)this.IndexOfNivel0] != 9)
+                if ((int)this.IndexOfNivel0 == 2 && (int)IndexOfNivel1[(int)this.IndexOfNivel0] != 9)
                 {
                     systemColorRed = Color.Transparent;
                     this.LTituloSubMenu.BackColor = systemColorRed;
                     this.LTituloSubMenu.Text = SubMenuAux.Text;
-                    this.PTituloSubMenu.BackgroundImage = this.IMenu_Op[(int)this.IndexOfNivel1[(int)this.IndexOfNivel0] - 1][0];
+                    this.PTituloSubMenu.BackgroundImage = IMenu_Op[(int)IndexOfNivel1[(int)this.IndexOfNivel0] - 1][0];
                 }
                 SubMenuAux.Font = new Font("Mircosoft Sans Serif", 10f, FontStyle.Bold, GraphicsUnit.Point);
                 Color red = Color.Red;
@@ -914,7 +914,7 @@ namespace AplicacionGenerica
         {
             Label label = null;
             label = (System.Windows.Forms.Label)sender;
-            if (this.MouseLeaveLeft[this.TLPanelSubMenu_X[this.IndexOfNivel0 - 1].GetRow(label)] == 0)
+            if (MouseLeaveLeft[TLPanelSubMenu_X[this.IndexOfNivel0 - 1].GetRow(label)] == 0)
             {
                 Color transparent = Color.Transparent;
                 label.BackColor = transparent;
@@ -927,7 +927,7 @@ namespace AplicacionGenerica
             label = (System.Windows.Forms.Label)sender;
             if ((int)this.IndexOfNivel0 == 2)
             {
-                float height = this.TLPanelSubMenu_X[(int)this.IndexOfNivel0 - 1].RowStyles[this.TLPanelSubMenu_X[(int)this.IndexOfNivel0 - 1].GetRow(label)].Height;
+                float height = TLPanelSubMenu_X[(int)this.IndexOfNivel0 - 1].RowStyles[TLPanelSubMenu_X[(int)this.IndexOfNivel0 - 1].GetRow(label)].Height;
             }
         }
 
@@ -953,9 +953,9 @@ namespace AplicacionGenerica
             CB_XX = (System.Windows.Forms.ComboBox)sender;
             // Changes are only tracked when loading is at stage 3 and not during a programmatic
             // combo change, so filling the controls does not land on the undo stack.
-            if (this.EtapaCargar == 3 && !this.fChangeCombo)
+            if (EtapaCargar == 3 && !fChangeCombo)
             {
-                this.ValorCB_Ant = (byte)CB_XX.SelectedIndex;
+                ValorCB_Ant = (byte)CB_XX.SelectedIndex;
             }
         }
 
@@ -963,7 +963,7 @@ namespace AplicacionGenerica
         {
             ComboBox CB_XX = null;
             CB_XX = (System.Windows.Forms.ComboBox)sender;
-            if (this.EtapaCargar == 3 && !this.fChangeCombo)
+            if (EtapaCargar == 3 && !fChangeCombo)
             {
                 byte IndexX = GetIndexOfControl(sender, comboBoxes);
                 if (IndexX != 255)
@@ -983,9 +983,9 @@ namespace AplicacionGenerica
             ND_XX = (NumericUpDown)sender;
             // Marks that the value really changed. KeyUp and MouseUp only record an undo entry
             // when this flag is set.
-            if (this.EtapaCargar == 3 && this.fBotonDown == 0)
+            if (EtapaCargar == 3 && fBotonDown == 0)
             {
-                this.fBotonDown = 1;
+                fBotonDown = 1;
             }
         }
 
@@ -993,9 +993,9 @@ namespace AplicacionGenerica
         {
             NumericUpDown ND_XX = null;
             ND_XX = (NumericUpDown)sender;
-            if (this.EtapaCargar == 3)
+            if (EtapaCargar == 3)
             {
-                this.ValorNUD_Ant = Convert.ToDouble(ND_XX.Value);
+                ValorNUD_Ant = Convert.ToDouble(ND_XX.Value);
             }
         }
 
@@ -1007,7 +1007,7 @@ namespace AplicacionGenerica
             // pressed.
             if ((e.KeyData == Keys.Return || e.KeyData == Keys.Up) || e.KeyData == Keys.Down)
             {
-                if (this.EtapaCargar == 3)
+                if (EtapaCargar == 3)
                 {
                     byte IndexX = GetIndexOfControl(sender, numericUpDowns);
                     if (IndexX != 255)
@@ -1026,7 +1026,7 @@ namespace AplicacionGenerica
                     }
                     // The flag is cleared even when the control is unknown, so a stale change is
                     // never recorded later.
-                    this.fBotonDown = 0;
+                    fBotonDown = 0;
                 }
             }
         }
@@ -1035,7 +1035,7 @@ namespace AplicacionGenerica
         {
             NumericUpDown ND_XX = null;
             ND_XX = (NumericUpDown)sender;
-            if (this.EtapaCargar == 3)
+            if (EtapaCargar == 3)
             {
                 byte IndexX = GetIndexOfControl(sender, numericUpDowns);
                 if (IndexX != 255)
@@ -1048,7 +1048,7 @@ namespace AplicacionGenerica
                         ValorNUD_Ant = Convert.ToDouble(ND_XX.Value);
                     }
                 }
-                this.fBotonDown = 0;
+                fBotonDown = 0;
             }
         }
 
@@ -1056,7 +1056,7 @@ namespace AplicacionGenerica
         {
             NumericUpDown ND_XX = null;
             ND_XX = (NumericUpDown)sender;
-            if (this.EtapaCargar == 3)
+            if (EtapaCargar == 3)
             {
                 byte IndexX = GetIndexOfControl(sender, numericUpDowns);
                 if (IndexX != 255)
@@ -1068,7 +1068,7 @@ namespace AplicacionGenerica
 
         private void BN_1_Click(object sender, EventArgs e)
         {
-            if (this.EtapaCargar == 3)
+            if (EtapaCargar == 3)
             {
                 byte IndexX = GetIndexOfControl(sender, BN_X);
                 if (IndexX != 255)

@@ -8,7 +8,6 @@ using System.Timers;
 using System.Windows;
 using System.Threading;
 using System.Windows.Forms;
-using System.Windows.Media;
 using System.Windows.Forms.DataVisualization.Charting;
 
 namespace AplicacionGenerica
@@ -275,15 +274,15 @@ namespace AplicacionGenerica
         /// together.
         /// </summary>
         public static Graphics[] gfx;
-        public static PictureBox[] PBTabla;
+        public static PictureBox[] PBTabla = new PictureBox[10];
         /// <summary>
         /// Qualified as System.Drawing.Point because System.Windows is also imported and has its
         /// own Point type.
         /// </summary>
-        public static System.Drawing.Point[] PBTablaAux;
-        public static TableLayoutPanel[] TLPanelSubMenu_X;
-        public static SplitContainer[] SContainerIzq_X;
-        public static Label[] LSubMenuTitle_X;
+        public static System.Drawing.Point[] PBTablaAux = new System.Drawing.Point[10];
+        public static TableLayoutPanel[] TLPanelSubMenu_X = new TableLayoutPanel[3];
+        public static SplitContainer[] SContainerIzq_X = new SplitContainer[3];
+        public static Label[] LSubMenuTitle_X = new Label[3];
         public static byte[] OpPropiedad_Reverse;
         public static Image IConectado;
         public static Image IDesconectado;
@@ -293,7 +292,7 @@ namespace AplicacionGenerica
         /// </summary>
         public static String S_NDSeparator_Bad, S_NDSeparator_Good;
         public static byte C_NDSeparator_Bad, C_NDSeparator_Good;
-        public static String[] Extension_VectorH;
+        public static String[] Extension_VectorH = new String[] { "rcb", "rcf" };
         public static String FileFiltro_Guardar;
         public static String FileFiltro;
         public static String[] Extension_VectorD;
@@ -566,12 +565,12 @@ namespace AplicacionGenerica
         private static String[] OpPinesFunc_D;
         private static int[] OpPinesSalida_Enabled;
         private static int[] OpPinesEntrada_Enabled;
-        private static TLFuncion[] TLFuncionX_In;
+        private static TLFuncion[] TLFuncionX_In = new TLFuncion[20];
         private static int[] IndexOf_TLFuncionX_In;
         private static int[] IndexOf_TLFuncionX_In2;
-        private static TLFuncion[] TLFuncionX_Out;
+        private static TLFuncion[] TLFuncionX_Out = new TLFuncion[20];
         private static int[] IndexOf_TLFuncionX_Out;
-        private static TLFuncion[] TLFuncionX_Func;
+        private static TLFuncion[] TLFuncionX_Func = new TLFuncion[20];
         private static int[] IndexOf_TLFuncionX_Func;
         private static String[] OpFuncProgMagnitud;
         private static byte[] OpFuncProg_State;
@@ -585,22 +584,22 @@ namespace AplicacionGenerica
         private static byte[] OpFuncProgEnt_State;
         private static byte[] OpFuncProgEnt_IdReverse;
         private static byte[] OpFuncProgEnt_IdChip;
-        private static Panel[] PL_X;
-        private static Label[] LPL_X;
-        private static Label[] LL_X;
-        private static Label[] LND_X;
-        private static NumericUpDown[] numericUpDowns;
+        private static Panel[] PL_X = new Panel[10];
+        private static Label[] LPL_X = new Label[10];
+        private static Label[] LL_X = new Label[100];
+        private static Label[] LND_X = new Label[20];
+        private static NumericUpDown[] numericUpDowns = new NumericUpDown[20];
         private static byte[] ND_Decimales;
         private static byte[] ConvertDecimales;
         private static TCGraphicData TCGraphicDataX;
-        private static ComboBox[] comboBoxes;
-        private static Label[] LCB_X;
-        private static Button[] BN_X;
-        private static Label[] LBN_X;
-        private static Panel[] PB_X;
-        private static Panel[] PBR_X;
-        private static Label[] LPB_X;
-        private static Label[][] LSubMenu_X;
+        private static ComboBox[] comboBoxes = new ComboBox[16];
+        private static Label[] LCB_X = new Label[16];
+        private static Button[] BN_X = new Button[5];
+        private static Label[] LBN_X = new Label[5];
+        private static Panel[] PB_X = new Panel[5];
+        private static Panel[] PBR_X = new Panel[5];
+        private static Label[] LPB_X = new Label[5];
+        private static Label[][] LSubMenu_X = new Label[3][];
         private static Panel[] PTMenu_X;
         private static Label[] LTMenu_X;
         private static Panel[] PBMenu_X;
@@ -730,9 +729,9 @@ namespace AplicacionGenerica
         private static byte fSelectedTabla;
         private static byte[] BotonEspecial;
         private static byte NSubOpcionesTop;
-        private static byte[] MouseLeaveTop;
+        private static byte[] MouseLeaveTop = new byte[32];
         private static char[] NombreFile = new char[32];
-        private static byte[] MouseLeaveSup, MouseLeaveLeft;
+        private static byte[] MouseLeaveSup = new byte[32], MouseLeaveLeft = new byte[64];
         private static byte fGuardado_Pendiente;
         private static byte NSubOpciones, NSubOpcionesAntG;
         private static byte ValorCB_Ant;

@@ -24,9 +24,9 @@ internal static class Ayuda
         preparado = true;
         string baseDir = AppDomain.CurrentDomain.BaseDirectory;
         Environment.CurrentDirectory = baseDir;
-        // Image.FromFile does not map backslashes under Mono: each image gets a link whose name is
+        // Image.FromFile does not map backslashes under Mono: each file gets a link whose name is
         // the backslash path the program asks for.
-        foreach (string f in Directory.GetFiles(Path.Combine(baseDir, "Recursos"), "*.png", SearchOption.AllDirectories))
+        foreach (string f in Directory.GetFiles(Path.Combine(baseDir, "Recursos"), "*", SearchOption.AllDirectories))
         {
             symlink(f, Path.Combine(baseDir, f.Substring(baseDir.Length).TrimStart('/').Replace('/', '\\')));
         }

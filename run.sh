@@ -1,0 +1,10 @@
+#!/usr/bin/env bash
+# Builds the program and starts it under Mono from its output folder, which holds Recursos.
+set -euo pipefail
+cd "$(dirname "$0")"
+dotnet build src/AplicacionGenerica.csproj -v q -nologo -clp:"ErrorsOnly;NoSummary"
+cd src/bin/Debug/net48
+# The program reads Recursos\... with backslashes. MONO_IOMAP maps them for files and folders;
+# Image.FromFile is not mapped, so each file gets a link named by its backslash path.
+find Recursos -type f | while read -r f; do ln -sfn "$PWD/$f" "${f//\//\\}"; done
+MONO_IOMAP=all exec mono AplicacionGenerica.exe

@@ -1,0 +1,329 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+
+namespace AplicacionGenerica
+{
+    /// <summary>
+    /// The members the other parts call and the decompiled program lacked: the page switch, the
+    /// top menu and its icon row, the project list, the program options and the start of the
+    /// datalog state. Members whose work belongs to a later job are declared with that job named.
+    /// </summary>
+    public partial class VPrincipal : System.Windows.Forms.Form
+    {
+        // Size of one serial transfer, as VSPort's own buffers.
+        private const int COMND001 = 200;
+        // Room for every load-section code that VCarga names (1 to 197).
+        private const int gNTABLA = 200;
+        // The ECU keeps 16 datalogs, so at most 16 can be open as tabs.
+        private const int NMaxLogs = 16;
+
+        /// <summary>
+        /// 0 is the projects page (Archivo), 7 the map-editing page (Configuracion) and 6 the
+        /// datalog page (Ingenieria); the other pages are hidden.
+        /// </summary>
+        private void SetPanel(byte Panel)
+        {
+            this.PPrograma_1.Visible = Panel == 0;
+            this.ProgramPanel.Visible = Panel == 7;
+            this.PPrograma_3.Visible = Panel == 6;
+        }
+
+        private void InitDataLog(string Modelo, string Version)
+        {
+            TCGraphicLogX = new TCGraphicLog[NMaxLogs];
+            fLog_SelectedIndex = new byte[NMaxLogs];
+            TCGraficoLog = new TabControl();
+            NTablasLog = 0;
+        }
+
+        /// <summary>
+        /// The two check boxes of the window are kept in Config.txt beside Debug.txt as
+        /// "guardar,seguir"; with no file both start unchecked.
+        /// </summary>
+        private void InitProgramConfig()
+        {
+            string[] array;
+            try
+            {
+                array = File.ReadAllText("Recursos\\Compiler\\Config.txt").Split(',');
+                fCBoxGuardar = Convert.ToByte(array[0]);
+                fCBoxSeguir = Convert.ToByte(array[1]);
+            }
+            catch (Exception)
+            {
+                fCBoxGuardar = 0;
+                fCBoxSeguir = 0;
+            }
+            this.CBoxGuardar.Checked = fCBoxGuardar != 0;
+            this.CBoxSeguir.Checked = fCBoxSeguir != 0;
+        }
+
+        private void SaveProgramConfig()
+        {
+            fCBoxGuardar = (byte)(this.CBoxGuardar.Checked ? 1 : 0);
+            try
+            {
+                File.WriteAllText("Recursos\\Compiler\\Config.txt", fCBoxGuardar + "," + fCBoxSeguir);
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        /// <summary>
+        /// Lays out the lower panel: one lamp per input pin and per output pin, all off, greyed
+        /// where the model marks the pin disabled.
+        /// </summary>
+        private void ResetPanelInf()
+        {
+            TLEntradas.Controls.Clear();
+            TLSalidas.Controls.Clear();
+            for (int i = 0; i < OpPinesEntradaA.Length && i < TLFuncionX_In.Length; i++)
+            {
+                TLFuncionX_In[i].SetTitulo(OpPinesEntradaA[i]);
+                TLFuncionX_In[i].SetEnabled((byte)OpPinesEntrada_Enabled[i]);
+                TLFuncionX_In[i].SetStateGreen(0);
+                TLEntradas.Controls.Add(TLFuncionX_In[i].TPanel, i, 0);
+            }
+            for (int i = 0; i < OpPinesSalida.Length && i < TLFuncionX_Out.Length; i++)
+            {
+                TLFuncionX_Out[i].SetTitulo(OpPinesSalida[i]);
+                TLFuncionX_Out[i].SetEnabled((byte)OpPinesSalida_Enabled[i]);
+                TLFuncionX_Out[i].SetStateGreen(0);
+                TLSalidas.Controls.Add(TLFuncionX_Out[i].TPanel, i, 0);
+            }
+        }
+
+        /// <summary>
+        /// Collects the project files under the projects folder, newest access first, as many as
+        /// LVCItemX holds.
+        /// </summary>
+        private void OrdenarProyectos(string[] Extension)
+        {
+            List<FileInfo> archivos = new List<FileInfo>();
+            foreach (string archivo in Directory.GetFiles(Path.GetFullPath(DirectorioPrincipal.Replace('\\', Path.DirectorySeparatorChar)), "*", SearchOption.AllDirectories))
+            {
+                if (String_IsEndsWith(archivo, Extension) != 0)
+                {
+                    archivos.Add(new FileInfo(archivo));
+                }
+            }
+            archivos.Sort((a, b) => b.LastAccessTime.CompareTo(a.LastAccessTime));
+            NArchivosAct = Math.Min(archivos.Count, LVCItemX.Length);
+            for (int i = 0; i < NArchivosAct; i++)
+            {
+                LVCItemX[i].FileTime = archivos[i].LastAccessTime;
+                LVCItemX[i].LVFecha = archivos[i].LastAccessTime.ToString("g");
+                LVCItemX[i].LVUbicacion = archivos[i].FullName;
+                LVCItemX[i].LVComputadora = Environment.MachineName;
+                LVCItemX[i].LVVersion = SoftwareVersion;
+            }
+        }
+
+        /// <summary>
+        /// Fills the project list in the order OrdenarProyectos left: files used in the last week
+        /// in the first group, older ones in the second. Tag is the index into LVCItemX.
+        /// </summary>
+        private void GetLVArchivo_Orden()
+        {
+            LVArchivo.Items.Clear();
+            for (int i = 0; i < NArchivosAct; i++)
+            {
+                LVCItemX[i].LVItem = new ListViewItem(RemoveExtension_OfString(Path.GetFileName(LVCItemX[i].LVUbicacion), Extension_VectorH), 0);
+                LVCItemX[i].LVItem.Tag = i;
+                LVCItemX[i].LVItem.Group = LVArchivo.Groups[(DateTime.Now - (DateTime)LVCItemX[i].FileTime).TotalDays <= 7 ? 0 : 1];
+                LVArchivo.Items.Add(LVCItemX[i].LVItem);
+            }
+        }
+
+        /// <summary>
+        /// Makes the top menu entry the active page: it stays highlighted, the icon row shows that
+        /// page's icons (top row page - 1), and the row is collapsed or shown as asked.
+        /// </summary>
+        private void LTMenu_X_Click_Func(Label LabelX, bool fCollapsedUpX)
+        {
+            int i;
+            IndexOfNivel0 = (byte)(PTPanelMenu.GetColumn(LabelX) + 1);
+            for (i = 0; i < LTMenu_X.Length; i++)
+            {
+                MouseLeaveTop[i] = 0;
+                LTMenu_X[i].BackColor = Color.Transparent;
+                LTMenu_X[i].ForeColor = Color.White;
+            }
+            MouseLeaveTop[IndexOfNivel0 - 1] = 1;
+            LabelX.BackColor = Color.White;
+            LabelX.ForeColor = Color.Black;
+            TLPanelMenu.Controls.Clear();
+            TLPanelMenu.ColumnStyles.Clear();
+            TLPanelMenu.ColumnCount = 0;
+            string[] iconos = Menu_Top[IndexOfNivel0 - 1] ?? new string[0];
+            LBMenu_X = new Label[iconos.Length];
+            LBMenuText_X = new Label[iconos.Length];
+            for (i = 0; i < iconos.Length; i++)
+            {
+                MouseLeaveSup[i] = 0;
+                LBMenu_X[i] = new Label();
+                LBMenu_X[i].ImageList = ILMenu_Top[IndexOfNivel0 - 1][i];
+                LBMenu_X[i].ImageIndex = 0;
+                LBMenu_X[i].ImageAlign = ContentAlignment.TopCenter;
+                LBMenu_X[i].Size = new Size(ILMenu_Top[IndexOfNivel0 - 1][i].ImageSize.Width + 20, ILMenu_Top[IndexOfNivel0 - 1][i].ImageSize.Height + 26);
+                LBMenu_X[i].Click += delegate(object sender, EventArgs e) { LBMenu_X_Click_Func((Label)sender, false); };
+                LBMenu_X[i].MouseEnter += new EventHandler(this.LBMenu_X_MouseEnter);
+                LBMenu_X[i].MouseLeave += new EventHandler(this.LBMenu_X_MouseLeave);
+                LBMenuText_X[i] = new Label();
+                LBMenuText_X[i].ForeColor = Color.White;
+                LBMenuText_X[i].TextAlign = ContentAlignment.MiddleCenter;
+                // A click on the caption counts as a click on its icon.
+                LBMenuText_X[i].Click += delegate(object sender, EventArgs e) { LBMenu_X_Click_Func((Label)((Control)sender).Parent, false); };
+                this.ShowSubNodoTop(LBMenu_X[i], iconos[i], LBMenuText_X[i]);
+                TLPanelMenu.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
+                TLPanelMenu.Controls.Add(LBMenu_X[i], i, 0);
+                TLPanelMenu.ColumnCount++;
+            }
+            SCBotonesSup.Panel1Collapsed = fCollapsedUpX;
+        }
+
+        /// <summary>
+        /// An icon of the active page: it stays highlighted and becomes the page's level 1. On
+        /// Archivo the first icon, Nuevo, opens the new-project wizard; on a page with submenus the
+        /// icon's submenu fills the left panel.
+        /// </summary>
+        private void LBMenu_X_Click_Func(Label LabelX, bool fCollapsedIzqX)
+        {
+            int i;
+            byte b = (byte)(TLPanelMenu.GetColumn(LabelX) + 1);
+            IndexOfNivel1[IndexOfNivel0] = b;
+            for (i = 0; i < LBMenu_X.Length; i++)
+            {
+                MouseLeaveSup[i] = 0;
+                LBMenu_X[i].BackColor = Color.Transparent;
+                LBMenu_X[i].ImageIndex = 0;
+            }
+            MouseLeaveSup[b - 1] = 1;
+            LabelX.ImageIndex = 1;
+            if (IndexOfNivel0 == 1 && b == 1)
+            {
+                // The wizard starts in the projects folder, so the new project lands in the list.
+                VNuevoM.TBUbicacionArchivo.Text = DirectorioPrincipal;
+                VNuevoM.ShowDialog(this);
+                return;
+            }
+            string[][] submenus = Menu_Op[IndexOfNivel0 - 1];
+            if (submenus == null || b > submenus.Length || submenus[b - 1] == null)
+            {
+                return;
+            }
+            TableLayoutPanel tabla = TLPanelSubMenu_X[IndexOfNivel0 - 1];
+            tabla.Controls.Clear();
+            tabla.RowStyles.Clear();
+            tabla.RowCount = 0;
+            LSubMenu_X[IndexOfNivel0 - 1] = new Label[submenus[b - 1].Length];
+            for (i = 0; i < submenus[b - 1].Length; i++)
+            {
+                Label label = new Label();
+                label.Text = submenus[b - 1][i];
+                label.ForeColor = Color.White;
+                label.Dock = DockStyle.Fill;
+                label.Click += new EventHandler(this.LSubMenu1_Click);
+                label.MouseEnter += new EventHandler(this.LSubMenu1_MouseEnter);
+                label.MouseLeave += new EventHandler(this.LSubMenu1_MouseLeave);
+                LSubMenu_X[IndexOfNivel0 - 1][i] = label;
+                tabla.RowStyles.Add(new RowStyle(SizeType.Absolute, 26));
+                tabla.Controls.Add(label, 0, i);
+                tabla.RowCount++;
+            }
+            LSubMenuTitle_X[IndexOfNivel0 - 1].Text = Menu_Top[IndexOfNivel0 - 1][b - 1];
+            SContainerIzq_X[IndexOfNivel0 - 1].Panel1Collapsed = fCollapsedIzqX;
+        }
+
+        /// <summary>
+        /// Shows the connection state of the main loop (0 is no link) by the status icon.
+        /// </summary>
+        private void SetStateConexion_Func(byte Conexion)
+        {
+            this.PBConexion.Image = Conexion != 0 ? IConectado : IDesconectado;
+            this.LConexion.Text = Conexion != 0 ? "Conectado" : "Desconectado";
+        }
+
+        /// <summary>
+        /// The main loop. Here it ends the program once a close has gone through the save prompt
+        /// (fCerrarPrograma 9); the ECU link job adds the serial work.
+        /// </summary>
+        private void TSerie_Tick(object sender, EventArgs e)
+        {
+            if (fCerrarPrograma == 9)
+            {
+                this.TSerie.Enabled = false;
+                this.Close();
+            }
+        }
+
+        // The datalog-charts job lays out the channels of the open log here.
+        private void InitSubMenu()
+        {
+        }
+
+        private void SetPaintLog()
+        {
+        }
+
+        private void SetZoom(double Minimo, double Maximo)
+        {
+        }
+
+        private void EvaluatePosCloseXY(byte Tipo)
+        {
+        }
+
+        // The table and parameter editing job fills these.
+        private void SetFunc_FilaXX_Botones(byte Index, byte Offset)
+        {
+        }
+
+        private void SetTecladoPlus(DataGridView DataGridViewX, double Paso, double PasoShift, bool Shift, byte RowOffsetX, byte Tipo)
+        {
+        }
+
+        private void RefreshTable(DataGridView DataGridViewX, byte RowInicial, byte RowOffsetX, double Valor, byte Tipo)
+        {
+        }
+
+        private void SetFunc_BUndoRedo(byte Tipo)
+        {
+        }
+
+        private void CopySaves()
+        {
+        }
+
+        private void InitSubSaves(byte Tipo)
+        {
+        }
+
+        // The project open and save job fills these; no file is read or written yet.
+        private void SetGetFiles(byte Tipo)
+        {
+        }
+
+        private byte SetFileSelected()
+        {
+            return 0;
+        }
+
+        // The ECU link job fills these: until then no reload starts (1 is failure) and no live
+        // value arrives.
+        private byte InitVCarga_Index(string Modelo, string Version, byte Tipo)
+        {
+            return 1;
+        }
+
+        private double GetVar_Online(ushort Id)
+        {
+            return 0;
+        }
+    }
+}
