@@ -402,8 +402,9 @@ namespace AplicacionGenerica
                 this.DTablaView.Controls.Add(PBTabla[i]);
             }
             // The watcher's path is set before the project list is first read, so both use the
-            // same root folder.
-            this.FSWatcher.Path = DirectorioPrincipal;
+            // same root folder. The watcher takes the system's own separators, as the list does.
+            this.FSWatcher.Path = DirectorioPrincipal.Replace('\\', Path.DirectorySeparatorChar);
+            this.FSWatcher.EnableRaisingEvents = true;
             this.GetProyectos();
 
             fFileSystemChanged = 0;

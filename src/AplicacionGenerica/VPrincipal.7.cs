@@ -250,8 +250,8 @@ namespace AplicacionGenerica
         }
 
         /// <summary>
-        /// The main loop. Here it ends the program once a close has gone through the save prompt
-        /// (fCerrarPrograma 9); the ECU link job adds the serial work.
+        /// The main loop. It ends the program once a close has gone through the save prompt
+        /// (fCerrarPrograma 9) and lists the projects again when their folder changed.
         /// </summary>
         private void TSerie_Tick(object sender, EventArgs e)
         {
@@ -259,6 +259,12 @@ namespace AplicacionGenerica
             {
                 this.TSerie.Enabled = false;
                 this.Close();
+                return;
+            }
+            if (IsFilesChange(Extension_VectorH))
+            {
+                GetProyectos();
+                SetFunc_LVArchivo_SelectedIndexChanged();
             }
         }
 
