@@ -601,11 +601,143 @@ public class VSPort
 
 //*****************************************************************************************
 
-        // Polled by the windows' serial timers; 1 means SPNuevo has just been connected. The
-        // ECU-link issue writes its work, until then nothing is connected.
+        // Ticks that a reply is awaited, and identification requests to one port.
+        private const int PortCountTimeMax = 100;
+        private const int PortCountTriesMax = 3;
+
+        // Polled by the windows' serial timers (Mono raises no DataReceived). Once a port is open it
+        // asks the ECU who it is (the frames are written at the top of stubs/ecu/Program.cs) and
+        // reads the reply; on "Automático" it tries each port in turn. SubState is the step: 0
+        // send the request, 1 await the reply, 2 read it. Returns 1 while connected.
         public byte MainTick(byte Tipo)
         {
+            if (this.StateNuevo == 5)
+            {
+                if (this.fBDetectar == 0 && this.SPNuevo.IsOpen)
+                {
+                    return 1;
+                }
+                this.SPNuevo.Close();
+                this.SetDesconectarState();
+            }
+            if (this.fCloseWindow == 1)
+            {
+                // Offline the model and version are the ones chosen.
+                this.SciModelo = this.CBModelo.Text;
+                this.SciVersionS = this.CBVersion.Text;
+            }
+            if (this.BWSerialPort.IsBusy)
+            {
+                return 0;
+            }
+            this.RecibirDatos();
+            if (this.StateNuevo == 2)
+            {
+                this.SubState = 0;
+                // Each scan takes the ports there are when it starts.
+                if (this.PortCount == 0)
+                {
+                    this.ArrayPuertos = SerialPort.GetPortNames();
+                }
+                if (this.PortCount < this.ArrayPuertos.Length)
+                {
+                    this.SetSciText("Analizando", this.ArrayPuertos[this.PortCount], true);
+                    this.ConectarConPuerto(this.ArrayPuertos[this.PortCount]);
+                }
+                else
+                {
+                    this.SetFailSci();
+                }
+            }
+            else if (this.StateNuevo == 4)
+            {
+                this.SubState = 0;
+                this.SetFailSci();
+            }
+            else if (this.StateNuevo == 1 && this.StateB == 11)
+            {
+                if (this.SubState == 0)
+                {
+                    this.DataTx[0] = 0x01;
+                    this.DataTx[1] = 0;
+                    this.NBytesXXX = 0;
+                    this.SPNuevo.DiscardInBuffer();
+                    this.fRecibirDato = 0;
+                    this.PortCountTime = 0;
+                    this.SubState = 1;
+                    this.StateB = 2;
+                    this.BWSerialPort.RunWorkerAsync();
+                }
+                else if (this.SubState == 1)
+                {
+                    if (this.fRecibirDato == 1 && this.NBytes2Read >= 13)
+                    {
+                        this.SubState = 2;
+                        this.StateB = 3;
+                        this.BWSerialPort.RunWorkerAsync();
+                    }
+                    else if (++this.PortCountTime > PortCountTimeMax)
+                    {
+                        this.SetFailPuerto();
+                    }
+                }
+                else if (this.fRecibirDato == 2)
+                {
+                    this.fRecibirDato = 0;
+                    this.SubState = 0;
+                    if (this.DataRx[0] == 0x01 && this.DataRx[1] == 11)
+                    {
+                        return this.SetIdentificacion();
+                    }
+                    if (this.PortCountTries >= PortCountTriesMax)
+                    {
+                        this.SetFailPuerto();
+                    }
+                }
+            }
             return 0;
+        }
+
+        // A port that does not answer is closed; the scan goes on with the next one.
+        private void SetFailPuerto()
+        {
+            this.SPNuevo.Close();
+            this.SubState = 0;
+            if (this.fUniquePort == 0)
+            {
+                this.StateNuevo = 2;
+                this.PortCount = this.PortCount + 1;
+            }
+            else
+            {
+                this.StateNuevo = 4;
+            }
+        }
+
+        // The ECU's answer: its model, version and number of datalog variables. A model and
+        // version that Versiones.txt lacks is refused; else the link is up and the combos show them.
+        private byte SetIdentificacion()
+        {
+            this.SciModelo = this.ReplaceString(System.Text.Encoding.ASCII.GetString(this.DataRx, 2, 8), 8).Trim();
+            this.SciVersion_Entero = this.DataRx[10];
+            this.SciVersion_Decimal = this.DataRx[11];
+            this.SciVersionS = this.SciVersion_Entero + "." + this.SciVersion_Decimal.ToString("00");
+            this.SciVersion_NMaxVariablesDatalog = this.DataRx[12];
+            if (AplicacionGenerica.VPrincipal.IsExistSoport(this.SciModelo, this.SciVersionS) == 0)
+            {
+                this.SPNuevo.Close();
+                this.SetFailSoporte();
+                return 0;
+            }
+            this.StateNuevo = 5;
+            this.BDetectar.Text = "Desconectar";
+            this.SetSciText("Encontrado", this.SPNuevo.PortName, true);
+            Module1.anc = 1;
+            this.CBModelo.SelectedIndex = this.CBModelo.FindStringExact(this.SciModelo);
+            this.UpdateCBVersion();
+            this.CBVersion.SelectedIndex = this.CBVersion.FindStringExact(this.SciVersionS);
+            Module1.anc = 0;
+            return 1;
         }
 
 //*****************************************************************************************

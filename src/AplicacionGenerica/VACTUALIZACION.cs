@@ -141,7 +141,7 @@ namespace AplicacionGenerica
 			this.BVersion.TabIndex = 31;
 			this.BVersion.Text = "Detectar";
 			this.BVersion.UseVisualStyleBackColor = false;
-			this.BVersion.Visible = false;
+			this.BVersion.Visible = true;
 			this.BVersion.Click += new EventHandler(this.BVersion_Click);
 			this.BExaminar.BackColor = Color.White;
 			this.BExaminar.FlatStyle = FlatStyle.Flat;
@@ -231,8 +231,14 @@ namespace AplicacionGenerica
 			this.PBarra.ResumeLayout(false);
 			base.ResumeLayout(false);
 		}
+		/// <summary>
+		/// The main window's loop does the serial work of the update and of "Detectar"; the window
+		/// follows the link and shows the version it has.
+		/// </summary>
 		private void TMain_Tick(object sender, EventArgs e)
 		{
+			this.SetState(Module1.rs == 0 && Module1.tf != 0);
+			this.TBVersion.Text = this.Firma;
 		}
 		private void Init4Lenguaje()
 		{
@@ -250,7 +256,7 @@ namespace AplicacionGenerica
 		/// and up down by two into bits 14-21, and sets bit 22; e.g. 0x14000 gives 0x4000 |
 		/// 0x400000 = 0x404000. Any other Tipo returns the address unchanged.
 		/// </summary>
-		private uint Logical2Global(byte Tipo, uint AddrLogical)
+		internal uint Logical2Global(byte Tipo, uint AddrLogical)
 		{
 			if (Tipo == 1)
 			{

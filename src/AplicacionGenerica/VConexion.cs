@@ -24,8 +24,21 @@ namespace AplicacionGenerica
         	this.Text = "Conexión";
         }
 
+        /// <summary>
+        /// Runs the port panel's work. The dialog closes once the ECU is found, or on "Aceptar"
+        /// offline; Module1 keeps the state as SetStateConexion reads it, so the dialog reopens in it.
+        /// </summary>
         private void TSerie_Tick(object sender, System.EventArgs e)
         {
+            byte conectado = VSPortVentana.MainTick(0);
+            if (this.Visible && ((conectado == 1 && Module1.tf == 0) || VSPortVentana.fCloseWindow == 1))
+            {
+                this.Close();
+            }
+            VSPortVentana.fCloseWindow = 0;
+            Module1.tf = (byte)(conectado == 1 ? 2 : 0);
+            Module1.wk = (byte)VSPortVentana.CBVersion.SelectedIndex;
+            Module1.yu = (byte)VSPortVentana.CBPuerto.SelectedIndex;
         }
     }
 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
+using System.Text;
 using System.Windows.Forms;
 
 namespace AplicacionGenerica
@@ -266,6 +267,179 @@ namespace AplicacionGenerica
                 GetProyectos();
                 SetFunc_LVArchivo_SelectedIndexChanged();
             }
+            // The port that the connection dialog connected is this window's link while it lasts.
+            VSPort puerto = VConexionM.VSPortVentana;
+            if ((puerto.StateNuevo == 5) != (Module1.qq != 0))
+            {
+                if (puerto.StateNuevo == 5)
+                {
+                    serialPort = puerto.SPNuevo;
+                    GotoState(1, 0, 0);
+                    SetStateConexion_Func(1);
+                    VActualizacionM.Firma = puerto.SciModelo + " " + puerto.SciVersionS;
+                }
+                else
+                {
+                    SetFunc_Desconectar();
+                }
+                LTMenu_X[4].Enabled = Module1.qq != 0;
+            }
+            if (Module1.qq != 0)
+            {
+                SetFunc_Actualizacion();
+            }
+        }
+
+        // The command whose reply is awaited, 0 when none is.
+        private static byte ComandoEnCurso;
+        // The firmware record that the update sends next.
+        private static int iRegistro;
+
+        /// <summary>
+        /// Sends DataTx as a frame of the protocol at the top of stubs/ecu/Program.cs: the command,
+        /// N data bytes, and the reply awaited has NRespuesta data bytes.
+        /// </summary>
+        private void EnviarTrama(byte Comando, byte N, byte NRespuesta)
+        {
+            DataTx[0] = Comando;
+            DataTx[1] = N;
+            NBytes2ReadMax = (uint)(NRespuesta + 2);
+            TimerSerialCont = 0;
+            ComandoEnCurso = Comando;
+            try
+            {
+                serialPort.DiscardInBuffer();
+                serialPort.Write(DataTx, 0, N + 2);
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        /// <summary>
+        /// 0 while the reply is awaited, 1 when it came whole and answers the command, 2 when it is
+        /// late or invalid; NInvalidos counts those.
+        /// </summary>
+        private byte RecibirTrama()
+        {
+            if (serialPort.IsOpen && serialPort.BytesToRead < NBytes2ReadMax && ++TimerSerialCont < TimerSerialCont_MAX)
+            {
+                return 0;
+            }
+            RecibirDatos();
+            byte comando = ComandoEnCurso;
+            ComandoEnCurso = 0;
+            if (Module1.vo == NBytes2ReadMax && DataRx[0] == comando && DataRx[1] == NBytes2ReadMax - 2)
+            {
+                return 1;
+            }
+            NInvalidos++;
+            return 2;
+        }
+
+        /// <summary>
+        /// The update window's requests: "Detectar" (Module1.ww) asks the ECU its version, and
+        /// "Actualizar" (Module1.rs) sends the file's records to its bootloader, one frame per
+        /// tick. Module1.qz is the step: 0 the S0 header, 1 the data records, 2 the end.
+        /// </summary>
+        private void SetFunc_Actualizacion()
+        {
+            VActualizacion v = VActualizacionM;
+            if (ComandoEnCurso != 0)
+            {
+                byte r = RecibirTrama();
+                if (r == 0)
+                {
+                    return;
+                }
+                if (Module1.ww == 1)
+                {
+                    if (r == 1)
+                    {
+                        v.Firma = Encoding.ASCII.GetString(DataRx, 2, 8).Replace('\0', ' ').Trim() + " " + GetStringVersion(DataRx[10], DataRx[11]);
+                    }
+                    Module1.ww = 0;
+                }
+                else if (r != 1)
+                {
+                    SetFinActualizacion("Error en la actualización");
+                }
+                else if (Module1.qz == 0)
+                {
+                    Module1.qz = 1;
+                    iRegistro = 0;
+                }
+                else if (Module1.qz == 1)
+                {
+                    iRegistro++;
+                    v.LPorcentaje.Text = (100.0 * iRegistro / v.S19_SData_Total.Length).ToString("0.0") + "%";
+                    v.PBarraRellena.Width = v.PBarraRellena.Parent.ClientSize.Width * iRegistro / v.S19_SData_Total.Length;
+                }
+                else
+                {
+                    v.LPorcentaje.Text = "100.0%";
+                    v.PBarraRellena.Width = v.PBarraRellena.Parent.ClientSize.Width;
+                    SetFinActualizacion("Actualización finalizada");
+                }
+                return;
+            }
+            if (Module1.ww == 1)
+            {
+                EnviarTrama(0x01, 0, 11);
+            }
+            else if (Module1.rs == 1 && Module1.qz == 0)
+            {
+                if (v.S19_SData == null)
+                {
+                    SetFinActualizacion("Archivo sin cabecera S0");
+                    return;
+                }
+                for (int i = 0; i < v.S19_SData.Length; i++)
+                {
+                    DataTx[2 + i] = Convert.ToByte(v.S19_SData[i], 16);
+                }
+                v.LAEstado.Text = "Actualizando";
+                EnviarTrama(0x10, (byte)v.S19_SData.Length, 0);
+            }
+            else if (Module1.rs == 1 && Module1.qz == 1)
+            {
+                // Records S1 (16-bit address) and S2 (24-bit, paged) carry data; the others are
+                // skipped. Their addresses go to the ECU as global ones.
+                string registro = null;
+                for (; iRegistro < v.S19_SData_Total.Length; iRegistro++)
+                {
+                    registro = v.S19_SData_Total[iRegistro].Trim();
+                    if (registro.StartsWith("1") || registro.StartsWith("2"))
+                    {
+                        break;
+                    }
+                }
+                if (iRegistro >= v.S19_SData_Total.Length)
+                {
+                    Module1.qz = 2;
+                    EnviarTrama(0x12, 0, 0);
+                    return;
+                }
+                byte largo = Convert.ToByte(registro.Substring(1, 2), 16);
+                byte tipo = (byte)(registro[0] - '0');
+                uint direccion = v.Logical2Global(tipo, Convert.ToUInt32(registro.Substring(3, 2 * (tipo + 1)), 16));
+                DataTx[2] = (byte)(direccion >> 16);
+                DataTx[3] = (byte)(direccion >> 8);
+                DataTx[4] = (byte)direccion;
+                int n = largo - tipo - 2;
+                for (int i = 0; i < n; i++)
+                {
+                    DataTx[5 + i] = Convert.ToByte(registro.Substring(5 + 2 * tipo + 2 * i, 2), 16);
+                }
+                EnviarTrama(0x11, (byte)(3 + n), 0);
+            }
+        }
+
+        private void SetFinActualizacion(string Estado)
+        {
+            VActualizacionM.LAEstado.Text = Estado;
+            Module1.rs = 0;
+            Module1.qz = 0;
         }
 
         // The datalog-charts job lays out the channels of the open log here.

@@ -578,7 +578,7 @@ namespace AplicacionGenerica
         /// per model, separated by '&amp;' in the same order. Returns 1 if the version is listed
         /// for that model, and 0 otherwise. The byte counter assumes fewer than 255 models.
         /// </summary>
-        private byte IsExistSoport(string ModeloI, string VersionI)
+        internal static byte IsExistSoport(string ModeloI, string VersionI)
         {
             String[] array;
             int num;

@@ -1,4 +1,7 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Runtime.InteropServices;
@@ -52,5 +55,70 @@ internal static class Ayuda
     public static void Tick(object o, string nombre)
     {
         Llamar(o, nombre, o, EventArgs.Empty);
+    }
+
+    /// <summary>
+    /// Lets the windows' timers run until the condition holds, at most 10 s. Each message box that
+    /// opens meanwhile is closed and its text added to mensajes.
+    /// </summary>
+    public static bool Esperar(Func<bool> condicion, List<string> mensajes = null)
+    {
+        System.Windows.Forms.Timer t = new System.Windows.Forms.Timer();
+        t.Interval = 50;
+        t.Tick += delegate
+        {
+            foreach (System.Windows.Forms.Form f in new ArrayList(System.Windows.Forms.Application.OpenForms))
+            {
+                if (f.GetType().Name == "MessageBoxForm")
+                {
+                    if (mensajes != null) mensajes.Add(Campo<string>(f, "msgbox_text"));
+                    f.Close();
+                }
+            }
+        };
+        t.Start();
+        DateTime fin = DateTime.Now.AddSeconds(10);
+        while (!condicion() && DateTime.Now < fin)
+        {
+            System.Windows.Forms.Application.DoEvents();
+            System.Threading.Thread.Sleep(5);
+        }
+        t.Stop();
+        return condicion();
+    }
+}
+
+/// <summary>
+/// The ECU stand-in (stubs/ecu) behind the pseudo serial port /dev/ttyUSB8, with the model and
+/// version given, while the test runs.
+/// </summary>
+internal sealed class Ecu : IDisposable
+{
+    public const string Puerto = "/dev/ttyUSB8";
+    private readonly Process socat;
+
+    public Ecu(string modelo = "R", string version = "1.00")
+    {
+        string dir = AppDomain.CurrentDomain.BaseDirectory;
+        ProcessStartInfo info = new ProcessStartInfo("socat", "PTY,link=" + Puerto + ",raw,echo=0 EXEC:\"mono " + Path.Combine(dir, "ecu.exe") + " " + modelo + " " + version + "\"");
+        info.UseShellExecute = false;
+        info.EnvironmentVariables.Remove("LD_PRELOAD");
+        socat = Process.Start(info);
+        DateTime fin = DateTime.Now.AddSeconds(10);
+        while (!File.Exists(Puerto) && DateTime.Now < fin) System.Threading.Thread.Sleep(20);
+        // The stand-in answers once Mono has started it: an identification request waits for that.
+        using (System.IO.Ports.SerialPort p = new System.IO.Ports.SerialPort(Puerto, 115200))
+        {
+            p.Open();
+            p.Write(new byte[] { 0x01, 0 }, 0, 2);
+            while (p.BytesToRead < 13 && DateTime.Now < fin) System.Threading.Thread.Sleep(20);
+        }
+    }
+
+    public void Dispose()
+    {
+        socat.Kill();
+        socat.WaitForExit();
+        File.Delete(Puerto);
     }
 }

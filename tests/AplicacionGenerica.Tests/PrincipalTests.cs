@@ -85,18 +85,6 @@ public class PrincipalTests
         }
     }
 
-    // Lets the window's loop and the folder watcher run until the condition holds, at most 5 s.
-    private static bool Esperar(Func<bool> condicion)
-    {
-        DateTime fin = DateTime.Now.AddSeconds(5);
-        while (!condicion() && DateTime.Now < fin)
-        {
-            Application.DoEvents();
-            System.Threading.Thread.Sleep(10);
-        }
-        return condicion();
-    }
-
     private static bool Listado(VPrincipal v, string nombre)
     {
         foreach (ListViewItem item in Ayuda.Campo<ListView>(v, "LVArchivo").Items)
@@ -112,9 +100,9 @@ public class PrincipalTests
         VPrincipal v = Abrir();
         string archivo = Path.Combine(VPrincipal.DirectorioPrincipal.Replace('\\', '/'), Guid.NewGuid().ToString("N") + ".rcb");
         File.WriteAllText(archivo, "");
-        Assert.True(Esperar(() => Listado(v, Path.GetFileNameWithoutExtension(archivo))));
+        Assert.True(Ayuda.Esperar(() => Listado(v, Path.GetFileNameWithoutExtension(archivo))));
         File.Delete(archivo);
-        Assert.True(Esperar(() => !Listado(v, Path.GetFileNameWithoutExtension(archivo))));
+        Assert.True(Ayuda.Esperar(() => !Listado(v, Path.GetFileNameWithoutExtension(archivo))));
         v.Dispose();
     }
 

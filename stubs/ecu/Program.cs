@@ -1,0 +1,145 @@
+// Stand-in for the engine control unit (the device is not rebuilt here). It answers the program's
+// serial protocol from its own state, on standard input and output; stubs/ecu/run.sh puts it
+// behind a pseudo serial port with socat.
+//
+// The protocol, both ways, one frame layout:
+//   [command] [n] [n data bytes]             n + 2 bytes; the program's VSPort sends NBytesXXX = n
+// Every reply carries the request's command, or command | 0x80 when the ECU refuses it, and always
+// the length that the command's reply has (a refusal's data are zeros). Numbers are big-endian.
+//   0x01 Identification: n 0. Reply n 11: model (8 bytes of ASCII, NUL padded), version entero,
+//        version decimal, number of datalog variables.
+//   0x10 Bootloader start: n = the bytes of the firmware file's S0 record (count, address 2 bytes,
+//        data, checksum); the data is the ASCII text "<model> <entero>.<decimal>". Reply n 0.
+//        Refused when the checksum or the text is wrong or the model is not this one. The flash
+//        is erased and the ECU stays in its bootloader.
+//   0x11 Write: n = 3 + k, a global address (3 bytes) and k data bytes, k at least 1. Reply n 0.
+//        Refused outside the bootloader or outside the flash (global 0x400000 to 0x7FFFFF).
+//   0x12 End: n 0. Reply n 0. Refused outside the bootloader or when nothing was written; else
+//        the version becomes the one the S0 record carried and the bootloader ends.
+//
+// Usage: mono ecu.exe [model] [version], R 1.00 when not given.
+using System;
+using System.IO;
+using System.Text;
+
+internal static class Ecu
+{
+    private const uint FlashInicio = 0x400000, FlashFin = 0x800000;
+
+    private static string Modelo = "R";
+    private static byte Entero = 1, Decimal = 0;
+    private static readonly byte NVariablesDatalog = 16;
+    private static readonly byte[] Flash = new byte[FlashFin - FlashInicio];
+    private static bool Bootloader;
+    private static int Escritos;
+    private static byte EnteroNuevo, DecimalNuevo;
+
+    private static void Main(string[] args)
+    {
+        if (args.Length > 0) Modelo = args[0];
+        if (args.Length > 1 && !LeerVersion(args[1], out Entero, out Decimal))
+        {
+            Console.Error.WriteLine("ecu: version as entero.decimal, such as 1.00");
+            return;
+        }
+        Stream entrada = Console.OpenStandardInput();
+        Stream salida = Console.OpenStandardOutput();
+        byte[] cabecera = new byte[2];
+        while (Leer(entrada, cabecera))
+        {
+            byte[] datos = new byte[cabecera[1]];
+            if (!Leer(entrada, datos)) break;
+            byte[] respuesta = Responder(cabecera[0], datos);
+            salida.Write(respuesta, 0, respuesta.Length);
+            salida.Flush();
+        }
+    }
+
+    private static bool Leer(Stream entrada, byte[] buffer)
+    {
+        int leidos = 0;
+        while (leidos < buffer.Length)
+        {
+            int n = entrada.Read(buffer, leidos, buffer.Length - leidos);
+            if (n <= 0) return false;
+            leidos += n;
+        }
+        return true;
+    }
+
+    private static bool LeerVersion(string texto, out byte entero, out byte decimales)
+    {
+        string[] partes = texto.Split('.');
+        entero = decimales = 0;
+        return partes.Length == 2 && byte.TryParse(partes[0], out entero) && byte.TryParse(partes[1], out decimales);
+    }
+
+    // The reply to one frame: its data, or null to refuse, with the length the command's reply has.
+    private static byte[] Responder(byte comando, byte[] d)
+    {
+        byte[] datos;
+        int largo;
+        switch (comando)
+        {
+            case 0x01:
+                largo = 11;
+                datos = new byte[largo];
+                Encoding.ASCII.GetBytes(Modelo, 0, Math.Min(Modelo.Length, 8), datos, 0);
+                datos[8] = Entero;
+                datos[9] = Decimal;
+                datos[10] = NVariablesDatalog;
+                break;
+            case 0x10:
+                largo = 0;
+                datos = IniciarBootloader(d) ? new byte[0] : null;
+                break;
+            case 0x11:
+                largo = 0;
+                datos = Escribir(d) ? new byte[0] : null;
+                break;
+            case 0x12:
+                largo = 0;
+                datos = null;
+                if (Bootloader && Escritos > 0)
+                {
+                    Bootloader = false;
+                    Entero = EnteroNuevo;
+                    Decimal = DecimalNuevo;
+                    datos = new byte[0];
+                }
+                break;
+            default:
+                largo = 0;
+                datos = null;
+                break;
+        }
+        byte[] trama = new byte[largo + 2];
+        trama[0] = datos == null ? (byte)(comando | 0x80) : comando;
+        trama[1] = (byte)largo;
+        if (datos != null) Array.Copy(datos, 0, trama, 2, largo);
+        return trama;
+    }
+
+    private static bool IniciarBootloader(byte[] s0)
+    {
+        int suma = 0;
+        foreach (byte b in s0) suma += b;
+        if (s0.Length < 4 || s0[0] != s0.Length - 1 || (suma & 0xFF) != 0xFF) return false;
+        string[] texto = Encoding.ASCII.GetString(s0, 3, s0.Length - 4).Split(' ');
+        if (texto.Length != 2 || texto[0] != Modelo || !LeerVersion(texto[1], out EnteroNuevo, out DecimalNuevo)) return false;
+        for (int i = 0; i < Flash.Length; i++) Flash[i] = 0xFF;
+        Bootloader = true;
+        Escritos = 0;
+        return true;
+    }
+
+    private static bool Escribir(byte[] d)
+    {
+        if (!Bootloader || d.Length < 4) return false;
+        uint direccion = (uint)(d[0] << 16 | d[1] << 8 | d[2]);
+        if (direccion < FlashInicio || direccion + d.Length - 3 > FlashFin) return false;
+        Array.Copy(d, 3, Flash, direccion - FlashInicio, d.Length - 3);
+        Escritos++;
+        return true;
+    }
+}
