@@ -79,6 +79,8 @@ namespace AplicacionGenerica
             Panel[] Botones = { this.PPanelBotonPaso1, this.PPanelBotonPaso2, this.PPanelBotonPaso3, this.PPanelBotonPaso4, this.PPanelBotonPaso5 };
             if (Paso >= Pasos.Length)
             {
+                // The wizard is finished: the main window makes its project (Module1.ul).
+                Module1.ul = 1;
                 this.Close();
                 return;
             }
@@ -265,6 +267,46 @@ namespace AplicacionGenerica
             this.ILAnt.Images.Clear();
             this.ILAnt.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VNuevo\\2_0A.png"));
             this.ILAnt.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VNuevo\\2_0V.png"));
+        }
+
+        // The model and version the project is made for, chosen or found by the version panel.
+        internal string[] GetModeloVersion()
+        {
+            return new string[] { this.VSPortV.CBModelo.Text, this.VSPortV.CBVersion.Text };
+        }
+
+        /// <summary>
+        /// The finished wizard's choices applied to the model's data: the configuration section
+        /// gets the cylinders, the injection and ignition types and the wheel, then the RPM limit
+        /// and the MAP limit in hundredths (little-endian shorts, as the tables); each table is
+        /// cut at its axis's limit. Returns the port the wizard found the ECU on, released for the
+        /// main window, or null offline.
+        /// </summary>
+        internal unsafe string SetProyectoNuevo(byte[] Configuracion, byte[] RpmAvance, byte[] Avance, byte[] RpmEficiencia, byte[] EficienciaRpm, byte[] MapEficiencia, byte[] EficienciaMap)
+        {
+            this.InitDefaultValues();
+            ushort rpm = (ushort)this.NDRpmMax.Value;
+            ushort map = (ushort)(this.NDMapMax.Value * 100);
+            ushort largo;
+            Configuracion[0] = this.NCilindros;
+            Configuracion[1] = (byte)this.CBTipoIny.SelectedIndex;
+            Configuracion[2] = (byte)this.CBTipoEnc.SelectedIndex;
+            Configuracion[3] = (byte)this.CBDientes.SelectedIndex;
+            fixed (byte* c = Configuracion, x = RpmAvance, y = Avance, x2 = RpmEficiencia, y2 = EficienciaRpm, x3 = MapEficiencia, y3 = EficienciaMap)
+            {
+                ((ushort*)c)[2] = rpm;
+                ((ushort*)c)[3] = map;
+                this.SetTabla_Limites((short*)x, (short*)y, (ushort)(Avance.Length / 2), &largo, rpm);
+                this.SetTabla_Limites((short*)x2, (short*)y2, (ushort)(EficienciaRpm.Length / 2), &largo, rpm);
+                this.SetTabla_Limites((short*)x3, (short*)y3, (ushort)(EficienciaMap.Length / 2), &largo, map);
+            }
+            if (this.VSPortV.StateNuevo != 5)
+            {
+                return null;
+            }
+            this.VSPortV.SPNuevo.Close();
+            this.VSPortV.SetDesconectarState();
+            return this.VSPortV.SPNuevo.PortName;
         }
 
         public unsafe void SetTabla_Limites(short* VectorX, short* VectorY, ushort Tam, ushort* LargoP, ushort LimiteFinal)

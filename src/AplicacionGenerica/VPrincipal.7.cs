@@ -119,7 +119,8 @@ namespace AplicacionGenerica
             {
                 LVCItemX[i].FileTime = archivos[i].LastAccessTime;
                 LVCItemX[i].LVFecha = archivos[i].LastAccessTime.ToString("g");
-                LVCItemX[i].LVUbicacion = archivos[i].FullName;
+                // In the program's own form of a path, whose folders SetDirectoriosDefault splits.
+                LVCItemX[i].LVUbicacion = archivos[i].FullName.Replace(Path.DirectorySeparatorChar, '\\');
                 LVCItemX[i].LVComputadora = Environment.MachineName;
                 LVCItemX[i].LVVersion = SoftwareVersion;
             }
@@ -211,6 +212,16 @@ namespace AplicacionGenerica
                 // The wizard starts in the projects folder, so the new project lands in the list.
                 VNuevoM.TBUbicacionArchivo.Text = DirectorioPrincipal;
                 VNuevoM.ShowDialog(this);
+                if (Module1.ul == 1)
+                {
+                    Module1.ul = 0;
+                    SetFunc_ProyectoNuevo();
+                }
+                return;
+            }
+            if (IndexOfNivel0 == 1 && b == 2)
+            {
+                AbrirProyecto(FileFiltro, Extension_VectorH);
                 return;
             }
             string[][] submenus = Menu_Op[IndexOfNivel0 - 1];
@@ -267,11 +278,13 @@ namespace AplicacionGenerica
                 GetProyectos();
                 SetFunc_LVArchivo_SelectedIndexChanged();
             }
-            // The port that the connection dialog connected is this window's link while it lasts.
+            // The port that the connection dialog connected is this window's link while it lasts;
+            // the status icon shows whether the window has it.
             VSPort puerto = VConexionM.VSPortVentana;
-            if ((puerto.StateNuevo == 5) != (Module1.qq != 0))
+            bool enlace = puerto.StateNuevo == 5;
+            if (enlace != (PBConexion.Image == IConectado))
             {
-                if (puerto.StateNuevo == 5)
+                if (enlace)
                 {
                     serialPort = puerto.SPNuevo;
                     GotoState(1, 0, 0);
@@ -282,9 +295,18 @@ namespace AplicacionGenerica
                 {
                     SetFunc_Desconectar();
                 }
-                LTMenu_X[4].Enabled = Module1.qq != 0;
+                LTMenu_X[4].Enabled = enlace;
             }
-            if (Module1.qq != 0)
+            SetFunc_Archivos();
+            if (!enlace)
+            {
+                Module1.qq = 0;
+            }
+            else if (Module1.qq == 2 || Module1.qq == 4)
+            {
+                SetFunc_Carga();
+            }
+            else
             {
                 SetFunc_Actualizacion();
             }
@@ -331,6 +353,7 @@ namespace AplicacionGenerica
             ComandoEnCurso = 0;
             if (Module1.vo == NBytes2ReadMax && DataRx[0] == comando && DataRx[1] == NBytes2ReadMax - 2)
             {
+                NInvalidos = 0;
                 return 1;
             }
             NInvalidos++;
@@ -459,6 +482,11 @@ namespace AplicacionGenerica
         {
         }
 
+        private byte SetFileSelected()
+        {
+            return 0;
+        }
+
         // The table and parameter editing job fills these.
         private void SetFunc_FilaXX_Botones(byte Index, byte Offset)
         {
@@ -476,31 +504,313 @@ namespace AplicacionGenerica
         {
         }
 
-        private void CopySaves()
+        /// <summary>
+        /// The sections of the ECU's data that Recursos\<model>\<version>\VCarga\Secciones.txt
+        /// lists as "code,size" records, in the order they lie in the ECU's memory image:
+        /// VCargaTable_Convert[i] is the code of the i-th (0 ends the list) and VCargaTable[code]
+        /// its bytes; the codes are the sections that VCarga names. Tipo 3, the program's only one,
+        /// is every section. Returns 1 when the model and version have no such file.
+        /// </summary>
+        private byte InitVCarga_Index(string Modelo, string Version, byte Tipo)
         {
-        }
-
-        private void InitSubSaves(byte Tipo)
-        {
-        }
-
-        // The project open and save job fills these; no file is read or written yet.
-        private void SetGetFiles(byte Tipo)
-        {
-        }
-
-        private byte SetFileSelected()
-        {
+            string[] secciones;
+            try
+            {
+                RichTextBox rtb = new RichTextBox();
+                rtb.LoadFile("Recursos\\" + Modelo + "\\" + Version + "\\VCarga\\Secciones.txt");
+                secciones = rtb.Text.Split('&');
+            }
+            catch (Exception)
+            {
+                return 1;
+            }
+            Array.Clear(VCargaTable_Convert, 0, VCargaTable_Convert.Length);
+            for (int i = 0; i < secciones.Length; i++)
+            {
+                string[] campos = secciones[i].Split(',');
+                byte codigo = Convert.ToByte(campos[0]);
+                int largo = Convert.ToInt32(campos[1]);
+                VCargaTable_Convert[i] = codigo;
+                if (VCargaTable[codigo] == null || VCargaTable[codigo].Length != largo)
+                {
+                    VCargaTable[codigo] = new byte[largo];
+                }
+            }
             return 0;
         }
 
-        // The ECU link job fills these: until then no reload starts (1 is failure) and no live
-        // value arrives.
-        private byte InitVCarga_Index(string Modelo, string Version, byte Tipo)
+        // The bytes of every section, as the ECU's memory image holds them.
+        private uint GetNBytesCarga()
         {
-            return 1;
+            uint total = 0;
+            for (int i = 0; VCargaTable_Convert[i] != 0; i++)
+            {
+                total += (uint)VCargaTable[VCargaTable_Convert[i]].Length;
+            }
+            return total;
         }
 
+        /// <summary>
+        /// The data to write, taken at once so that edits made meanwhile wait for the next write:
+        /// every section, one after another, in DatosUChar.
+        /// </summary>
+        private void CopySaves()
+        {
+            DatosUChar = new byte[GetNBytesCarga()];
+            int n = 0;
+            for (int i = 0; VCargaTable_Convert[i] != 0; i++)
+            {
+                byte[] seccion = VCargaTable[VCargaTable_Convert[i]];
+                Array.Copy(seccion, 0, DatosUChar, n, seccion.Length);
+                n += seccion.Length;
+            }
+        }
+
+        // The write starts at its first section.
+        private void InitSubSaves(byte Tipo)
+        {
+            Module1.sp = Tipo;
+            Module1.pk = 1;
+        }
+
+        /// <summary>
+        /// Reading the ECU (state 2, Recargar) and writing it (state 4, Guardar), one section a
+        /// frame, with the loading window: Module1.sp is the section, Module1.aac the bytes done,
+        /// which is also where the section lies in the ECU's memory image, and Module1.xe the
+        /// section that the window names. A refused or missing reply is asked again; GetSCI_Q drops
+        /// the link after more than 10 of them.
+        /// </summary>
+        private void SetFunc_Carga()
+        {
+            if (Module1.pk == 0)
+            {
+                InitVentanaCarga(GetNBytesCarga(), Module1.qq == 2 ? "Cargando" : "Guardando", Module1.qq == 2 ? "Leyendo la ECU" : "Escribiendo la ECU");
+                if (Module1.qq == 4)
+                {
+                    InitSaves(1);
+                }
+                else
+                {
+                    Module1.pk = 1;
+                }
+                if (Module1.qc == 1 || fMostrarVentana == 2)
+                {
+                    VCargaM.Show(this);
+                }
+                return;
+            }
+            byte codigo = VCargaTable_Convert[Module1.sp];
+            if (ComandoEnCurso != 0)
+            {
+                byte r = RecibirTrama();
+                if (r == 2)
+                {
+                    ContErrorGuardar++;
+                    GetSCI_Q();
+                }
+                else if (r == 1)
+                {
+                    if (Module1.qq == 2)
+                    {
+                        Array.Copy(DataRx, 2, VCargaTable[codigo], 0, VCargaTable[codigo].Length);
+                    }
+                    Module1.aac += (uint)VCargaTable[codigo].Length;
+                    Module1.sp++;
+                }
+                return;
+            }
+            if (codigo == 0)
+            {
+                Module1.aag = 1;
+                fMostrarVentana = 0;
+                if (Module1.qq == 2)
+                {
+                    // The data read is the project's now, not yet saved in a file.
+                    fGuardadoProyecto_Exitoso = 1;
+                    if (Module1.tt == 0)
+                    {
+                        Module1.tt = 1;
+                    }
+                    this.Text = GetProgramTitle();
+                    LTMenu_X[1].Enabled = true;
+                }
+                else
+                {
+                    fGuardado_Exitoso = 0;
+                    if (fCBoxGuardar != 0)
+                    {
+                        SetFunc_GuardarProyecto();
+                    }
+                }
+                GotoState(1, 0, 0);
+                return;
+            }
+            Module1.xe = codigo;
+            byte largo = (byte)VCargaTable[codigo].Length;
+            DataTx[2] = (byte)(Module1.aac >> 8);
+            DataTx[3] = (byte)Module1.aac;
+            if (Module1.qq == 2)
+            {
+                DataTx[4] = largo;
+                EnviarTrama(0x20, 3, largo);
+            }
+            else
+            {
+                Array.Copy(DatosUChar, Module1.aac, DataTx, 4, largo);
+                EnviarTrama(0x21, (byte)(2 + largo), 0);
+            }
+        }
+
+        /// <summary>
+        /// The work of BWGuardar, off the window's thread. Tipo 1 and 3 open: the fields that
+        /// GetFileDatos split (model, version, then each section in hexadecimal, then "$") become
+        /// DatosUChar. Tipo 0 and 2 save: Datos gets that text and the file, SFileGeneral's, gets it
+        /// as RTF, the form RFileText loads.
+        /// </summary>
+        private void SetGetFiles(byte Tipo)
+        {
+            if (Tipo == 1 || Tipo == 3)
+            {
+                if (Dato.Length < 3 || Dato[Dato.Length - 1].Trim() != "$")
+                {
+                    throw new FormatException();
+                }
+                DatosUChar = new byte[0];
+                for (int i = 2; i < Dato.Length - 1; i++)
+                {
+                    int n = DatosUChar.Length;
+                    Array.Resize(ref DatosUChar, n + Dato[i].Length / 2);
+                    for (int j = 0; j < Dato[i].Length / 2; j++)
+                    {
+                        DatosUChar[n + j] = Convert.ToByte(Dato[i].Substring(2 * j, 2), 16);
+                    }
+                }
+            }
+            else if (Tipo == 0 || Tipo == 2)
+            {
+                StringBuilder texto = new StringBuilder(ModeloProyecto + "%" + VersionProyecto + "%");
+                for (int i = 0; VCargaTable_Convert[i] != 0; i++)
+                {
+                    foreach (byte b in VCargaTable[VCargaTable_Convert[i]])
+                    {
+                        texto.Append(b.ToString("X2"));
+                    }
+                    texto.Append('%');
+                }
+                Datos = texto.ToString();
+                File.WriteAllText(SFileGeneral.FileName, "{\\rtf1\\ansi " + Datos + "$}");
+            }
+        }
+
+        /// <summary>
+        /// What the file worker left, on the window's thread: an opened project (253) becomes the
+        /// program's data, a saved one (255) its file; the save prompt's answer then goes on with the
+        /// close (1) or the project to open (4, 5). A project that cannot be read is said so.
+        /// </summary>
+        private void SetFunc_Archivos()
+        {
+            if (BWGuardar.IsBusy)
+            {
+                return;
+            }
+            if (TipoFinalDeArchivo == 253)
+            {
+                TipoFinalDeArchivo = 0;
+                if (InitVCarga_Index(Dato[0], Dato[1], 3) != 0 || GetNBytesCarga() != DatosUChar.Length)
+                {
+                    TipoFinalDeArchivo = 1;
+                }
+                else
+                {
+                    ModeloProyecto = Dato[0];
+                    VersionProyecto = Dato[1];
+                    int n = 0;
+                    for (int i = 0; VCargaTable_Convert[i] != 0; i++)
+                    {
+                        byte[] seccion = VCargaTable[VCargaTable_Convert[i]];
+                        Array.Copy(DatosUChar, n, seccion, 0, seccion.Length);
+                        n += seccion.Length;
+                    }
+                    SetProyectoGuardado();
+                    // The ECU does not hold the data opened yet.
+                    fGuardado_Exitoso = 1;
+                }
+            }
+            else if (TipoFinalDeArchivo == 255)
+            {
+                TipoFinalDeArchivo = 0;
+                SetDirectoriosDefault(SFileGeneral.FileName.Replace(Path.DirectorySeparatorChar, '\\'), Extension_VectorH);
+                SetProyectoGuardado();
+                if (fCerrarPrograma == 1)
+                {
+                    fCerrarPrograma = 9;
+                }
+                else if (fCerrarPrograma == 4)
+                {
+                    fCerrarPrograma = 5;
+                }
+            }
+            if (TipoFinalDeArchivo == 1)
+            {
+                TipoFinalDeArchivo = 0;
+                MessageBox.Show("No se ha podido abrir el archivo", "Error de lectura", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.ServiceNotification);
+            }
+            if (fCerrarPrograma == 5)
+            {
+                fCerrarPrograma = 0;
+                LVArchivo_DoubleClick_Func(RutaArchivoAux);
+            }
+        }
+
+        // The project now is the file last opened or saved, with nothing left to save.
+        private void SetProyectoGuardado()
+        {
+            NombreDefaultH = NombreDefault;
+            DirectorioDefaultH = DirectorioDefault;
+            DirectorioDefaultCompletoH = DirectorioDefaultCompleto;
+            Module1.tt = 2;
+            Module1.wr = 1;
+            fGuardadoProyecto_Exitoso = 0;
+            this.Text = GetProgramTitle();
+            LTMenu_X[1].Enabled = true;
+        }
+
+        /// <summary>
+        /// The finished wizard's project: the model and version's own data (VProyect\Defecto.rcf)
+        /// with the wizard's choices, saved at the wizard's location and then opened. A wizard that
+        /// found the ECU hands its port to the connection dialog.
+        /// </summary>
+        private void SetFunc_ProyectoNuevo()
+        {
+            string[] modelo = VNuevoM.GetModeloVersion();
+            if (InitVCarga_Index(modelo[0], modelo[1], 3) != 0)
+            {
+                return;
+            }
+            RFileText.LoadFile("Recursos\\" + modelo[0] + "\\" + modelo[1] + "\\VProyect\\Defecto.rcf");
+            Dato = RFileText.Text.Split('%');
+            SetGetFiles(1);
+            int n = 0;
+            for (int i = 0; VCargaTable_Convert[i] != 0; i++)
+            {
+                byte[] seccion = VCargaTable[VCargaTable_Convert[i]];
+                Array.Copy(DatosUChar, n, seccion, 0, seccion.Length);
+                n += seccion.Length;
+            }
+            string puerto = VNuevoM.SetProyectoNuevo(VCargaTable[1], VCargaTable[6], VCargaTable[4], VCargaTable[10], VCargaTable[8], VCargaTable[24], VCargaTable[21]);
+            ModeloProyecto = modelo[0];
+            VersionProyecto = modelo[1];
+            SFileGeneral.FileName = VNuevoM.TBUbicacionArchivo.Text;
+            SetGetFiles(0);
+            LVArchivo_DoubleClick_Func(SFileGeneral.FileName);
+            if (puerto != null)
+            {
+                serialPort.PortName = puerto;
+                SetFunc_Conectar();
+            }
+        }
+
+        // The live dashboard job answers each channel's last value here.
         private double GetVar_Online(ushort Id)
         {
             return 0;

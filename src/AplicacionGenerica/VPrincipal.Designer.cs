@@ -1097,6 +1097,14 @@ namespace AplicacionGenerica
             {
                 this.components.Dispose();
             }
+            // The sub-windows that the constructor built, whose timers would go on.
+            VConexionM.Dispose();
+            VActualizacionM.Dispose();
+            VPropertyM.Dispose();
+            VPFlashLogM.Dispose();
+            VMessageM.Dispose();
+            VProcesoM.Dispose();
+            VNuevoM.Dispose();
         }
     }
 }

@@ -293,12 +293,12 @@ namespace AplicacionGenerica
         public static String S_NDSeparator_Bad, S_NDSeparator_Good;
         public static byte C_NDSeparator_Bad, C_NDSeparator_Good;
         public static String[] Extension_VectorH = new String[] { "rcb", "rcf" };
-        public static String FileFiltro_Guardar;
-        public static String FileFiltro;
+        public static String FileFiltro_Guardar = "Proyecto (*.rcb)|*.rcb";
+        public static String FileFiltro = "Proyecto anterior (*.rcf)|*.rcf|Proyecto (*.rcb)|*.rcb";
         public static String[] Extension_VectorD;
         public static String FileFiltroD_Guardar;
         public static String FileFiltroD;
-        public static RichTextBox RFileText;
+        public static RichTextBox RFileText = new RichTextBox { Visible = false };
         /// <summary>
         /// Its meaning comes from the existing comment; nothing else in this declaration limits it.
         /// </summary>

@@ -324,7 +324,7 @@ namespace AplicacionGenerica
             try
             {
                 SetDirectoriosDefault(RutaArchivo, Extension_VectorH);
-                if (String_OfExtension(RutaArchivo, Extension_VectorH) == "rcf")
+                if (String_OfExtension(RutaArchivo, Extension_VectorH) != "Error")
                 {
                     RFileText.LoadFile(RutaArchivo);
                 }

@@ -16,6 +16,10 @@
 //        Refused outside the bootloader or outside the flash (global 0x400000 to 0x7FFFFF).
 //   0x12 End: n 0. Reply n 0. Refused outside the bootloader or when nothing was written; else
 //        the version becomes the one the S0 record carried and the bootloader ends.
+//   0x20 Read: n 3, an address in the memory image (2 bytes) and a length L. Reply n L: the bytes.
+//   0x21 Write: n = 2 + k, an address (2 bytes) and k bytes. Reply n 0. Both are refused past
+//        the end of the image (1024 bytes, all 0 at start). The program keeps its tables and
+//        parameters there one section after another (Recursos\<model>\<version>\VCarga).
 //
 // Usage: mono ecu.exe [model] [version], R 1.00 when not given.
 using System;
@@ -30,6 +34,7 @@ internal static class Ecu
     private static byte Entero = 1, Decimal = 0;
     private static readonly byte NVariablesDatalog = 16;
     private static readonly byte[] Flash = new byte[FlashFin - FlashInicio];
+    private static readonly byte[] Memoria = new byte[1024];
     private static bool Bootloader;
     private static int Escritos;
     private static byte EnteroNuevo, DecimalNuevo;
@@ -108,6 +113,24 @@ internal static class Ecu
                     datos = new byte[0];
                 }
                 break;
+            case 0x20:
+                largo = d.Length == 3 ? d[2] : 0;
+                datos = null;
+                if (largo > 0 && EnMemoria(d, largo))
+                {
+                    datos = new byte[largo];
+                    Array.Copy(Memoria, d[0] << 8 | d[1], datos, 0, largo);
+                }
+                break;
+            case 0x21:
+                largo = 0;
+                datos = null;
+                if (d.Length > 2 && EnMemoria(d, d.Length - 2))
+                {
+                    Array.Copy(d, 2, Memoria, d[0] << 8 | d[1], d.Length - 2);
+                    datos = new byte[0];
+                }
+                break;
             default:
                 largo = 0;
                 datos = null;
@@ -118,6 +141,11 @@ internal static class Ecu
         trama[1] = (byte)largo;
         if (datos != null) Array.Copy(datos, 0, trama, 2, largo);
         return trama;
+    }
+
+    private static bool EnMemoria(byte[] d, int largo)
+    {
+        return (d[0] << 8 | d[1]) + largo <= Memoria.Length;
     }
 
     private static bool IniciarBootloader(byte[] s0)

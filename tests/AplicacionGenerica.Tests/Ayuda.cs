@@ -35,6 +35,15 @@ internal static class Ayuda
         }
     }
 
+    // The main window as the program starts it, with its connection dialog built with no link.
+    public static AplicacionGenerica.VPrincipal Principal()
+    {
+        Module1.tf = Module1.wk = Module1.yu = 0;
+        AplicacionGenerica.VPrincipal v = new AplicacionGenerica.VPrincipal();
+        v.Show();
+        return v;
+    }
+
     public static T Campo<T>(object o, string nombre)
     {
         return (T)o.GetType().GetField(nombre, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
@@ -58,10 +67,10 @@ internal static class Ayuda
     }
 
     /// <summary>
-    /// Lets the windows' timers run until the condition holds, at most 10 s. Each message box that
-    /// opens meanwhile is closed and its text added to mensajes.
+    /// Runs the action, then lets the windows' timers run until the condition holds, at most 10 s.
+    /// Each message box that opens meanwhile is closed and its text added to mensajes.
     /// </summary>
-    public static bool Esperar(Func<bool> condicion, List<string> mensajes = null)
+    public static bool Esperar(Func<bool> condicion, List<string> mensajes = null, int segundos = 10, Action accion = null)
     {
         System.Windows.Forms.Timer t = new System.Windows.Forms.Timer();
         t.Interval = 50;
@@ -77,7 +86,9 @@ internal static class Ayuda
             }
         };
         t.Start();
-        DateTime fin = DateTime.Now.AddSeconds(10);
+        // An action that opens a message box runs once its closing is in place.
+        if (accion != null) accion();
+        DateTime fin = DateTime.Now.AddSeconds(segundos);
         while (!condicion() && DateTime.Now < fin)
         {
             System.Windows.Forms.Application.DoEvents();
@@ -96,11 +107,11 @@ internal sealed class Ecu : IDisposable
 {
     public const string Puerto = "/dev/ttyUSB8";
     private readonly Process socat;
+    private readonly string ecu = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ecu.exe");
 
     public Ecu(string modelo = "R", string version = "1.00")
     {
-        string dir = AppDomain.CurrentDomain.BaseDirectory;
-        ProcessStartInfo info = new ProcessStartInfo("socat", "PTY,link=" + Puerto + ",raw,echo=0 EXEC:\"mono " + Path.Combine(dir, "ecu.exe") + " " + modelo + " " + version + "\"");
+        ProcessStartInfo info = new ProcessStartInfo("socat", "PTY,link=" + Puerto + ",raw,echo=0 EXEC:\"mono " + ecu + " " + modelo + " " + version + "\"");
         info.UseShellExecute = false;
         info.EnvironmentVariables.Remove("LD_PRELOAD");
         socat = Process.Start(info);
@@ -115,9 +126,15 @@ internal sealed class Ecu : IDisposable
         }
     }
 
+    // The stand-in stops answering, as a device that hangs.
+    public void Pausar()
+    {
+        Process.Start("pkill", "-STOP -f " + ecu).WaitForExit();
+    }
+
     public void Dispose()
     {
-        socat.Kill();
+        Process.Start("pkill", "-KILL -f " + ecu).WaitForExit();
         socat.WaitForExit();
         File.Delete(Puerto);
     }

@@ -15,7 +15,7 @@ public class EnlaceTests
         Ayuda.Preparar();
     }
 
-    private static string Conexion(VPrincipal v)
+    internal static string Conexion(VPrincipal v)
     {
         return Ayuda.Campo<Label>(v, "LConexion").Text;
     }
@@ -26,24 +26,25 @@ public class EnlaceTests
     }
 
     // Opens the main window and clicks "Detectar" with the port on "Automático".
-    private static VPrincipal Detectar(Func<VPrincipal, bool> hasta, List<string> mensajes)
+    internal static VPrincipal Detectar(Func<VPrincipal, bool> hasta, List<string> mensajes)
     {
-        // As at the program's start, the dialog is built with no link.
-        Module1.tf = Module1.wk = Module1.yu = 0;
-        VPrincipal v = new VPrincipal();
-        v.Show();
+        VPrincipal v = Ayuda.Principal();
+        Detectar(v, hasta, mensajes);
+        return v;
+    }
+
+    internal static void Detectar(VPrincipal v, Func<VPrincipal, bool> hasta, List<string> mensajes)
+    {
         VSPort p = VPrincipal.VConexionM.VSPortVentana;
         Assert.Equal("Automático", p.CBPuerto.Text);
         p.BDetectar_Click(p.BDetectar, EventArgs.Empty);
         Assert.True(Ayuda.Esperar(() => hasta(v), mensajes));
-        return v;
     }
 
-    // The window and its connection dialog, whose timer would go on polling, end with the test.
-    private static void Cerrar(VPrincipal v)
+    // The window ends with the test, and the port its connection dialog opened.
+    internal static void Cerrar(VPrincipal v)
     {
         VPrincipal.VConexionM.VSPortVentana.SPNuevo.Close();
-        VPrincipal.VConexionM.Dispose();
         v.Dispose();
     }
 

@@ -13,9 +13,7 @@ public class PrincipalTests
 
     private static VPrincipal Abrir()
     {
-        VPrincipal v = new VPrincipal();
-        v.Show();
-        return v;
+        return Ayuda.Principal();
     }
 
     private static T Estatico<T>(string nombre)
