@@ -481,9 +481,9 @@ internal class TLFuncion
             TPanel.Controls.Add(Titulo, 1, 0);
 
             ToolTipHelper.AutomaticDelay = 1;
-            // An AutoPopDelay of 0, together with ShowAlways, keeps the tooltip on without the
-            // default timeout. Delays of 1 ms make it appear at once.
-            ToolTipHelper.AutoPopDelay = 0;
+            // The longest AutoPopDelay, together with ShowAlways, keeps the tooltip on (Mono's
+            // tooltip timer throws on 0). Delays of 1 ms make it appear at once.
+            ToolTipHelper.AutoPopDelay = 32767;
             ToolTipHelper.InitialDelay = 1;
             ToolTipHelper.ReshowDelay = 1;
             ToolTipHelper.ShowAlways = true;

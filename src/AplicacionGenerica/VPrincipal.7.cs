@@ -724,6 +724,8 @@ namespace AplicacionGenerica
                 {
                     ModeloProyecto = Dato[0];
                     VersionProyecto = Dato[1];
+                    // The model's menus and pins, which closing the last project cleared.
+                    InitMenusModelo();
                     int n = 0;
                     for (int i = 0; VCargaTable_Convert[i] != 0; i++)
                     {
