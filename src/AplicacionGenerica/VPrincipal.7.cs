@@ -306,9 +306,9 @@ namespace AplicacionGenerica
             {
                 SetFunc_Carga();
             }
-            else
+            else if (!SetFunc_Actualizacion())
             {
-                SetFunc_Actualizacion();
+                SetFunc_Online();
             }
         }
 
@@ -363,17 +363,22 @@ namespace AplicacionGenerica
         /// <summary>
         /// The update window's requests: "Detectar" (Module1.ww) asks the ECU its version, and
         /// "Actualizar" (Module1.rs) sends the file's records to its bootloader, one frame per
-        /// tick. Module1.qz is the step: 0 the S0 header, 1 the data records, 2 the end.
+        /// tick. Module1.qz is the step: 0 the S0 header, 1 the data records, 2 the end. False
+        /// when it has nothing to do, so the link is free for the next work.
         /// </summary>
-        private void SetFunc_Actualizacion()
+        private bool SetFunc_Actualizacion()
         {
             VActualizacion v = VActualizacionM;
+            if (ComandoEnCurso != 0 && ComandoEnCurso != 0x01 && (ComandoEnCurso < 0x10 || ComandoEnCurso > 0x12))
+            {
+                return false;
+            }
             if (ComandoEnCurso != 0)
             {
                 byte r = RecibirTrama();
                 if (r == 0)
                 {
-                    return;
+                    return true;
                 }
                 if (Module1.ww == 1)
                 {
@@ -404,7 +409,7 @@ namespace AplicacionGenerica
                     v.PBarraRellena.Width = v.PBarraRellena.Parent.ClientSize.Width;
                     SetFinActualizacion("Actualización finalizada");
                 }
-                return;
+                return true;
             }
             if (Module1.ww == 1)
             {
@@ -415,7 +420,7 @@ namespace AplicacionGenerica
                 if (v.S19_SData == null)
                 {
                     SetFinActualizacion("Archivo sin cabecera S0");
-                    return;
+                    return true;
                 }
                 for (int i = 0; i < v.S19_SData.Length; i++)
                 {
@@ -441,7 +446,7 @@ namespace AplicacionGenerica
                 {
                     Module1.qz = 2;
                     EnviarTrama(0x12, 0, 0);
-                    return;
+                    return true;
                 }
                 byte largo = Convert.ToByte(registro.Substring(1, 2), 16);
                 byte tipo = (byte)(registro[0] - '0');
@@ -456,6 +461,11 @@ namespace AplicacionGenerica
                 }
                 EnviarTrama(0x11, (byte)(3 + n), 0);
             }
+            else
+            {
+                return false;
+            }
+            return true;
         }
 
         private void SetFinActualizacion(string Estado)
@@ -812,7 +822,12 @@ namespace AplicacionGenerica
             }
         }
 
-        // The live dashboard job answers each channel's last value here.
+        // The live dashboard job asks the ECU its live values here, when the link is free, and
+        // answers each channel's last value.
+        private void SetFunc_Online()
+        {
+        }
+
         private double GetVar_Online(ushort Id)
         {
             return 0;
