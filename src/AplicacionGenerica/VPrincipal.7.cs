@@ -306,7 +306,7 @@ namespace AplicacionGenerica
             {
                 SetFunc_Carga();
             }
-            else if (!SetFunc_Actualizacion())
+            else if (!SetFunc_Actualizacion() && !SetFunc_Datalog())
             {
                 SetFunc_Online();
             }
@@ -490,6 +490,13 @@ namespace AplicacionGenerica
 
         private void EvaluatePosCloseXY(byte Tipo)
         {
+        }
+
+        // The ECU's log list, downloads and deletions go here, when the link is free; true when
+        // they use it.
+        private bool SetFunc_Datalog()
+        {
+            return false;
         }
 
         private byte SetFileSelected()
