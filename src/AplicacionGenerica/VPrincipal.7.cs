@@ -187,6 +187,13 @@ namespace AplicacionGenerica
                 TLPanelMenu.ColumnCount++;
             }
             SCBotonesSup.Panel1Collapsed = fCollapsedUpX;
+            // The map-editing page opens on its icon last chosen, the first at first, with its
+            // submenu, as LTMenu_X_Click expects.
+            if (IndexOfNivel0 == 2)
+            {
+                IndexOfNivel1[2] = Math.Max(IndexOfNivel1[2], (byte)1);
+                LBMenu_X_Click_Func(LBMenu_X[IndexOfNivel1[2] - 1], fCollapsedIzq[2] != 0);
+            }
         }
 
         /// <summary>
@@ -298,6 +305,7 @@ namespace AplicacionGenerica
                 LTMenu_X[4].Enabled = enlace;
             }
             SetFunc_Archivos();
+            SetFunc_Edicion();
             if (!enlace)
             {
                 Module1.qq = 0;
@@ -504,21 +512,296 @@ namespace AplicacionGenerica
             return 0;
         }
 
-        // The table and parameter editing job fills these.
+        // The definitions of what the map-editing page shows: the table shown ("T", code, axis
+        // code, divisor, axis divisor, title, live channel) and the parameter per combo and per
+        // numeric box ("C", code, byte, caption, options; "N", code, byte, bytes, divisor, minimum,
+        // maximum, caption), as Recursos\<model>\<version>\VPrincipal\MenuLeft\Items.txt has them.
+        private static string[] ItemTabla;
+        private static string[][] ItemCB = new string[16][], ItemND = new string[20][];
+
+        /// <summary>
+        /// The map-editing page's work in the main loop: the submenu item chosen is shown, staged
+        /// through EtapaCargar (1 asked, 2 filling the controls, 3 shown and edited); the live
+        /// value's marker follows the table's axis; the Guardar, undo and redo buttons follow the
+        /// data and the history.
+        /// </summary>
+        private void SetFunc_Edicion()
+        {
+            SetStateGuardar_Func(IndexOfNivel0);
+            SetBCommands_State();
+            if (IndexOfNivel0 != 2 || VCargaTable_Convert[0] == 0)
+            {
+                return;
+            }
+            if (EtapaCargar == 1 || IndexOfNivel2[2] != IndexOfNivel2Ant[2])
+            {
+                EtapaCargar = 2;
+                IndexOfNivel2Ant[2] = IndexOfNivel2[2];
+                SetFunc_MostrarItem(IndexOfNivel2[2]);
+                EtapaCargar = 3;
+            }
+            if (ItemTabla != null && Module1.qq != 0 && ++RefrescoDGV % 10 == 0)
+            {
+                GetPos_VarOnline(4, 0, GetVar_Online(Convert.ToUInt16(ItemTabla[6])), Convert.ToInt32(ItemTabla[4]), 0, 1);
+                byte i = fContPBAux < PBTabla.Length ? fContPBAux++ : fContPBInicio;
+                if (fContPBAux == PBTabla.Length)
+                {
+                    fContPBInicio = (byte)((i + 1) % PBTabla.Length);
+                }
+                PBTablaAux[i] = new Point(PosRealTablaX, DTablaView.Rows[0].Height / 2 - 8);
+                RefreshLinesTable();
+            }
+        }
+
+        /// <summary>
+        /// Shows a submenu item: its table in the grids (the axis above, the values in units
+        /// through the divisor) or its parameters in the pools, and its help in the help pane.
+        /// </summary>
+        private void SetFunc_MostrarItem(byte Codigo)
+        {
+            RichTextBox rtb = new RichTextBox();
+            rtb.LoadFile("Recursos\\" + ModeloProyecto + "\\" + VersionProyecto + "\\VPrincipal\\MenuLeft\\Items.txt");
+            ItemTabla = null;
+            // The history holds edits of the controls as they were, so it starts again with them.
+            StackComando.RemoveAllCommand();
+            Array.Clear(ItemCB, 0, ItemCB.Length);
+            Array.Clear(ItemND, 0, ItemND.Length);
+            fContPBAux = fContPBInicio = 0;
+            foreach (PictureBox marcador in PBTabla)
+            {
+                marcador.Visible = false;
+            }
+            fChangeCombo = true;
+            int nc = 0, nn = 0, y = 10;
+            foreach (string registro in rtb.Text.Split('&'))
+            {
+                string[] d = registro.Split(',');
+                if (Convert.ToByte(d[1]) != Codigo)
+                {
+                    continue;
+                }
+                byte[] datos = VCargaTable[Codigo];
+                if (d[0] == "T")
+                {
+                    ItemTabla = d;
+                    byte[] eje = VCargaTable[Convert.ToByte(d[2])];
+                    Set_TablaHeader_Mat(DTablaViewX, 0, eje.Length / 2, 0, 1, 50, 4);
+                    Set_TablaHeader_Mat(DTablaView, 0, datos.Length / 2, 0, 1, 50, 4);
+                    DTablaViewX.AutoSizeColumnsMode = DTablaView.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+                    for (int i = 0; i < datos.Length / 2; i++)
+                    {
+                        DTablaViewX.Rows[0].Cells[i].Value = BitConverter.ToInt16(eje, 2 * i) / Convert.ToDouble(d[4]);
+                        DTablaView.Rows[0].Cells[i].Value = BitConverter.ToInt16(datos, 2 * i) / Convert.ToDouble(d[3]);
+                    }
+                    LTituloTabla1.Text = d[5];
+                }
+                else if (d[0] == "C")
+                {
+                    ItemCB[nc] = d;
+                    comboBoxes[nc].Items.Clear();
+                    comboBoxes[nc].Items.AddRange(d[4].Split('|'));
+                    comboBoxes[nc].SelectedIndex = Math.Min(datos[Convert.ToInt32(d[2])], comboBoxes[nc].Items.Count - 1);
+                    SetFunc_Parametro(comboBoxes[nc], LCB_X[nc], d[3], ref y);
+                    nc++;
+                }
+                else
+                {
+                    ItemND[nn] = d;
+                    double divisor = Convert.ToDouble(d[4]);
+                    int valor = d[3] == "2" ? BitConverter.ToInt16(datos, Convert.ToInt32(d[2])) : datos[Convert.ToInt32(d[2])];
+                    numericUpDowns[nn].DecimalPlaces = (int)Math.Log10(divisor);
+                    numericUpDowns[nn].Minimum = Convert.ToDecimal(d[5]);
+                    numericUpDowns[nn].Maximum = Convert.ToDecimal(d[6]);
+                    numericUpDowns[nn].Value = Math.Max(numericUpDowns[nn].Minimum, Math.Min(numericUpDowns[nn].Maximum, (decimal)(valor / divisor)));
+                    SetFunc_Parametro(numericUpDowns[nn], LND_X[nn], d[7], ref y);
+                    nn++;
+                }
+            }
+            for (int i = 0; i < comboBoxes.Length; i++)
+            {
+                comboBoxes[i].Visible = LCB_X[i].Visible = i < nc;
+            }
+            for (int i = 0; i < numericUpDowns.Length; i++)
+            {
+                numericUpDowns[i].Visible = LND_X[i].Visible = i < nn;
+            }
+            // No item of the model has buttons or bars.
+            for (int i = 0; i < BN_X.Length; i++)
+            {
+                BN_X[i].Visible = LBN_X[i].Visible = PB_X[i].Visible = LPB_X[i].Visible = false;
+            }
+            fChangeCombo = false;
+            TLTablas.Visible = ItemTabla != null;
+            Panel2_Botones.Visible = nc + nn > 0;
+            try
+            {
+                RTAyuda_2.LoadFile("Recursos\\" + ModeloProyecto + "\\" + VersionProyecto + "\\VPrincipal\\Ayuda\\" + Codigo + ".rtf");
+            }
+            catch (Exception)
+            {
+                RTAyuda_2.Clear();
+            }
+        }
+
+        // A parameter's control with its caption on its left, one row under the other.
+        private void SetFunc_Parametro(Control Control, Label Titulo, string Texto, ref int Y)
+        {
+            Titulo.Text = Texto;
+            Titulo.Location = new Point(10, Y + 3);
+            Control.Location = new Point(180, Y);
+            Control.Width = 150;
+            Y += 28;
+        }
+
+        /// <summary>
+        /// A parameter's control edited (Offset 0 the combos, 20 the numeric boxes, 40 the
+        /// buttons, which no item uses): its value goes into the ECU's data.
+        /// </summary>
         private void SetFunc_FilaXX_Botones(byte Index, byte Offset)
         {
+            string[] d = Offset == 0 ? ItemCB[Index] : Offset == 20 ? ItemND[Index] : null;
+            if (d == null)
+            {
+                return;
+            }
+            byte[] datos = VCargaTable[Convert.ToByte(d[1])];
+            int posicion = Convert.ToInt32(d[2]);
+            if (Offset == 0)
+            {
+                datos[posicion] = (byte)comboBoxes[Index].SelectedIndex;
+            }
+            else
+            {
+                short valor = (short)Math.Round(numericUpDowns[Index].Value * Convert.ToDecimal(d[4]));
+                datos[posicion] = (byte)valor;
+                if (d[3] == "2")
+                {
+                    datos[posicion + 1] = (byte)(valor >> 8);
+                }
+            }
+            SetDatosCambiados();
         }
 
+        // The data changed: neither the ECU nor the project file holds it yet.
+        private void SetDatosCambiados()
+        {
+            fGuardado_Exitoso = 1;
+            fGuardadoProyecto_Exitoso = 1;
+        }
+
+        // The table's row, in units, goes back into the ECU's data through the divisor.
+        private unsafe void SetTablaDatos()
+        {
+            fixed (byte* p = VCargaTable[Convert.ToByte(ItemTabla[1])])
+            {
+                Get_LoadTablaInt_Mat(DTablaView, 0, (short*)p, Convert.ToInt16(ItemTabla[3]), 0);
+            }
+            SetDatosCambiados();
+        }
+
+        // The +/- keys: the selected cells grow by Paso, or by PasoShift with Shift held.
         private void SetTecladoPlus(DataGridView DataGridViewX, double Paso, double PasoShift, bool Shift, byte RowOffsetX, byte Tipo)
         {
+            // The key does not also start typing in the cell; its release makes the grid editable.
+            DataGridViewX.ReadOnly = true;
+            RefreshTable(DataGridViewX, 0, RowOffsetX, Shift ? PasoShift : Paso, Tipo);
         }
 
+        /// <summary>
+        /// Changes cells of a table, as one step of the undo history: Tipo 0 adds Valor to the
+        /// selected cells, Tipo 255 pastes what Ctrl+C copied, from row RowInicial and the first
+        /// selected column on.
+        /// </summary>
         private void RefreshTable(DataGridView DataGridViewX, byte RowInicial, byte RowOffsetX, double Valor, byte Tipo)
         {
+            if (ItemTabla == null || DataGridViewX != DTablaView || DataGridViewX.SelectedCells.Count == 0)
+            {
+                return;
+            }
+            DataGridViewX.EndEdit();
+            int columna = DataGridViewX.ColumnCount;
+            foreach (DataGridViewCell celda in DataGridViewX.SelectedCells)
+            {
+                columna = Math.Min(columna, celda.ColumnIndex);
+            }
+            if (Tipo == 255)
+            {
+                DataGridViewX.ClearSelection();
+                for (int i = 0; i < CopyClipboard_Table.Length && RowInicial + i < DataGridViewX.RowCount; i++)
+                {
+                    for (int j = 0; j < CopyClipboard_Table[i].Length && columna + j < DataGridViewX.ColumnCount; j++)
+                    {
+                        DataGridViewX.Rows[RowInicial + i].Cells[columna + j].Selected = true;
+                    }
+                }
+            }
+            DataGridViewSelectedCellCollection celdas = DataGridViewX.SelectedCells;
+            double[] antes = new double[celdas.Count], despues = new double[celdas.Count];
+            for (int i = 0; i < celdas.Count; i++)
+            {
+                antes[i] = Convert.ToDouble(celdas[i].Value);
+                despues[i] = Tipo == 255 ? CopyClipboard_Table[celdas[i].RowIndex - RowInicial][celdas[i].ColumnIndex - columna] : Math.Round(antes[i] + Valor, 3);
+                celdas[i].Value = despues[i];
+            }
+            StackComando.AddCommand(celdas, despues, antes, RowOffsetX);
+            SetTablaDatos();
+            SetFinEdicion();
         }
 
+        // Mono's grid starts typing in the cell on the key that undid, redid or pasted; once the
+        // key is handled the grid leaves that edit, so the next keys act on the table again.
+        private void SetFinEdicion()
+        {
+            BeginInvoke(new MethodInvoker(delegate
+            {
+                fRefreshSelected = 1;
+                DTablaView.EndEdit();
+                fRefreshSelected = 0;
+            }));
+        }
+
+        // A cell typed in: the edit goes into the data and the undo history.
+        private void DTablaView_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            DataGridViewCell celda = DTablaView.Rows[e.RowIndex].Cells[e.ColumnIndex];
+            if (EtapaCargar == 3 && ItemTabla != null && fRefreshSelected == 0 && Convert.ToDouble(celda.Value) != ValorCell)
+            {
+                StackComando.AddCommand(celda, Convert.ToDouble(celda.Value), ValorCell);
+                SetTablaDatos();
+            }
+        }
+
+        /// <summary>
+        /// Undo (0) or redo (1): the history sets the control back or again, without recording
+        /// that as a new edit, and the control's value goes back into the data.
+        /// </summary>
         private void SetFunc_BUndoRedo(byte Tipo)
         {
+            fChangeCombo = true;
+            if (Tipo == 0)
+            {
+                StackComando.UndoCommand();
+            }
+            else
+            {
+                StackComando.RedoCommand();
+            }
+            fChangeCombo = false;
+            SetFinEdicion();
+            StackControl paso = StackComando.SControl[StackComando.NumOpI];
+            if (paso.TipoOperacion == 1)
+            {
+                SetFunc_FilaXX_Botones(paso.Indice, 20);
+            }
+            else if (paso.TipoOperacion == 2)
+            {
+                SetFunc_FilaXX_Botones(GetIndexOfControl(paso.CB, comboBoxes), 0);
+            }
+            else if (ItemTabla != null)
+            {
+                SetTablaDatos();
+            }
+            SetBCommands_State();
         }
 
         /// <summary>
@@ -650,6 +933,7 @@ namespace AplicacionGenerica
                     }
                     this.Text = GetProgramTitle();
                     LTMenu_X[1].Enabled = true;
+                    EtapaCargar = 1;
                 }
                 else
                 {
@@ -753,6 +1037,7 @@ namespace AplicacionGenerica
                     SetProyectoGuardado();
                     // The ECU does not hold the data opened yet.
                     fGuardado_Exitoso = 1;
+                    EtapaCargar = 1;
                 }
             }
             else if (TipoFinalDeArchivo == 255)

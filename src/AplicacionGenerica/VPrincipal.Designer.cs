@@ -674,6 +674,9 @@ namespace AplicacionGenerica
             this.LTituloMatrizX.TextAlign = System.Drawing.ContentAlignment.TopRight;
             this.LTituloMatrizY.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.DTablaViewX.AllowUserToAddRows = false;
+            this.DTablaViewX.ColumnHeadersVisible = false;
+            this.DTablaViewX.ScrollBars = System.Windows.Forms.ScrollBars.None;
+            this.DTablaViewX.ReadOnly = true;
             this.DTablaViewX.Columns.Add(this.dataGridViewTextBoxColumn6);
             this.DTablaViewX.Dock = System.Windows.Forms.DockStyle.Fill;
             this.DTablaViewX.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.DTablaViewX_CellMouseDown);
@@ -684,9 +687,11 @@ namespace AplicacionGenerica
             this.DTablaViewY.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.DTablaViewX_CellMouseDown);
             this.DTablaViewY.CellMouseUp += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.DTablaViewX_CellMouseUp);
             this.DTablaView.AllowUserToAddRows = false;
+            this.DTablaView.ColumnHeadersVisible = false;
             this.DTablaView.Columns.Add(this.dataGridViewTextBoxColumn1);
             this.DTablaView.Dock = System.Windows.Forms.DockStyle.Fill;
             this.DTablaView.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.DTablaView_CellBeginEdit);
+            this.DTablaView.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.DTablaView_CellEndEdit);
             this.DTablaView.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.DTablaView4_CellMouseDown);
             this.DTablaView.KeyUp += new System.Windows.Forms.KeyEventHandler(this.DTablaView_KeyUp);
             this.DTablaView.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.DTablaView_PreviewKeyDown);
@@ -841,7 +846,7 @@ namespace AplicacionGenerica
             this.SubTitle_5.AutoSize = true;
             this.LND_1.AutoSize = true;
             this.ND_1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.ND_1.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.ND_1.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
             this.LCB_1.AutoSize = true;
             this.CB_1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.CB_1.FlatStyle = System.Windows.Forms.FlatStyle.Flat;

@@ -28,7 +28,7 @@ public class DatosTests
     }
 
     // A copy of the model's own project data in a new folder, as a user's project file.
-    private static string Proyecto(string nombre)
+    internal static string Proyecto(string nombre)
     {
         string carpeta = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(carpeta);
@@ -38,7 +38,7 @@ public class DatosTests
     }
 
     // Opens a project as a double click on the list does, and waits until it is the program's.
-    private static List<string> Abrir(VPrincipal v, string ruta)
+    internal static List<string> Abrir(VPrincipal v, string ruta)
     {
         List<string> mensajes = new List<string>();
         Module1.tt = 0;

@@ -137,9 +137,9 @@ public class PrincipalTests
         // Page 2 (the map editing of model R), its first icon and the first entry of its submenu.
         Ayuda.Llamar(v, "SetOpcion", (byte)2, (byte)1, (byte)1, false, false);
         Label[] submenu = Estatico<Label[][]>("LSubMenu_X")[1];
-        Assert.Equal(new[] { "Tabla" }, Array.ConvertAll(submenu, l => l.Text));
+        Assert.Equal(new[] { "Configuración", "Avance", "Eficiencia Rpm", "Eficiencia Map" }, Array.ConvertAll(submenu, l => l.Text));
         Assert.Equal("Mapas", Ayuda.Campo<Label>(v, "LSubMenuTitle_2").Text);
-        Assert.Equal("Tabla", Ayuda.Campo<Label>(v, "LTituloSubMenu").Text);
+        Assert.Equal("Configuración", Ayuda.Campo<Label>(v, "LTituloSubMenu").Text);
         Assert.Equal(1, Estatico<byte[]>("IndexOfNivel2")[2]);
         v.Dispose();
     }

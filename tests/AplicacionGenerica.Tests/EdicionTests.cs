@@ -1,0 +1,82 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using AplicacionGenerica;
+using Xunit;
+
+/// <summary>
+/// The map-editing page: a submenu item shows its table or parameters from the ECU's data, and
+/// edits go into the data and the undo history.
+/// </summary>
+public class EdicionTests
+{
+    public EdicionTests()
+    {
+        Ayuda.Preparar();
+    }
+
+    private static T Estatico<T>(string nombre)
+    {
+        return (T)typeof(VPrincipal).GetField(nombre, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static).GetValue(null);
+    }
+
+    // The model's own project opened, the map-editing page and its submenu item shown.
+    private static VPrincipal Item(string ruta, int fila)
+    {
+        VPrincipal v = Ayuda.Principal();
+        DatosTests.Abrir(v, ruta);
+        Ayuda.Llamar(v, "LTMenu_X_Click", Estatico<Label[]>("LTMenu_X")[1], EventArgs.Empty);
+        Ayuda.Llamar(v, "LSubMenu1_Click_Func", Estatico<Label[][]>("LSubMenu_X")[1][fila]);
+        Assert.True(Ayuda.Esperar(() => Estatico<byte>("EtapaCargar") == 3));
+        return v;
+    }
+
+    private static short Dato(int seccion, int i)
+    {
+        return BitConverter.ToInt16(Estatico<byte[][]>("VCargaTable")[seccion], 2 * i);
+    }
+
+    [Fact]
+    public void UnaTablaSeMuestraYSusTeclasSeDeshacenYRehacen()
+    {
+        string ruta = DatosTests.Proyecto("Motor.rcf");
+        VPrincipal v = Item(ruta, 1);
+        DataGridView tabla = Ayuda.Campo<DataGridView>(v, "DTablaView");
+        Assert.Equal(1000.0, Ayuda.Campo<DataGridView>(v, "DTablaViewX").Rows[0].Cells[0].Value);
+        Assert.Equal(16000.0, Ayuda.Campo<DataGridView>(v, "DTablaViewX").Rows[0].Cells[15].Value);
+        Assert.Equal(11.5, tabla.Rows[0].Cells[1].Value);
+        Assert.Equal("Avance (grados) por rpm", Ayuda.Campo<Label>(v, "LTituloTabla1").Text);
+
+        // "+" with Shift adds 0.1 to the selected cell, in the grid and in the data.
+        tabla.CurrentCell = tabla.Rows[0].Cells[1];
+        Ayuda.Llamar(v, "DTablaView_PreviewKeyDown", tabla, new PreviewKeyDownEventArgs(Keys.Add | Keys.Shift));
+        Assert.Equal(11.6, tabla.Rows[0].Cells[1].Value);
+        Assert.Equal(116, Dato(4, 1));
+        Ayuda.Llamar(v, "SetFunc_BUndoRedo", (byte)0);
+        Assert.Equal(11.5, tabla.Rows[0].Cells[1].Value);
+        Assert.Equal(115, Dato(4, 1));
+        Ayuda.Esperar(() => false, null, 1);
+        Assert.True(Ayuda.Campo<Button>(v, "BRedo").Enabled);
+        Ayuda.Llamar(v, "SetFunc_BUndoRedo", (byte)1);
+        Assert.Equal(11.6, tabla.Rows[0].Cells[1].Value);
+        Assert.Equal(116, Dato(4, 1));
+        v.Dispose();
+    }
+
+    [Fact]
+    public void UnCambioDeOpcionSeGuardaEnLosDatosYSeDeshace()
+    {
+        string ruta = DatosTests.Proyecto("Motor.rcf");
+        VPrincipal v = Item(ruta, 0);
+        ComboBox inyeccion = Estatico<ComboBox[]>("comboBoxes")[0];
+        Assert.Equal("Tipo de inyección", Estatico<Label[]>("LCB_X")[0].Text);
+        Assert.Equal(8000m, Estatico<NumericUpDown[]>("numericUpDowns")[1].Value);
+        Ayuda.Llamar(v, "CB_1_Enter", inyeccion, EventArgs.Empty);
+        inyeccion.SelectedIndex = 5;
+        Assert.Equal(5, Estatico<byte[][]>("VCargaTable")[1][1]);
+        Ayuda.Llamar(v, "SetFunc_BUndoRedo", (byte)0);
+        Assert.Equal(0, inyeccion.SelectedIndex);
+        Assert.Equal(0, Estatico<byte[][]>("VCargaTable")[1][1]);
+        v.Dispose();
+    }
+}
