@@ -1027,13 +1027,7 @@ namespace AplicacionGenerica
                     VersionProyecto = Dato[1];
                     // The model's menus and pins, which closing the last project cleared.
                     InitMenusModelo();
-                    int n = 0;
-                    for (int i = 0; VCargaTable_Convert[i] != 0; i++)
-                    {
-                        byte[] seccion = VCargaTable[VCargaTable_Convert[i]];
-                        Array.Copy(DatosUChar, n, seccion, 0, seccion.Length);
-                        n += seccion.Length;
-                    }
+                    SetDatosSecciones();
                     SetProyectoGuardado();
                     // The ECU does not hold the data opened yet.
                     fGuardado_Exitoso = 1;
@@ -1066,6 +1060,18 @@ namespace AplicacionGenerica
             }
         }
 
+        // The bytes a project file held (DatosUChar), back into their sections.
+        private void SetDatosSecciones()
+        {
+            int n = 0;
+            for (int i = 0; VCargaTable_Convert[i] != 0; i++)
+            {
+                byte[] seccion = VCargaTable[VCargaTable_Convert[i]];
+                Array.Copy(DatosUChar, n, seccion, 0, seccion.Length);
+                n += seccion.Length;
+            }
+        }
+
         // The project now is the file last opened or saved, with nothing left to save.
         private void SetProyectoGuardado()
         {
@@ -1094,13 +1100,7 @@ namespace AplicacionGenerica
             RFileText.LoadFile("Recursos\\" + modelo[0] + "\\" + modelo[1] + "\\VProyect\\Defecto.rcf");
             Dato = RFileText.Text.Split('%');
             SetGetFiles(1);
-            int n = 0;
-            for (int i = 0; VCargaTable_Convert[i] != 0; i++)
-            {
-                byte[] seccion = VCargaTable[VCargaTable_Convert[i]];
-                Array.Copy(DatosUChar, n, seccion, 0, seccion.Length);
-                n += seccion.Length;
-            }
+            SetDatosSecciones();
             string puerto = VNuevoM.SetProyectoNuevo(VCargaTable[1], VCargaTable[6], VCargaTable[4], VCargaTable[10], VCargaTable[8], VCargaTable[24], VCargaTable[21]);
             ModeloProyecto = modelo[0];
             VersionProyecto = modelo[1];
