@@ -375,6 +375,9 @@ namespace AplicacionGenerica
 					this.SetCellSelectedIndex(0);
 				}
 				this.DTablaProperty.AllowUserToAddRows = false;
+				// Under Mono the placeholder is not added again while the current cell is on the
+				// last row, so on a second rebuild RowCount's extra row stays; it is dropped here.
+				this.DTablaProperty.RowCount = VProperty.OpPropiedad.Length;
 			}
 			else
 			{

@@ -394,6 +394,7 @@ namespace AplicacionGenerica
 			this.SetWVerticesState(false, false);
 			Module1.ym = 1;
 			VPrincipal.VPropertyM.ShowDialog(this);
+			this.SetFunc_Property();
 		}
 		private void SetWVerticesState([MarshalAs(UnmanagedType.U1)] bool State, [MarshalAs(UnmanagedType.U1)] bool B2Front)
 		{

@@ -302,7 +302,9 @@ namespace AplicacionGenerica
             {
                 Module1.qq = 0;
             }
-            else if (Module1.qq == 2 || Module1.qq == 4)
+            // A live-values reply still awaited is taken first, so the loading never reads it as
+            // its own.
+            else if ((Module1.qq == 2 || Module1.qq == 4) && ComandoEnCurso != 0x30)
             {
                 SetFunc_Carga();
             }
@@ -827,17 +829,6 @@ namespace AplicacionGenerica
                 serialPort.PortName = puerto;
                 SetFunc_Conectar();
             }
-        }
-
-        // The live dashboard job asks the ECU its live values here, when the link is free, and
-        // answers each channel's last value.
-        private void SetFunc_Online()
-        {
-        }
-
-        private double GetVar_Online(ushort Id)
-        {
-            return 0;
         }
     }
 }

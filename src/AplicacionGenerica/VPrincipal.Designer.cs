@@ -1053,6 +1053,7 @@ namespace AplicacionGenerica
             this.BWGuardar.DoWork += new System.ComponentModel.DoWorkEventHandler(this.BWGuardar_DoWork);
             this.BWGetProyectos.DoWork += new System.ComponentModel.DoWorkEventHandler(this.BWGetProyectos_DoWork);
             this.BWorkDatalog.WorkerReportsProgress = true;
+            this.BWorkDatalog.DoWork += new System.ComponentModel.DoWorkEventHandler(this.BWorkDatalog_DoWork);
             this.BWorkDatalog.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.BWorkDatalog_ProgressChanged);
             this.TSerie.Interval = 20;
             this.TSerie.Tick += new System.EventHandler(this.TSerie_Tick);

@@ -452,7 +452,6 @@ namespace AplicacionGenerica
         //Variables para resize de widgets
         private static byte fResizeWidget;
         private static byte IdWidget, IdVertice;
-        private static int PruebaZoom;
         /// <summary>
         /// Boxed ValueType fields like MatrizPointPanel; reading one needs an unboxing cast to the
         /// exact stored type.

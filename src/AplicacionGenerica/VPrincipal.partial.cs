@@ -635,28 +635,31 @@ namespace AplicacionGenerica
             fResizeWidget = 0;
         }
         /// <summary>
-        /// While resizing from vertex 2, each mouse move steps the widget to a square size, growing
-        /// by 20 from 10. When it would reach 250 it wraps back to 10.
+        /// While resizing from vertex 2, the top right corner, the widget follows the mouse; its
+        /// left and bottom sides stay. Its place and size are kept in its property.
         /// </summary>
         private void WidgetOL_MouseMove(object sender, MouseEventArgs e)
         {
             if (fResizeWidget != 0 && IdVertice == 2)
             {
-                WidgetOL widgetOL = WidgetOL_X[(int)IdWidget];
-                int num = PruebaZoom;
-                widgetOL.SetSize(num, num);
-                WidgetOL_X[(int)IdWidget].fSetSize = 0;
-                PruebaZoom += 20;
-                if (PruebaZoom >= 250)
-                {
-                    PruebaZoom = 10;
-                }
+                PROPIEDAD p = VProperty.OpPropiedad[(int)IdWidget];
+                Point m = POnline.PointToClient(MousePosition);
+                int abajo = p.PosY + p.SizeY;
+                p.SizeX = Math.Max(m.X - p.PosX, 60);
+                p.SizeY = Math.Max(abajo - m.Y, 40);
+                p.PosY = abajo - p.SizeY;
+                PSizeWidget[(int)IdWidget].SetBounds(p.PosX, p.PosY, p.SizeX, p.SizeY);
+                WidgetOL_X[(int)IdWidget].SetSize(p.SizeX, p.SizeY);
+                SetPosVertices();
             }
         }
         private void WidgetOL_MouseDown(object sender, MouseEventArgs e)
         {
             Panel panel;
             panel = (Panel)sender;
+            // The handle pressed starts a resize from its corner.
+            IdVertice = (byte)(panel == IVertice2 ? 2 : panel == IVertice4 ? 4 : panel == IVertice6 ? 6 : 0);
+            fResizeWidget = 1;
         }
         private void IVResize_MouseUp(object sender, MouseEventArgs e)
         {
@@ -681,6 +684,7 @@ namespace AplicacionGenerica
             }
             PSizeWidgetSelect = PSizeWidget[(int)IdWidget];
             PSizeWidgetSelect.BringToFront();
+            SetPosVertices();
             SetWVerticesState(true, true);
             fResizeWidget = 1;
         }
@@ -750,7 +754,7 @@ namespace AplicacionGenerica
         {
             var ListArgs = new List<Object>();
             ListArgs.Add(VProperty.OpPropiedad[Id].Variable);
-            ListArgs.Add(VProperty.OpPropiedad[Id].PuntoRojoAux);
+            ListArgs.Add(VProperty.OpPropiedad[Id].PuntoRojo);
             ListArgs.Add(VProperty.OpPropiedad[Id].Condicion);
             ListArgs.Add(VProperty.OpPropiedad[Id].Maximo);
             ListArgs.Add(VProperty.OpPropiedad[Id].Minimo);
@@ -770,7 +774,7 @@ namespace AplicacionGenerica
         private void Func_SetValue_WidgetOL_X(byte Id)
         {
             WidgetOL_X[Id].SetValue(VProperty.OpPropiedad[Id].Variable,
-                VProperty.OpPropiedad[Id].PuntoRojoAux,
+                VProperty.OpPropiedad[Id].PuntoRojo,
                 VProperty.OpPropiedad[Id].Condicion,
                 VProperty.OpPropiedad[Id].Maximo,
                 VProperty.OpPropiedad[Id].Minimo,

@@ -20,9 +20,15 @@
 //   0x21 Write: n = 2 + k, an address (2 bytes) and k bytes. Reply n 0. Both are refused past
 //        the end of the image (1024 bytes, all 0 at start). The program keeps its tables and
 //        parameters there one section after another (Recursos\<model>\<version>\VCarga).
+//   0x30 Live variables: n 0. Reply n 10: five signed values, raw as the dashboard's channels 0
+//        to 4 (Recursos\<model>\<version>\VWidgets\Property.txt) take them: engine speed (rpm),
+//        throttle (%), manifold pressure (kPa), engine temperature (degrees C) and battery (tenths
+//        of a volt). The throttle opens and closes every 12 s, the rest follow it, and the engine
+//        warms up from 20 degrees from the start.
 //
 // Usage: mono ecu.exe [model] [version], R 1.00 when not given.
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Text;
 
@@ -38,6 +44,7 @@ internal static class Ecu
     private static bool Bootloader;
     private static int Escritos;
     private static byte EnteroNuevo, DecimalNuevo;
+    private static readonly Stopwatch Marcha = Stopwatch.StartNew();
 
     private static void Main(string[] args)
     {
@@ -131,6 +138,10 @@ internal static class Ecu
                     datos = new byte[0];
                 }
                 break;
+            case 0x30:
+                largo = 10;
+                datos = VariablesOnline();
+                break;
             default:
                 largo = 0;
                 datos = null;
@@ -141,6 +152,22 @@ internal static class Ecu
         trama[1] = (byte)largo;
         if (datos != null) Array.Copy(datos, 0, trama, 2, largo);
         return trama;
+    }
+
+    // The engine at this moment, as the dashboard's five channels.
+    private static byte[] VariablesOnline()
+    {
+        double t = Marcha.Elapsed.TotalSeconds;
+        double tps = 50 - 50 * Math.Cos(2 * Math.PI * t / 12);
+        double rpm = 850 + 68 * tps;
+        short[] v = { (short)rpm, (short)tps, (short)(30 + 0.7 * tps), (short)(90 - 70 * Math.Exp(-t / 120)), (short)(125 + Math.Min(rpm, 1500) / 100) };
+        byte[] datos = new byte[2 * v.Length];
+        for (int i = 0; i < v.Length; i++)
+        {
+            datos[2 * i] = (byte)(v[i] >> 8);
+            datos[2 * i + 1] = (byte)v[i];
+        }
+        return datos;
     }
 
     private static bool EnMemoria(byte[] d, int largo)
