@@ -310,9 +310,9 @@ namespace AplicacionGenerica
             {
                 Module1.qq = 0;
             }
-            // A live-values reply still awaited is taken first, so the loading never reads it as
-            // its own.
-            else if ((Module1.qq == 2 || Module1.qq == 4) && ComandoEnCurso != 0x30)
+            // A reply of other work still awaited is taken first, so the loading never reads it
+            // as its own.
+            else if ((Module1.qq == 2 || Module1.qq == 4) && (ComandoEnCurso == 0 || ComandoEnCurso == 0x20 || ComandoEnCurso == 0x21))
             {
                 SetFunc_Carga();
             }
