@@ -20,6 +20,15 @@
 //   0x21 Write: n = 2 + k, an address (2 bytes) and k bytes. Reply n 0. Both are refused past
 //        the end of the image (1024 bytes, all 0 at start). The program keeps its tables and
 //        parameters there one section after another (Recursos\<model>\<version>\VCarga).
+//   0x40 Datalog slot: n 1, the slot (0 to 15). Reply n 6: in use (0 or 1), recording (1 while the
+//        ECU records into it; this stand-in never records), frequency in Hz, variables (the log
+//        holds the first that many of the model's channels) and samples (2 bytes). Refused past
+//        slot 15.
+//   0x41 Datalog read: n 4, the slot, a word offset (2 bytes) and a count k of words (1 to 99).
+//        Reply n 2k: the words. A sample is the words its channels fill, each channel a bit field
+//        packed from the top of a word on (Recursos\<model>\<version>\VDataloguer\Canales.txt),
+//        one sample after another. Refused for an empty slot or past the log's end.
+//   0x42 Datalog delete: n 1, the slot. Reply n 0. Refused for an empty slot.
 //
 // Usage: mono ecu.exe [model] [version], R 1.00 when not given.
 using System;
@@ -38,6 +47,11 @@ internal static class Ecu
     private static bool Bootloader;
     private static int Escritos;
     private static byte EnteroNuevo, DecimalNuevo;
+    // The bits of the model's 16 datalog channels, in their order.
+    private static readonly int[] BitsCanal = { 14, 1, 1, 7, 9, 8, 8, 8, 8, 8, 8, 9, 3, 4, 8, 8 };
+    // The 16 datalog slots: frequency, variables and words of each log; no words is an empty slot.
+    private static readonly byte[] LogFrecuencia = new byte[16], LogVariables = new byte[16];
+    private static readonly ushort[][] LogPalabras = new ushort[16][];
 
     private static void Main(string[] args)
     {
@@ -47,6 +61,9 @@ internal static class Ecu
             Console.Error.WriteLine("ecu: version as entero.decimal, such as 1.00");
             return;
         }
+        Grabar(0, 10, 16, 300);
+        Grabar(1, 20, 8, 400);
+        Grabar(2, 50, 5, 1500);
         Stream entrada = Console.OpenStandardInput();
         Stream salida = Console.OpenStandardOutput();
         byte[] cabecera = new byte[2];
@@ -131,6 +148,39 @@ internal static class Ecu
                     datos = new byte[0];
                 }
                 break;
+            case 0x40:
+                largo = 6;
+                datos = null;
+                if (d.Length == 1 && d[0] < 16)
+                {
+                    ushort[] log = LogPalabras[d[0]];
+                    int muestras = log == null ? 0 : log.Length / Palabras(LogVariables[d[0]]);
+                    datos = new byte[] { (byte)(log == null ? 0 : 1), 0, LogFrecuencia[d[0]], LogVariables[d[0]], (byte)(muestras >> 8), (byte)muestras };
+                }
+                break;
+            case 0x41:
+                largo = d.Length == 4 ? 2 * d[3] : 0;
+                datos = null;
+                if (largo > 0 && d[0] < 16 && LogPalabras[d[0]] != null && (d[1] << 8 | d[2]) + d[3] <= LogPalabras[d[0]].Length)
+                {
+                    datos = new byte[largo];
+                    for (int i = 0; i < d[3]; i++)
+                    {
+                        ushort palabra = LogPalabras[d[0]][(d[1] << 8 | d[2]) + i];
+                        datos[2 * i] = (byte)(palabra >> 8);
+                        datos[2 * i + 1] = (byte)palabra;
+                    }
+                }
+                break;
+            case 0x42:
+                largo = 0;
+                datos = null;
+                if (d.Length == 1 && d[0] < 16 && LogPalabras[d[0]] != null)
+                {
+                    LogPalabras[d[0]] = null;
+                    datos = new byte[0];
+                }
+                break;
             default:
                 largo = 0;
                 datos = null;
@@ -141,6 +191,32 @@ internal static class Ecu
         trama[1] = (byte)largo;
         if (datos != null) Array.Copy(datos, 0, trama, 2, largo);
         return trama;
+    }
+
+    // The words a sample of the first v channels fills.
+    private static int Palabras(int v)
+    {
+        int bits = 0;
+        for (int c = 0; c < v; c++) bits += BitsCanal[c];
+        return (bits + 15) / 16;
+    }
+
+    // A log of the first v channels at f Hz: each channel a wave of its own period over its range.
+    private static void Grabar(int slot, byte f, byte v, int muestras)
+    {
+        int palabras = Palabras(v);
+        ushort[] log = new ushort[muestras * palabras];
+        for (int m = 0; m < muestras; m++)
+        {
+            for (int c = 0, bit = 0; c < v; bit += BitsCanal[c], c++)
+            {
+                int valor = (int)(((1 << BitsCanal[c]) - 1) * (0.5 - 0.5 * Math.Cos(2 * Math.PI * m / (20 + 15 * c))));
+                log[m * palabras + bit / 16] |= (ushort)(valor << (16 - bit % 16 - BitsCanal[c]));
+            }
+        }
+        LogFrecuencia[slot] = f;
+        LogVariables[slot] = v;
+        LogPalabras[slot] = log;
     }
 
     private static bool EnMemoria(byte[] d, int largo)
