@@ -43,9 +43,9 @@ namespace AplicacionGenerica
             DirectorioDefaultCompletoH = DirectorioDefaultCompleto;
             NombreDefaultD = "Datalog";
             DirectorioDefaultD = DirectorioDefault;
-            // Datalogs go in a "Dataloguers" subfolder of the project root, with "Datalog" as the
+            // Datalogs go in a "Dataloggers" subfolder of the project root, with "Datalog" as the
             // default file name.
-            DirectorioDefaultCompletoD = (DirectorioDefaultD + "Dataloguers" + @"\") + NombreDefaultD;
+            DirectorioDefaultCompletoD = (DirectorioDefaultD + "Dataloggers" + @"\") + NombreDefaultD;
             this.Text = this.GetProgramTitle();
             this.SetStateTabla(2, 0f);
             this.SetStateTabla(3, 0f);
@@ -352,6 +352,7 @@ namespace AplicacionGenerica
             ICloseLog[0] = Image.FromFile("Recursos\\R\\1.00\\VDataloguer\\CloseNegro.png");
             ICloseLog[1] = Image.FromFile("Recursos\\R\\1.00\\VDataloguer\\CloseRojo.png");
             TCGraficoLog.DrawMode = TabDrawMode.OwnerDrawFixed;
+            TCGraficoLog.DrawItem += new DrawItemEventHandler(this.TabControl_DrawItem);
 
             this.InitPanelCalculos("R", "1.00");
             this.InitPanelProyecto("R", "1.00");

@@ -929,8 +929,8 @@ namespace AplicacionGenerica
 			{
 				TCGraphicLogX[TabIndex].Maximo += Dataloguer_Canal[IndexOfNivel2[IndexOfNivel0] - 1].IntervaloLogBase;
 			}
-			TCGraphicLogX[TabIndex].ChartAreaX.AxisY.Maximum = TCGraphicLogX[TabIndex].Max[IndexOfNivel2[IndexOfNivel0] - 1];
-			TCGraphicLogX[TabIndex].ChartAreaX.AxisY.Minimum = TCGraphicLogX[TabIndex].Min[IndexOfNivel2[IndexOfNivel0] - 1];
+			TCGraphicLogX[TabIndex].ChartAreaX.AxisY.Maximum = TCGraphicLogX[TabIndex].Maximo;
+			TCGraphicLogX[TabIndex].ChartAreaX.AxisY.Minimum = TCGraphicLogX[TabIndex].Minimo;
 			Module1.uz = (byte)(IndexOfNivel2[IndexOfNivel0] - 1u);
 			if (Dataloguer_Canal[IndexOfNivel2[IndexOfNivel0] - 1].StateViewLog == flag)
 			{

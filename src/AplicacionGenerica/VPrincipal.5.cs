@@ -894,6 +894,8 @@ namespace AplicacionGenerica
                 {
                     // Other menus use the 1-based row number directly as the level-2 index.
                     IndexOfNivel2[(int)this.IndexOfNivel0] = (byte)(TLPanelSubMenu_X[(int)this.IndexOfNivel0 - 1].GetRow(SubMenuAux) + 1);
+                    // On the datalog page the chosen channel sets the shown log's axis.
+                    SetCanalLog();
                 }
                 if ((int)this.IndexOfNivel0 == 2 && (int)IndexOfNivel1[(int)this.IndexOfNivel0] != 9)
                 {

@@ -536,7 +536,10 @@ namespace AplicacionGenerica
 		
 		private void TabControl_DrawItem(object sender, DrawItemEventArgs e)
 		{
-			
+			// The log's name and, at the tab's right end, its close mark (EvaluatePosCloseXY).
+			Rectangle r = TCGraficoLog.GetTabRect(e.Index);
+			e.Graphics.DrawString(TCGraficoLog.TabPages[e.Index].Text, e.Font, Brushes.Black, r.X + 4, r.Y + 4);
+			e.Graphics.DrawImage(ICloseLog[0], r.Right - 16, r.Y + (r.Height - 12) / 2);
 		}
 		
 		private void button1_Click_2(object sender, EventArgs e)

@@ -10,8 +10,8 @@ namespace AplicacionGenerica
 {
     /// <summary>
     /// The members the other parts call and the decompiled program lacked: the page switch, the
-    /// top menu and its icon row, the project list, the program options and the start of the
-    /// datalog state. Members whose work belongs to a later job are declared with that job named.
+    /// top menu and its icon row, the project list and the program options. Members whose work
+    /// belongs to a later job are declared with that job named.
     /// </summary>
     public partial class VPrincipal : System.Windows.Forms.Form
     {
@@ -31,14 +31,6 @@ namespace AplicacionGenerica
             this.PPrograma_1.Visible = Panel == 0;
             this.ProgramPanel.Visible = Panel == 7;
             this.PPrograma_3.Visible = Panel == 6;
-        }
-
-        private void InitDataLog(string Modelo, string Version)
-        {
-            TCGraphicLogX = new TCGraphicLog[NMaxLogs];
-            fLog_SelectedIndex = new byte[NMaxLogs];
-            TCGraficoLog = new TabControl();
-            NTablasLog = 0;
         }
 
         /// <summary>
@@ -222,6 +214,13 @@ namespace AplicacionGenerica
             if (IndexOfNivel0 == 1 && b == 2)
             {
                 AbrirProyecto(FileFiltro, Extension_VectorH);
+                return;
+            }
+            if (IndexOfNivel0 == 3 && b == 1)
+            {
+                // Logs: the ECU's log list, read again each time it opens.
+                Module1.wu = 4;
+                VPFlashLogM.ShowDialog(this);
                 return;
             }
             string[][] submenus = Menu_Op[IndexOfNivel0 - 1];
@@ -475,35 +474,6 @@ namespace AplicacionGenerica
             Module1.qz = 0;
         }
 
-        // The datalog-charts job lays out the channels of the open log here.
-        private void InitSubMenu()
-        {
-        }
-
-        private void SetPaintLog()
-        {
-        }
-
-        private void SetZoom(double Minimo, double Maximo)
-        {
-        }
-
-        private void EvaluatePosCloseXY(byte Tipo)
-        {
-        }
-
-        // The ECU's log list, downloads and deletions go here, when the link is free; true when
-        // they use it.
-        private bool SetFunc_Datalog()
-        {
-            return false;
-        }
-
-        private byte SetFileSelected()
-        {
-            return 0;
-        }
-
         // The table and parameter editing job fills these.
         private void SetFunc_FilaXX_Botones(byte Index, byte Offset)
         {
@@ -682,7 +652,7 @@ namespace AplicacionGenerica
         /// The work of BWGuardar, off the window's thread. Tipo 1 and 3 open: the fields that
         /// GetFileDatos split (model, version, then each section in hexadecimal, then "$") become
         /// DatosUChar. Tipo 0 and 2 save: Datos gets that text and the file, SFileGeneral's, gets it
-        /// as RTF, the form RFileText loads.
+        /// as RTF, the form RFileText loads. Tipo 128 reads a log file (SetGetLog).
         /// </summary>
         private void SetGetFiles(byte Tipo)
         {
@@ -717,11 +687,15 @@ namespace AplicacionGenerica
                 Datos = texto.ToString();
                 File.WriteAllText(SFileGeneral.FileName, "{\\rtf1\\ansi " + Datos + "$}");
             }
+            else if (Tipo == 128)
+            {
+                SetGetLog();
+            }
         }
 
         /// <summary>
         /// What the file worker left, on the window's thread: an opened project (253) becomes the
-        /// program's data, a saved one (255) its file; the save prompt's answer then goes on with the
+        /// program's data, an opened log (129) a chart, a saved project (255) its file; the save prompt's answer then goes on with the
         /// close (1) or the project to open (4, 5). A project that cannot be read is said so.
         /// </summary>
         private void SetFunc_Archivos()
@@ -754,6 +728,11 @@ namespace AplicacionGenerica
                     // The ECU does not hold the data opened yet.
                     fGuardado_Exitoso = 1;
                 }
+            }
+            else if (TipoFinalDeArchivo == 129)
+            {
+                TipoFinalDeArchivo = 0;
+                InitGraficoLog();
             }
             else if (TipoFinalDeArchivo == 255)
             {

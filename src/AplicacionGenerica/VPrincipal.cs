@@ -292,7 +292,7 @@ namespace AplicacionGenerica
         /// </summary>
         public static String S_NDSeparator_Bad, S_NDSeparator_Good;
         public static byte C_NDSeparator_Bad, C_NDSeparator_Good;
-        public static String[] Extension_VectorH = new String[] { "rcb", "rcf" };
+        public static String[] Extension_VectorH = new String[] { "rcb", "rcf", "dtg" };
         public static String FileFiltro_Guardar = "Proyecto (*.rcb)|*.rcb";
         public static String FileFiltro = "Proyecto anterior (*.rcf)|*.rcf|Proyecto (*.rcb)|*.rcb";
         public static String[] Extension_VectorD;

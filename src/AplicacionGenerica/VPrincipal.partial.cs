@@ -351,7 +351,11 @@ namespace AplicacionGenerica
             text = LVCItemX[Convert.ToInt32(selectedItem.Tag)].LVUbicacion;
             // The path is kept in RutaArchivoAux so that it is still known after the save prompt.
             RutaArchivoAux = text;
-            if (GetStateProyect())
+            if (String_OfExtension(text, Extension_VectorH) == "dtg")
+            {
+                SetFunc_AbrirLog(text);
+            }
+            else if (GetStateProyect())
             {
                 e2 = null;
                 SetFunc_AskGuardarProyecto(e2, 1);
@@ -864,6 +868,8 @@ namespace AplicacionGenerica
             {
             }
             VConexionM.VSPortVentana.SetDesconectarState();
+            // The log window cannot be used without the link.
+            VPFlashLogM.SetRestriccion(2);
             Module1.ty = 0;
             SetStateConexion_Func(0);
             Module1.qq = 0u;

@@ -19,6 +19,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public AntiAliasingStyles AntiAliasing { get; set; }
         public Collection<Series> Series { get; } = new Collection<Series>();
         public Collection<ChartArea> ChartAreas { get; } = new Collection<ChartArea>();
+        // Raised by the framework when the user selects a range; nothing raises it here.
+        public event EventHandler<ViewEventArgs> AxisViewChanged;
     }
 
     public class ChartArea
@@ -55,6 +57,11 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class Axis
     {
+        public Axis()
+        {
+            ScaleView = new AxisScaleView(this);
+        }
+
         public AxisEnabled Enabled { get; set; }
         public string Title { get; set; } = "";
         public Color TitleForeColor { get; set; }
@@ -68,7 +75,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public Collection<CustomLabel> CustomLabels { get; } = new Collection<CustomLabel>();
         public LabelStyle LabelStyle { get; } = new LabelStyle();
         public AxisScrollBar ScrollBar { get; } = new AxisScrollBar();
-        public AxisScaleView ScaleView { get; } = new AxisScaleView();
+        public AxisScaleView ScaleView { get; }
         public Grid MajorGrid { get; } = new Grid();
         public Grid MinorGrid { get; } = new Grid();
         public Grid MajorTickMark { get; } = new Grid();
@@ -97,10 +104,25 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public Color LineColor { get; set; }
     }
 
+    // The shown part of its axis: the whole axis until zoomed, as the framework's.
     public class AxisScaleView
     {
-        public double ViewMinimum { get; set; } = double.NaN;
-        public double ViewMaximum { get; set; } = double.NaN;
+        private readonly Axis eje;
+        private double minimo = double.NaN, maximo = double.NaN;
+
+        internal AxisScaleView(Axis eje)
+        {
+            this.eje = eje;
+        }
+
+        public double ViewMinimum { get { return double.IsNaN(minimo) ? eje.Minimum : minimo; } }
+        public double ViewMaximum { get { return double.IsNaN(maximo) ? eje.Maximum : maximo; } }
+
+        public void Zoom(double viewStart, double viewEnd)
+        {
+            minimo = viewStart;
+            maximo = viewEnd;
+        }
     }
 
     public class Legend { }

@@ -35,10 +35,11 @@ internal static class Ayuda
         }
     }
 
-    // The main window as the program starts it, with its connection dialog built with no link.
+    // The main window as the program starts it, with its connection dialog built with no link and
+    // no request of the log window pending.
     public static AplicacionGenerica.VPrincipal Principal()
     {
-        Module1.tf = Module1.wk = Module1.yu = 0;
+        Module1.tf = Module1.wk = Module1.yu = Module1.wu = 0;
         AplicacionGenerica.VPrincipal v = new AplicacionGenerica.VPrincipal();
         v.Show();
         return v;
