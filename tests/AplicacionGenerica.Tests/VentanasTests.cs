@@ -89,6 +89,8 @@ public class VentanasTests
     public void LaListaDeDatalogsMuestraLosArchivosYPideAbrirBorrarYActualizar()
     {
         VPFlashLog v = new VPFlashLog();
+        // As after a list read with the link up (a dropped link leaves it closed to both answers).
+        v.SetRestriccion(0);
         v.Show();
         DataGridView grid = Ayuda.Campo<DataGridView>(v, "DTablaMemory");
         Button abrir = Ayuda.Campo<Button>(v, "BDescargar");
