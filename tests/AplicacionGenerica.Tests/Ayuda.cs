@@ -35,11 +35,16 @@ internal static class Ayuda
         }
     }
 
-    // The main window as the program starts it, with its connection dialog built with no link and
-    // no request of the log window pending.
+    // The main window as the program starts it, with its connection dialog built with no link, no
+    // request of the log window pending, and neither unsaved changes nor a close left by another
+    // test (the save prompt would wait for an answer).
     public static AplicacionGenerica.VPrincipal Principal()
     {
         Module1.tf = Module1.wk = Module1.yu = Module1.wu = 0;
+        foreach (string nombre in new[] { "fGuardadoProyecto_Exitoso", "fCerrarPrograma" })
+        {
+            typeof(AplicacionGenerica.VPrincipal).GetField(nombre, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, (byte)0);
+        }
         AplicacionGenerica.VPrincipal v = new AplicacionGenerica.VPrincipal();
         v.Show();
         return v;

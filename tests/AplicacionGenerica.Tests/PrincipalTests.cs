@@ -152,6 +152,5 @@ public class PrincipalTests
         Assert.True(v.Visible);
         Ayuda.Tick(v, "TSerie_Tick");
         Assert.False(v.Visible);
-        typeof(VPrincipal).GetField("fCerrarPrograma", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, (byte)0);
     }
 }
