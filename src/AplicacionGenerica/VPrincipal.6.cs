@@ -728,11 +728,22 @@ namespace AplicacionGenerica
 		{
 			bool expected = true;
 			EventArgs args = null;
+			// Nor on the release of a key that the table acts on, Ctrl or Shift let go first: the
+			// grid's own KeyUp (DTablaView_KeyUp) then makes it editable again.
+			if (this.DTablaView.Focused && !this.DTablaView.IsCurrentCellInEditMode && (IsTeclaAtajo(e.KeyCode) || this.KeyIsPlus(e.KeyValue) || this.KeyIsLess(e.KeyValue)))
+			{
+				this.DTablaView.ReadOnly = true;
+			}
 			if ((this.ProgramPanel.Visible == expected && e.KeyData == Keys.F1))
 			{
 				args = null;
 				this.BHelp_Click(this.BHelp, args);
 			}
+		}
+
+		private static bool IsTeclaAtajo(Keys Tecla)
+		{
+			return Tecla == Keys.C || Tecla == Keys.V || Tecla == Keys.Z;
 		}
 
 		private void VPrincipal_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
@@ -819,6 +830,9 @@ namespace AplicacionGenerica
 		private void VPrincipal_KeyDown(object sender, KeyEventArgs e)
 		{
 			bool expected = true;
+			// Mono's grid starts typing in its current cell on the letter of Ctrl+C, Ctrl+V and
+			// Ctrl+Z (VPrincipal_KeyUp for their release): the key stops here.
+			e.Handled = e.Control && IsTeclaAtajo(e.KeyCode);
 			// Ctrl+Shift+Z is redo and Ctrl+Z is undo. Each acts only while its button is visible
 			// and enabled, so the keyboard follows the same rules as the buttons.
 			if ((e.KeyCode == Keys.Z && e.Control == expected))

@@ -717,26 +717,13 @@ namespace AplicacionGenerica
             }
             StackComando.AddCommand(celdas, despues, antes, RowOffsetX);
             SetTablaDatos();
-            SetFinEdicion();
-        }
-
-        // Mono's grid starts typing in the cell on the key that undid, redid or pasted; once the
-        // key is handled the grid leaves that edit, so the next keys act on the table again.
-        private void SetFinEdicion()
-        {
-            BeginInvoke(new MethodInvoker(delegate
-            {
-                fRefreshSelected = 1;
-                DTablaView.EndEdit();
-                fRefreshSelected = 0;
-            }));
         }
 
         // A cell typed in: the edit goes into the data and the undo history.
         private void DTablaView_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             DataGridViewCell celda = DTablaView.Rows[e.RowIndex].Cells[e.ColumnIndex];
-            if (EtapaCargar == 3 && ItemTabla != null && fRefreshSelected == 0 && Convert.ToDouble(celda.Value) != ValorCell)
+            if (EtapaCargar == 3 && ItemTabla != null && Convert.ToDouble(celda.Value) != ValorCell)
             {
                 StackComando.AddCommand(celda, Convert.ToDouble(celda.Value), ValorCell);
                 SetTablaDatos();
@@ -759,7 +746,6 @@ namespace AplicacionGenerica
                 StackComando.RedoCommand();
             }
             fChangeCombo = false;
-            SetFinEdicion();
             StackControl paso = StackComando.SControl[StackComando.NumOpI];
             if (paso.TipoOperacion == 1)
             {
