@@ -74,9 +74,10 @@ namespace AplicacionGenerica
         {
             if (Module1.ym == 3)
             {
+                // Where the menu's item was clicked, kept inside the panel so that the widget shows.
                 Point p = (Point)PCursorWidget;
-                VProperty.OpPropiedad[Module1.tw].PosX = p.X;
-                VProperty.OpPropiedad[Module1.tw].PosY = p.Y;
+                VProperty.OpPropiedad[Module1.tw].PosX = Math.Max(0, Math.Min(p.X, POnline.ClientSize.Width - VProperty.OpPropiedad[Module1.tw].SizeX));
+                VProperty.OpPropiedad[Module1.tw].PosY = Math.Max(0, Math.Min(p.Y, POnline.ClientSize.Height - VProperty.OpPropiedad[Module1.tw].SizeY));
             }
             Module1.ym = 0;
             Func_Init_Widgets_X();

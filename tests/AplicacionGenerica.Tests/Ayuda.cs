@@ -20,6 +20,7 @@ internal static class Ayuda
     private static extern int symlink(string target, string linkpath);
 
     private static bool preparado;
+    private static AplicacionGenerica.VPrincipal principal;
 
     public static void Preparar()
     {
@@ -40,14 +41,16 @@ internal static class Ayuda
     // test (the save prompt would wait for an answer).
     public static AplicacionGenerica.VPrincipal Principal()
     {
+        // The window of a test that failed before closing it stops, so its timers run no more.
+        if (principal != null) principal.Dispose();
         Module1.tf = Module1.wk = Module1.yu = Module1.wu = 0;
         foreach (string nombre in new[] { "fGuardadoProyecto_Exitoso", "fCerrarPrograma" })
         {
             typeof(AplicacionGenerica.VPrincipal).GetField(nombre, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, (byte)0);
         }
-        AplicacionGenerica.VPrincipal v = new AplicacionGenerica.VPrincipal();
-        v.Show();
-        return v;
+        principal = new AplicacionGenerica.VPrincipal();
+        principal.Show();
+        return principal;
     }
 
     public static T Campo<T>(object o, string nombre)

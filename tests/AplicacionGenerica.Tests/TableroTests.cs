@@ -33,12 +33,12 @@ public class TableroTests
         }
     }
 
-    // "Agregar Widget" with the mouse on the panel's point (300, 150); the work is done in the
+    // "Agregar Widget" with the mouse on the panel's point (150, 10); the work is done in the
     // picker, which then closes.
     private static void Selector(VPrincipal v, Action<DataGridView, Button> trabajo)
     {
         VProperty p = VPrincipal.VPropertyM;
-        Cursor.Position = Ayuda.Campo<Panel>(v, "POnline").PointToScreen(new Point(300, 150));
+        Cursor.Position = Ayuda.Campo<Panel>(v, "POnline").PointToScreen(new Point(150, 10));
         Timer t = new Timer();
         t.Interval = 50;
         t.Tick += delegate
@@ -71,7 +71,7 @@ public class TableroTests
             boton.PerformClick();
         });
         Assert.True(online.Controls.Contains(map));
-        Assert.Equal(new Point(300, 150), map.Location);
+        Assert.Equal(new Point(150, 10), map.Location);
         Assert.Equal("> 5000", v.WidgetOL_X[0].TNumber.Text);
 
         Selector(v, (grid, boton) =>
