@@ -967,8 +967,9 @@ namespace AplicacionGenerica
 
         /// <summary>
         /// What the file worker left, on the window's thread: an opened project (253) becomes the
-        /// program's data, an opened log (129) a chart, a saved project (255) its file; the save prompt's answer then goes on with the
-        /// close (1) or the project to open (4, 5). A project that cannot be read is said so.
+        /// program's data, an opened log (129) a chart, a saved project (255) its file; the save
+        /// prompt's answer then goes on with the close (1) or the project to open (4, 5). A project
+        /// that cannot be read is said so.
         /// </summary>
         private void SetFunc_Archivos()
         {
