@@ -1007,7 +1007,8 @@ namespace AplicacionGenerica
                 TipoFinalDeArchivo = 0;
                 SetDirectoriosDefault(SFileGeneral.FileName.Replace(Path.DirectorySeparatorChar, '\\'), Extension_VectorH);
                 SetProyectoGuardado();
-                if (fCerrarPrograma == 1)
+                // A close whose save ended before the prompt set its state (8) ends as well.
+                if (fCerrarPrograma == 1 || fCerrarPrograma == 8)
                 {
                     fCerrarPrograma = 9;
                 }

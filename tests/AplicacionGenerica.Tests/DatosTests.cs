@@ -101,6 +101,21 @@ public class DatosTests
     }
 
     [Fact]
+    public void ElSiDelBotonCerrarGuardaYTerminaAunqueElGuardadoAcabeAntes()
+    {
+        string ruta = Proyecto("Motor.rcf");
+        VPrincipal v = Ayuda.Principal();
+        Assert.Empty(Abrir(v, ruta));
+        // "Yes" starts the save, and its worker ends before the prompt sets the close (8).
+        Ayuda.Llamar(v, "SetFunc_GuardarProyecto");
+        DateTime fin = DateTime.Now.AddSeconds(10);
+        while (VPrincipal.TipoFinalDeArchivo != 255 && DateTime.Now < fin) System.Threading.Thread.Sleep(5);
+        typeof(VPrincipal).GetField("fCerrarPrograma", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, (byte)8);
+        Assert.True(Ayuda.Esperar(() => !v.Visible));
+        Directory.Delete(Path.GetDirectoryName(ruta.Replace('\\', '/')), true);
+    }
+
+    [Fact]
     public void UnArchivoQueNoEsUnProyectoSeAvisa()
     {
         string ruta = Proyecto("Motor.rcb");
