@@ -681,8 +681,9 @@ namespace AplicacionGenerica
 
         /// <summary>
         /// Changes cells of a table, as one step of the undo history: Tipo 0 adds Valor to the
-        /// selected cells, Tipo 255 pastes what Ctrl+C copied, from row RowInicial and the first
-        /// selected column on.
+        /// selected cells, 1 subtracts it, 2 and 3 add or take off Valor percent, 4 sets the cells
+        /// to Valor, 5 fills them between the selection's corners, and 255 pastes what Ctrl+C
+        /// copied, from row RowInicial and the first selected column on.
         /// </summary>
         private void RefreshTable(DataGridView DataGridViewX, byte RowInicial, byte RowOffsetX, double Valor, byte Tipo)
         {
@@ -691,11 +692,16 @@ namespace AplicacionGenerica
                 return;
             }
             DataGridViewX.EndEdit();
-            int columna = DataGridViewX.ColumnCount;
+            int columna = DataGridViewX.ColumnCount, columna2 = 0, fila1 = DataGridViewX.RowCount, fila2 = 0;
             foreach (DataGridViewCell celda in DataGridViewX.SelectedCells)
             {
                 columna = Math.Min(columna, celda.ColumnIndex);
+                columna2 = Math.Max(columna2, celda.ColumnIndex);
+                fila1 = Math.Min(fila1, celda.RowIndex);
+                fila2 = Math.Max(fila2, celda.RowIndex);
             }
+            Func<int, int, double> esquina = (f, c) => Convert.ToDouble(DataGridViewX.Rows[f].Cells[c].Value);
+            double q11 = esquina(fila1, columna), q21 = esquina(fila1, columna2), q12 = esquina(fila2, columna), q22 = esquina(fila2, columna2);
             if (Tipo == 255)
             {
                 DataGridViewX.ClearSelection();
@@ -712,11 +718,30 @@ namespace AplicacionGenerica
             for (int i = 0; i < celdas.Count; i++)
             {
                 antes[i] = Convert.ToDouble(celdas[i].Value);
-                despues[i] = Tipo == 255 ? CopyClipboard_Table[celdas[i].RowIndex - RowInicial][celdas[i].ColumnIndex - columna] : Math.Round(antes[i] + Valor, 3);
+                int f = celdas[i].RowIndex, c = celdas[i].ColumnIndex;
+                switch (Tipo)
+                {
+                    case 255: despues[i] = CopyClipboard_Table[f - RowInicial][c - columna]; break;
+                    case 1: despues[i] = antes[i] - Valor; break;
+                    case 2: despues[i] = antes[i] * (100 + Valor) / 100; break;
+                    case 3: despues[i] = antes[i] * (100 - Valor) / 100; break;
+                    case 4: despues[i] = Valor; break;
+                    // One row or column is the line between its ends; one cell stays as it is.
+                    case 5: despues[i] = fila1 == fila2 ? (columna == columna2 ? antes[i] : GetInterpolado_Double(c, columna, columna2, q11, q21, 0)) : columna == columna2 ? GetInterpolado_Double(f, fila1, fila2, q11, q12, 0) : GetInterpoladoBilineal(q11, q21, q12, q22, c, f, columna, columna2, fila1, fila2); break;
+                    default: despues[i] = antes[i] + Valor; break;
+                }
+                despues[i] = Math.Round(despues[i], 3);
                 celdas[i].Value = despues[i];
             }
             StackComando.AddCommand(celdas, despues, antes, RowOffsetX);
             SetTablaDatos();
+        }
+
+        // A calculation button let go: its icon back, and the factor applied to the selected cells.
+        private void BSuma_MouseUp(object sender, MouseEventArgs e)
+        {
+            ((Label)sender).ImageIndex = 0;
+            RefreshTable(DTablaView, 0, 0, (double)NDFactor.Value, (byte)Array.IndexOf(new[] { BSuma, BResta, BProducto, BProductoLess, BIgual, BInterpolado }, sender));
         }
 
         // A cell typed in: the edit goes into the data and the undo history.

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using AplicacionGenerica;
@@ -60,6 +61,46 @@ public class EdicionTests
         Ayuda.Llamar(v, "SetFunc_BUndoRedo", (byte)1);
         Assert.Equal(11.6, tabla.Rows[0].Cells[1].Value);
         Assert.Equal(116, Dato(4, 1));
+        v.Dispose();
+    }
+
+    [Fact]
+    public void LosBotonesDeCalculoAplicanElFactorALasCeldasElegidasEnUnPaso()
+    {
+        string ruta = DatosTests.Proyecto("Motor.rcf");
+        VPrincipal v = Item(ruta, 1);
+        DataGridView tabla = Ayuda.Campo<DataGridView>(v, "DTablaView");
+        Ayuda.Campo<NumericUpDown>(v, "NDFactor").Value = 5;
+        Func<double[]> fila = () => new[] { 1, 2, 3, 4 }.Select(c => (double)tabla.Rows[0].Cells[c].Value).ToArray();
+        Action<string> clic = nombre =>
+        {
+            Label boton = Ayuda.Campo<Label>(v, nombre);
+            MouseEventArgs m = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
+            Ayuda.Llamar(v, "BSuma_MouseDown", boton, m);
+            Ayuda.Llamar(v, "BSuma_MouseUp", boton, m);
+            Assert.Equal(0, boton.ImageIndex);
+        };
+        // With no cell selected a click changes nothing.
+        tabla.ClearSelection();
+        double[] antes = fila();
+        clic("BIgual");
+        Assert.Equal(antes, fila());
+
+        for (int c = 1; c <= 4; c++) tabla.Rows[0].Cells[c].Selected = true;
+        clic("BSuma");
+        Assert.Equal(antes.Select(x => x + 5), fila());
+        Assert.Equal((short)Math.Round(10 * (antes[0] + 5)), Dato(4, 1));
+        clic("BProductoLess");
+        Assert.Equal(antes.Select(x => Math.Round((x + 5) * 0.95, 3)), fila());
+        // Each click is one step of the undo history.
+        Ayuda.Llamar(v, "SetFunc_BUndoRedo", (byte)0);
+        Assert.Equal(antes.Select(x => x + 5), fila());
+        clic("BIgual");
+        tabla.Rows[0].Cells[4].Value = 20.0;
+        clic("BInterpolado");
+        Assert.Equal(new[] { 5.0, 10, 15, 20 }, fila());
+        Ayuda.Llamar(v, "SetFunc_BUndoRedo", (byte)0);
+        Assert.Equal(new[] { 5.0, 5, 5, 20 }, fila());
         v.Dispose();
     }
 
