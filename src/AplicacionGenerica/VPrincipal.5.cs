@@ -617,6 +617,8 @@ namespace AplicacionGenerica
         /// </summary>
         private void DTablaView4_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
+            // Mono's grid keeps no focus after Escape cancels an edit: a click on a cell gives it back.
+            ((DataGridView)sender).Focus();
             fSelectedTabla = 0;
             if (sender != DTablaView)
             {
@@ -989,6 +991,17 @@ namespace AplicacionGenerica
             {
                 fBotonDown = 1;
             }
+            // Mono's box raises no KeyUp, and an arrow click neither focuses it (Enter) nor raises
+            // its MouseUp: each change the user makes goes into the data and the undo history here,
+            // from the value the box last held (its Tag), and KeyUp and MouseUp record it no more.
+            if (EtapaCargar == 3 && !fChangeCombo)
+            {
+                byte IndexX = GetIndexOfControl(sender, numericUpDowns);
+                SetFunc_FilaXX_Botones(IndexX, 20);
+                StackComando.AddCommand(ND_XX, Convert.ToDouble(ND_XX.Value), Convert.ToDouble(ND_XX.Tag), IndexX);
+                fBotonDown = 0;
+            }
+            ND_XX.Tag = ND_XX.Value;
         }
 
         private void ND_1_Enter(object sender, EventArgs e)

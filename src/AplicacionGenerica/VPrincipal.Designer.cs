@@ -520,6 +520,7 @@ namespace AplicacionGenerica
             this.LVArchivo.View = System.Windows.Forms.View.LargeIcon;
             this.LVArchivo.DoubleClick += new System.EventHandler(this.LVArchivo_DoubleClick);
             this.LVArchivo.SelectedIndexChanged += new System.EventHandler(this.LVArchivo_SelectedIndexChanged);
+            this.tableLayoutPanel13.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanel13.Controls.Add(this.TSButonDer_1);
             this.tableLayoutPanel13.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel13.Margin = new System.Windows.Forms.Padding(0);
@@ -593,6 +594,7 @@ namespace AplicacionGenerica
             this.PTituloSubMenu_Sup.Dock = System.Windows.Forms.DockStyle.Top;
             this.LTituloSubMenu.Dock = System.Windows.Forms.DockStyle.Fill;
             this.LTituloSubMenu.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F);
+            this.tableLayoutPanel5.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanel5.Controls.Add(this.TSButonDer_2);
             this.tableLayoutPanel5.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel5.Margin = new System.Windows.Forms.Padding(0);
@@ -935,6 +937,7 @@ namespace AplicacionGenerica
             this.TLCentral_3.Dock = System.Windows.Forms.DockStyle.Fill;
             this.TLCentral_3.RowCount = 1;
             this.TLCentral_3.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel12.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanel12.Controls.Add(this.TSButonIzq_3);
             this.tableLayoutPanel12.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel12.Margin = new System.Windows.Forms.Padding(0);

@@ -47,6 +47,13 @@ public class EdicionTests
         Assert.Equal(16000.0, Ayuda.Campo<DataGridView>(v, "DTablaViewX").Rows[0].Cells[15].Value);
         Assert.Equal(11.5, tabla.Rows[0].Cells[1].Value);
         Assert.Equal("Avance (grados) por rpm", Ayuda.Campo<Label>(v, "LTituloTabla1").Text);
+        // The fold arrow beside the table fits its column, so its mark shows.
+        Assert.InRange(Ayuda.Campo<Label>(v, "TSButonDer_2").Width, 1, 16);
+        // Under Mono the grid has no focus after Escape, or after another control had it; a click
+        // on a cell gives it back, so the keys below reach it.
+        Ayuda.Campo<NumericUpDown>(v, "NDFactor").Focus();
+        Ayuda.Llamar(v, "DTablaView4_CellMouseDown", tabla, new DataGridViewCellMouseEventArgs(1, 0, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)));
+        Assert.True(tabla.Focused);
 
         // "+" with Shift adds 0.1 to the selected cell, in the grid and in the data.
         tabla.CurrentCell = tabla.Rows[0].Cells[1];
@@ -105,7 +112,7 @@ public class EdicionTests
     }
 
     [Fact]
-    public void UnCambioDeOpcionSeGuardaEnLosDatosYSeDeshace()
+    public void UnCambioDeOpcionODeCajaNumericaSeGuardaEnLosDatosYSeDeshace()
     {
         string ruta = DatosTests.Proyecto("Motor.rcf");
         VPrincipal v = Item(ruta, 0);
@@ -118,6 +125,16 @@ public class EdicionTests
         Ayuda.Llamar(v, "SetFunc_BUndoRedo", (byte)0);
         Assert.Equal(0, inyeccion.SelectedIndex);
         Assert.Equal(0, Estatico<byte[][]>("VCargaTable")[1][1]);
+
+        // A numeric box's arrow click, which under Mono raises neither Enter nor MouseUp.
+        NumericUpDown rpm = Estatico<NumericUpDown[]>("numericUpDowns")[1];
+        rpm.Value = 8001;
+        Assert.Equal(8001, Dato(1, 2));
+        Ayuda.Llamar(v, "SetFunc_BUndoRedo", (byte)0);
+        Assert.Equal(8000m, rpm.Value);
+        Assert.Equal(8000, Dato(1, 2));
+        Ayuda.Llamar(v, "SetFunc_BUndoRedo", (byte)1);
+        Assert.Equal(8001m, rpm.Value);
         v.Dispose();
     }
 }
