@@ -277,6 +277,7 @@ namespace AplicacionGenerica
             g.ChartAreaX.AxisX.Maximum = g.MaxTime;
             g.ChartX.MouseMove += new MouseEventHandler(this.ChartX_MouseMove);
             g.ChartX.MouseWheel += new MouseEventHandler(this.ChartX_MouseWheel);
+            g.ChartX.MouseDown += new MouseEventHandler(this.ChartX_MouseDown);
             g.ChartX.MouseEnter += new EventHandler(this.ChartX_MouseEnter);
             g.ChartX.MouseHover += new EventHandler(this.ChartX_MouseHover);
             g.ChartX.MouseLeave += new EventHandler(this.ChartX_MouseLeave);
@@ -321,7 +322,8 @@ namespace AplicacionGenerica
 
         /// <summary>
         /// The rows for the shown log: a channel it holds shows its check box, filled with its
-        /// colour while drawn, and its value; the others show neither.
+        /// colour while drawn, its value and its name in white; the others show neither, and their
+        /// names in grey (white with no log), as LSubMenu1_Click_Func. The chosen row stays red.
         /// </summary>
         private void SetPaintLog()
         {
@@ -332,6 +334,10 @@ namespace AplicacionGenerica
                 canal.PCheckBox.BackColor = canal.StateViewLog ? (Color)canal.ColorLogBase : Color.Transparent;
                 canal.PCheckBox.Visible = i < n;
                 canal.LPosXY.Visible = i < n;
+                if (i != IndexOfNivel2[3] - 1)
+                {
+                    LSubMenu_X[2][i].ForeColor = n == 0 || i < n ? Color.White : Color.Gray;
+                }
             }
         }
 
@@ -344,9 +350,10 @@ namespace AplicacionGenerica
             SetPaintLog();
         }
 
+        // The shown tab's rows (InitSubMenu, once the submenu exists) and axis.
         private void TCGraficoLog_SelectedIndexChanged(object sender, EventArgs e)
         {
-            SetPaintLog();
+            InitSubMenu();
             SetCanalLog();
         }
 
@@ -366,6 +373,13 @@ namespace AplicacionGenerica
             {
                 SetValDataLog(i);
             }
+        }
+
+        // A click gives the chart the focus, which the wheel goes to; Mono's own click does not
+        // after a dialog closed by its close box.
+        private void ChartX_MouseDown(object sender, MouseEventArgs e)
+        {
+            ((Control)sender).Focus();
         }
 
         // The wheel zooms the shown log in (forward) or out, by its grid step.
@@ -414,6 +428,9 @@ namespace AplicacionGenerica
                 Rectangle r = TCGraficoLog.GetTabRect(i);
                 if (Tipo == 1 && r.Contains(p) && p.X >= r.Right - 16)
                 {
+                    // Mono neither shows nor announces the tab that takes the place of the selected
+                    // one, so the next one is chosen first.
+                    TCGraficoLog.SelectedIndex = i == TCGraficoLog.SelectedIndex && i + 1 < NTablasLog ? i + 1 : TCGraficoLog.SelectedIndex;
                     TCGraphicLogX[fLog_SelectedIndex[i]] = new TCGraphicLog();
                     Array.Copy(fLog_SelectedIndex, i + 1, fLog_SelectedIndex, i, NMaxLogs - i - 1);
                     NTablasLog--;

@@ -54,6 +54,8 @@ public class DatalogTests
         StringBuilder palabras = new StringBuilder("2EE264645A1E8A62");
         for (int i = 1; i < 40; i++) palabras.Append((100 * i << 2).ToString("X4") + "000000000000");
         File.WriteAllText(Path.Combine(carpeta, "Pista.dtg"), "{\\rtf1\\ansi R%1.00%4%8%" + palabras + "%$}");
+        // Two samples of the first three channels, one word each.
+        File.WriteAllText(Path.Combine(carpeta, "Corto.dtg"), "{\\rtf1\\ansi R%1.00%4%3%2EE20190%$}");
         try
         {
             AbrirDeLaLista(v, "Pista");
@@ -80,22 +82,33 @@ public class DatalogTests
             DATALOG_CANAL[] canal = Estatico<DATALOG_CANAL[]>("Dataloguer_Canal");
             Assert.Equal("3000rpm", canal[0].LPosXY.Text);
             Assert.Equal("50%", canal[3].LPosXY.Text);
-            // The wheel zooms in by the grid step and back out to the whole log.
+            // A click gives the chart the focus, which the wheel goes to; it zooms in by the grid
+            // step and back out to the whole log.
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(g.ChartX, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0) });
+            Assert.True(g.ChartX.Focused);
             Ayuda.Llamar(v, "ChartX_MouseWheel", g.ChartX, new MouseEventArgs(MouseButtons.None, 0, 0, 0, 120));
             Assert.Equal(1, g.ChartAreaX.AxisX.ScaleView.ViewMinimum);
             Assert.Equal(8.75, g.ChartAreaX.AxisX.ScaleView.ViewMaximum);
             Ayuda.Llamar(v, "ChartX_MouseWheel", g.ChartX, new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120));
             Assert.Equal(9.75, g.ChartAreaX.AxisX.ScaleView.ViewMaximum);
 
-            // A click on the tab's close mark closes the log.
+            // With a shorter log in a second tab, the first shown again has its 8 channels in white.
+            AbrirDeLaLista(v, "Corto");
+            Assert.True(Ayuda.Esperar(() => Estatico<byte>("NTablasLog") == 2));
             TabControl tabs = Estatico<TabControl>("TCGraficoLog");
+            tabs.SelectedIndex = 0;
+            canales = Estatico<Label[][]>("LSubMenu_X")[2];
+            Assert.Equal(new[] { "White", "Gray" }, new[] { canales[7].ForeColor.Name, canales[8].ForeColor.Name });
+            // A click on its close mark closes it; the tab left shows its chart and 3 channels.
             System.Drawing.Rectangle r = tabs.GetTabRect(0);
             Cursor.Position = tabs.PointToScreen(new System.Drawing.Point(r.Right - 8, r.Y + r.Height / 2));
             Ayuda.Esperar(() => false, null, 1);
             Ayuda.Llamar(v, "TCGraficoLog_MouseClick", tabs, new MouseEventArgs(MouseButtons.Left, 1, r.Right - 8, r.Y + 5, 0));
-            Assert.Equal(0, tabs.TabCount);
-            Assert.Equal(0, Estatico<byte>("NTablasLog"));
+            Assert.Equal(1, tabs.TabCount);
+            Assert.Equal(1, Estatico<byte>("NTablasLog"));
             Assert.False(Estatico<TCGraphicLog[]>("TCGraphicLogX")[0].IsExists);
+            Assert.True(tabs.SelectedTab.Visible);
+            Assert.Equal(new[] { true, false }, new[] { canal[2].LPosXY.Visible, canal[3].LPosXY.Visible });
         }
         finally
         {
