@@ -430,7 +430,10 @@ namespace AplicacionGenerica
                 {
                     // Mono neither shows nor announces the tab that takes the place of the selected
                     // one, so the next one is chosen first.
-                    TCGraficoLog.SelectedIndex = i == TCGraficoLog.SelectedIndex && i + 1 < NTablasLog ? i + 1 : TCGraficoLog.SelectedIndex;
+                    if (i == TCGraficoLog.SelectedIndex && i + 1 < NTablasLog)
+                    {
+                        TCGraficoLog.SelectedIndex = i + 1;
+                    }
                     TCGraphicLogX[fLog_SelectedIndex[i]] = new TCGraphicLog();
                     Array.Copy(fLog_SelectedIndex, i + 1, fLog_SelectedIndex, i, NMaxLogs - i - 1);
                     NTablasLog--;
