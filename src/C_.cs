@@ -295,7 +295,8 @@ internal class TCGraphicData
         SeriesX[serie].YAxisType = System.Windows.Forms.DataVisualization.Charting.AxisType.Secondary;
         SeriesX[serie].BorderDashStyle = System.Windows.Forms.DataVisualization.Charting.ChartDashStyle.NotSet;
         SeriesX[serie].Points.Add(DataPointX[serie][indice]);
-        NPoints = NPoints + 1;
+        // The samples of one series: the series are filled index by index, one as long as another.
+        NPoints = (uint)(indice + 1);
     }
 
     public void SetPoint(byte serie, int indice, double x, double y) {
@@ -307,7 +308,7 @@ internal class TCGraphicData
 
     /// <summary>
     /// Reads DataPointRealX, not DataPointX, so the real series must be filled up to NPoints
-    /// samples. NPoints counts every AddPoint call across all series, not per series.
+    /// samples. NPoints is the length of one series, the last index AddPoint was given plus one.
     /// </summary>
     public double GetPointInterpolado(byte serie, double x) // -- buscar el punto mas cercano en el tiempo actual, interpolar lineamente su y
     {
@@ -320,10 +321,10 @@ internal class TCGraphicData
         double SetVarTemp;
 
         {
-            // The uint cast also catches a negative IDVx2. Past the last sample it returns the
-            // last real Y value rather than extrapolating. With NPoints 0, NPoints - 1 wraps to
-            // uint.MaxValue and the index fails.
-            if ((uint)IDVx2 >= NPoints)
+            // Past the last sample, or before the first, it returns the last real Y value rather
+            // than extrapolating. With NPoints 0, NPoints - 1 wraps to uint.MaxValue and the index
+            // fails.
+            if (IDVx1 < 0 || (uint)IDVx2 >= NPoints)
                 SetVarTemp = System.Convert.ToDouble(DataPointRealX[serie][NPoints - 1].YValues.GetValue(0));
             else
             {

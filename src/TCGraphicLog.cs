@@ -453,8 +453,8 @@ partial class TCGraphicLog
 
 
         //-----------
-        AddPointFiltered(A_NSerie, A_Tabla, (uint)(DataPointX[A_NSerie].Length - 1));
         if (Max < (DataPointX[A_NSerie].Length - 1)) AddPointFiltered(A_NSerie, A_Tabla, Max);
+        AddPointFiltered(A_NSerie, A_Tabla, (uint)(DataPointX[A_NSerie].Length - 1));
         if ((A_Tabla & 0x01) > 0) SeriesX[A_NSerie].BorderDashStyle = ChartDashStyle.Solid;
         if ((A_Tabla & 0x02) > 0) SeriesRealX[A_NSerie].BorderDashStyle = ChartDashStyle.Solid;
     }
@@ -465,14 +465,14 @@ partial class TCGraphicLog
     /// Linear interpolation on the real data between the two stored samples around A_X. The index
     /// is A_X / Intervalo, so the samples are taken as evenly spaced by Intervalo. Example:
     /// Intervalo 1, A_X 2.25, Y values 10 and 14 at X 2 and 3 give 11. When A_X is at or past the
-    /// last sample, the last value NPoints - 1 is returned.
+    /// last sample, or before the first, the last value NPoints - 1 is returned.
     /// </summary>
     public double GetPointInterpolado(byte A_NSerie, double A_X)
     {
         int IzXAuxx = (int)Math.Floor(A_X / Intervalo);
         int DerXAuxx = IzXAuxx + 1;
         double Interpolacion;
-        if ((uint)DerXAuxx >= NPoints) Interpolacion = Convert.ToDouble(DataPointRealX[A_NSerie][NPoints - 1].YValues.GetValue(0));
+        if (IzXAuxx < 0 || (uint)DerXAuxx >= NPoints) Interpolacion = Convert.ToDouble(DataPointRealX[A_NSerie][NPoints - 1].YValues.GetValue(0));
         else Interpolacion = ((A_X - DataPointRealX[A_NSerie][IzXAuxx].XValue) * (Convert.ToDouble(DataPointRealX[A_NSerie][DerXAuxx].YValues.GetValue(0)) - Convert.ToDouble(DataPointRealX[A_NSerie][IzXAuxx].YValues.GetValue(0))) / (DataPointRealX[A_NSerie][DerXAuxx].XValue - DataPointRealX[A_NSerie][IzXAuxx].XValue)) + (Convert.ToDouble(DataPointRealX[A_NSerie][IzXAuxx].YValues.GetValue(0)));
         return Interpolacion;
     }
@@ -511,10 +511,8 @@ partial class TCGraphicLog
 
     public void RemoveSerie(byte A_NSerie)
     {
-        ChartX.Series.RemoveAt(A_NSerie);
-        // The second removal uses an offset of 37 from A_NSerie, which ties it to a fixed layout
-        // of series in ChartX.
-        ChartX.Series.RemoveAt(A_NSerie+37); 
+        ChartX.Series.Remove(SeriesX[A_NSerie]);
+        ChartX.Series.Remove(SeriesRealX[A_NSerie]); 
         NSerieVisible--;    
     }
 
@@ -595,9 +593,9 @@ partial class TCGraphicLog
             if (SeriesStateX[A_NSerie] != 2)
             {
                 SeriesX[A_NSerie].Points.Clear(); SeriesRealX[A_NSerie].Points.Clear();                
-                // The bold branch fills table 1, not 2, yet sets the width on SeriesRealX. The
+                // The bold branch fills the real table, as state 2 does in SetLineState. The
                 // width is then overwritten with A_Line below.
-                SetSerie_Reduced(A_NSerie,1); 
+                SetSerie_Reduced(A_NSerie,2); 
                 SeriesRealX[A_NSerie].BorderWidth = 3;
                 SeriesStateX[A_NSerie] = 2;
             }

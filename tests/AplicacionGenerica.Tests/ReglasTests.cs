@@ -110,6 +110,24 @@ public class ReglasTests
         Assert.Equal(1.0, g.C_Y1.XValue);
         g.ClearCruz();
         Assert.Equal("(x ; y)", g.ChartAreaX.AxisX.Title);
+        // A cursor just left of the start reads like one past the end.
+        Assert.Equal(40.0, g.GetPointInterpolado(0, -0.2), 6);
+        // Line 2 draws the real copy, as state 2 says.
+        g.SetLine(0, 2);
+        Assert.Equal(5, g.SeriesRealX[0].Points.Count);
+        g.RemoveSerie(0);
+        Assert.Equal(new[] { g.SCruz_X, g.SCruz_Y }, g.ChartX.Series);
+
+        // TCGraphicData counts the samples of a series, not every point of every series.
+        TCGraphicData d = new TCGraphicData(0.5);
+        for (byte s = 0; s < 2; s++)
+        {
+            d.SeriesX[s] = new System.Windows.Forms.DataVisualization.Charting.Series();
+            d.DataPointX[s] = d.DataPointRealX[s] = new System.Windows.Forms.DataVisualization.Charting.DataPoint[3];
+            for (int i = 0; i < 3; i++) d.AddPoint(s, i, i * 0.5, 10 * i + s);
+        }
+        Assert.Equal(20.0, d.GetPointInterpolado(0, 5.0), 6);
+        Assert.Equal(20.0, d.GetPointInterpolado(0, -0.2), 6);
     }
 
     [Fact]
