@@ -312,6 +312,7 @@ namespace AplicacionGenerica
         public unsafe void SetTabla_Limites(short* VectorX, short* VectorY, ushort Tam, ushort* LargoP, ushort LimiteFinal)
         {
             byte b = 0;
+            bool corte = false;
             Module1.si = 0u;
             // Module1.si is a shared static counter used as the loop index, so no other code may
             // use it while this runs.
@@ -320,7 +321,7 @@ namespace AplicacionGenerica
                 // At the first X at or above LimiteFinal, the table is cut off at the last point
                 // not above the limit, and its length is written to *LargoP. Example: X =
                 // {0,50,100,150}, limit 120 gives si = 2 and *LargoP = 3.
-                if (b == 0 && VectorX[Module1.si] >= LimiteFinal)
+                if (!corte && VectorX[Module1.si] >= LimiteFinal)
                 {
                     // If the X value overshoots the limit, the last index is stepped back by one.
                     // If it lands exactly on the limit, that point is kept.
@@ -330,11 +331,12 @@ namespace AplicacionGenerica
                     }
                     *LargoP = (ushort)(Module1.si + 1u);
                     // Every later Y is set equal to Y at the cut point, so the curve stays flat
-                    // past the limit. The index is stored in a byte, and b == 0 also means no cut
-                    // yet, so a cut at index 0 does not flatten the rest.
+                    // past the limit. The index is stored in a byte; corte marks the cut as done,
+                    // so a cut at index 0 flattens the rest too.
                     b = (byte)Module1.si;
+                    corte = true;
                 }
-                else if (b != 0)
+                else if (corte)
                 {
                     VectorY[Module1.si] = VectorY[b];
                 }

@@ -31,6 +31,37 @@ public class AsistenteTests
         Ayuda.Llamar(f, handler, f, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
     }
 
+    // The wizard's cut of a table at an axis limit, on X = 1000..4000, on its own thread: a cut
+    // that never ends fails the test instead of hanging the run. Returns the length kept.
+    private static unsafe int Cortar(NewProjectForm f, short[] y, ushort limite)
+    {
+        short[] x = { 1000, 2000, 3000, 4000 };
+        int largo = -1;
+        System.Threading.Thread t = new System.Threading.Thread(() =>
+        {
+            ushort l;
+            fixed (short* px = x, py = y) f.SetTabla_Limites(px, py, 4, &l, limite);
+            largo = l;
+        });
+        t.IsBackground = true;
+        t.Start();
+        Assert.True(t.Join(5000));
+        return largo;
+    }
+
+    [Fact]
+    public void UnLimiteAntesDelSegundoPuntoDejaLaTablaEnElPrimero()
+    {
+        NewProjectForm f = Abrir();
+        short[] y = { 10, 20, 30, 40 };
+        Assert.Equal(3, Cortar(f, y, 3500));
+        Assert.Equal(new short[] { 10, 20, 30, 30 }, y);
+        y = new short[] { 10, 20, 30, 40 };
+        Assert.Equal(1, Cortar(f, y, 1400));
+        Assert.Equal(new short[] { 10, 10, 10, 10 }, y);
+        f.Close();
+    }
+
     [Fact]
     public void SiguienteCreaLaCarpetaDelProyectoYRecorreLosPasos()
     {
