@@ -324,8 +324,9 @@ namespace AplicacionGenerica
                 if (!corte && VectorX[Module1.si] >= LimiteFinal)
                 {
                     // If the X value overshoots the limit, the last index is stepped back by one.
-                    // If it lands exactly on the limit, that point is kept.
-                    if (VectorX[Module1.si] != LimiteFinal)
+                    // If it lands exactly on the limit, that point is kept, as is the first point,
+                    // which has none before it.
+                    if (VectorX[Module1.si] != LimiteFinal && Module1.si != 0)
                     {
                         Module1.si -= 1u;
                     }

@@ -59,6 +59,9 @@ public class AsistenteTests
         y = new short[] { 10, 20, 30, 40 };
         Assert.Equal(1, Cortar(f, y, 1400));
         Assert.Equal(new short[] { 10, 10, 10, 10 }, y);
+        y = new short[] { 10, 20, 30, 40 };
+        Assert.Equal(1, Cortar(f, y, 500));
+        Assert.Equal(new short[] { 10, 10, 10, 10 }, y);
         f.Close();
     }
 
