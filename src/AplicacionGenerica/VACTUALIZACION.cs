@@ -347,10 +347,12 @@ namespace AplicacionGenerica
 			this.OFileGeneral.Filter = VActualizacion.FileFiltro;
 			if (this.OFileGeneral.ShowDialog() == DialogResult.OK)
 			{
+				// A file that is not RTF, such as a plain S19 text, is read as plain text.
+				RichTextBoxStreamType tipo = System.IO.File.ReadAllText(this.OFileGeneral.FileName).StartsWith("{\\rtf") ? RichTextBoxStreamType.RichText : RichTextBoxStreamType.PlainText;
 				VActualizacion.RT_FileS19.Clear();
-				VActualizacion.RT_FileS19.LoadFile(this.OFileGeneral.FileName);
+				VActualizacion.RT_FileS19.LoadFile(this.OFileGeneral.FileName, tipo);
 				this.TBUbicacionArchivo.Text = this.OFileGeneral.FileName;
-				this.RT_FileS19Aux.LoadFile(this.OFileGeneral.FileName);
+				this.RT_FileS19Aux.LoadFile(this.OFileGeneral.FileName, tipo);
 				this.TBVersionFut.Text = this.OFileGeneral.SafeFileName;
 			}
 		}

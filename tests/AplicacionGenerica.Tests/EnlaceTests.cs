@@ -114,6 +114,31 @@ public class EnlaceTests
             Assert.Equal("100.0%", a.LPorcentaje.Text);
             Ayuda.Llamar(a, "BVersion_Click", a, EventArgs.Empty);
             Assert.True(Ayuda.Esperar(() => Ayuda.Campo<TextBox>(a, "TBVersion").Text == "R 2.00"));
+            // The same records in a file that is not RTF, picked through "Examinar" in its dialog:
+            // it is read as it is and updates the ECU too.
+            RichTextBox s19 = (RichTextBox)typeof(VActualizacion).GetField("RT_FileS19", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            string registros = s19.Text;
+            System.IO.File.WriteAllText("R_2.00_texto.bin", registros, System.Text.Encoding.Default);
+            OpenFileDialog dialogo = Ayuda.Campo<OpenFileDialog>(a, "OFileGeneral");
+            Timer t = new Timer();
+            t.Interval = 50;
+            t.Tick += delegate
+            {
+                ComboBox nombre = (ComboBox)typeof(FileDialog).GetField("fileNameComboBox", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialogo);
+                if (!nombre.Visible) return;
+                t.Stop();
+                nombre.Text = System.IO.Path.GetFullPath("R_2.00_texto.bin");
+                ((Button)typeof(FileDialog).GetField("openSaveButton", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialogo)).PerformClick();
+            };
+            t.Start();
+            Ayuda.Llamar(a, "button1_Click", a, EventArgs.Empty);
+            Assert.Equal(registros, s19.Text);
+            Assert.Equal("R_2.00_texto.bin", Ayuda.Campo<TextBox>(a, "TBVersionFut").Text);
+            Assert.True(Ayuda.Esperar(() => Ayuda.Campo<Button>(a, "BActualizar").Enabled));
+            Ayuda.Llamar(a, "BActualizar_Click", a, EventArgs.Empty);
+            Assert.True(Ayuda.Esperar(() => Module1.rs == 0));
+            Assert.Equal("Actualización finalizada", a.LAEstado.Text);
+            Assert.Equal("100.0%", a.LPorcentaje.Text);
             a.Dispose();
             Cerrar(v);
         }
