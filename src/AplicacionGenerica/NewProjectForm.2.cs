@@ -59,9 +59,9 @@ namespace AplicacionGenerica
 			Dir = TBNombreArchivo.Text;
 			if (TBNombreArchivo.Text != "") {
 
-				// Only a trailing backslash passes this test. It is swapped for a look-alike
-				// character so the name cannot add an extra folder level to the rebuilt path.
-				if (TBNombreArchivo.Text[(Dir.Length - 1)] > 31 && TBNombreArchivo.Text[(Dir.Length - 1)] != 127 && TBNombreArchivo.Text[(Dir.Length - 1)] == (char)('\\')) {
+				// A backslash anywhere in the name is swapped for a look-alike character so the
+				// name cannot add an extra folder level to the rebuilt path.
+				if (Dir.IndexOf((char)('\\')) >= 0) {
 					Dir = Dir.Replace((char)('\\'), (char)('⼯'));
 				}
 			}
@@ -219,10 +219,10 @@ namespace AplicacionGenerica
 							int T = 0;
 							Aux = TBUbicacionArchivo.Text;
 
-							// Cuts at the last occurrence of the name, which is the file part.
-							// "C:\P\New\New.rcb" becomes "C:\P\New\", the project folder to
-							// create.
-							T = Aux.LastIndexOf(TBNombreArchivo.Text);
+							// Cuts at the last occurrence of the name, which is the file part, with
+							// its backslashes swapped as in the location. "C:\P\New\New.rcb"
+							// becomes "C:\P\New\", the project folder to create.
+							T = Aux.LastIndexOf(TBNombreArchivo.Text.Replace((char)('\\'), (char)('⼯')));
 							Aux = Aux.Remove(T);
 
 							if (MessageBox.Show(TBNombreArchivo.Text + ".rcb " + "ya existe ¿Desea reemplazarlo?", "Confirmar creación de proyecto", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes) {
@@ -238,7 +238,7 @@ namespace AplicacionGenerica
 							int T = 0;
 							Aux = TBUbicacionArchivo.Text;
 
-							T = Aux.LastIndexOf(TBNombreArchivo.Text);
+							T = Aux.LastIndexOf(TBNombreArchivo.Text.Replace((char)('\\'), (char)('⼯')));
 							Aux = Aux.Remove(T);
 							Directory.CreateDirectory(Aux);
 							Directory.CreateDirectory(Aux + "Dataloggers");

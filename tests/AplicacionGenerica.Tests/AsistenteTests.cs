@@ -89,6 +89,13 @@ public class AsistenteTests
         Assert.Equal(0, pasos.SelectedIndex);
         Assert.False(anterior.Visible);
 
+        // A name ending in a backslash gets its folder with the backslash swapped.
+        Ayuda.Campo<TextBox>(f, "TBNombreArchivo").Text = "Motor2\\";
+        Soltar(f, "LSig_MouseUp");
+        Assert.True(Directory.Exists(Path.Combine(ruta, "Motor2\u2F2F", "Dataloggers")));
+        Assert.Equal(1, pasos.SelectedIndex);
+        Soltar(f, "LAnt_MouseUp");
+
         // Past the last page the wizard is finished and closes.
         for (int i = 0; i < 5; i++) Soltar(f, "LSig_MouseUp");
         Assert.Equal(5, Module1.aai);
