@@ -93,11 +93,11 @@ namespace AplicacionGenerica
 			}
 			finally
 			{
-				// If loading fails, the partly built form is disposed before the exception leaves
-				// the constructor.
+				// If loading fails, the partly built form is disposed, with its components and
+				// timer, before the exception leaves the constructor.
 				if (!flag)
 				{
-					base.Dispose(true);
+					this.Dispose(true);
 				}
 			}
 		}

@@ -40,10 +40,11 @@ namespace AplicacionGenerica
 			}
 			finally
 			{
-				// Disposes the half-built form when initialization throws.
+				// Disposes the half-built form, with its components and timer, when initialization
+				// throws.
 				if (!flag)
 				{
-					base.Dispose(true);
+					this.Dispose(true);
 				}
 			}
 		}
