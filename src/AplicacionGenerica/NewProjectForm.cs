@@ -258,15 +258,16 @@ namespace AplicacionGenerica
         {
             this.ILSig.Images.Clear();
             // Each image is loaded from a path relative to the working directory, under
-            // Recursos\Modelo\Version\VNuevo. A missing file throws here, and the ImageList index
-            // order follows the order of these Add calls.
-            this.ILSig.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VNuevo\\1_0A.png"));
-            this.ILSig.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VNuevo\\1_0V.png"));
-            this.ILSig.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VNuevo\\1_1A.png"));
-            this.ILSig.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VNuevo\\1_1V.png"));
+            // Recursos\Modelo\Version\VNuevo, and a copy is kept, so the file is released. A
+            // missing file throws here, and the ImageList index order follows the order of these
+            // Add calls.
+            using (Image i = Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VNuevo\\1_0A.png")) this.ILSig.Images.Add(new Bitmap(i));
+            using (Image i = Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VNuevo\\1_0V.png")) this.ILSig.Images.Add(new Bitmap(i));
+            using (Image i = Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VNuevo\\1_1A.png")) this.ILSig.Images.Add(new Bitmap(i));
+            using (Image i = Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VNuevo\\1_1V.png")) this.ILSig.Images.Add(new Bitmap(i));
             this.ILAnt.Images.Clear();
-            this.ILAnt.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VNuevo\\2_0A.png"));
-            this.ILAnt.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VNuevo\\2_0V.png"));
+            using (Image i = Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VNuevo\\2_0A.png")) this.ILAnt.Images.Add(new Bitmap(i));
+            using (Image i = Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VNuevo\\2_0V.png")) this.ILAnt.Images.Add(new Bitmap(i));
         }
 
         // The model and version the project is made for, chosen or found by the version panel.
