@@ -279,15 +279,15 @@ namespace AplicacionGenerica
         /// <summary>
         /// The finished wizard's choices applied to the model's data: the configuration section
         /// gets the cylinders, the injection and ignition types and the wheel, then the RPM limit
-        /// and the MAP limit in hundredths (little-endian shorts, as the tables); each table is
-        /// cut at its axis's limit. Returns the port the wizard found the ECU on, released for the
-        /// main window, or null offline.
+        /// and the MAP limit in hundredths, which may be below zero (little-endian shorts, as the
+        /// tables); each table is cut at its axis's limit. Returns the port the wizard found the
+        /// ECU on, released for the main window, or null offline.
         /// </summary>
         internal unsafe string SetProyectoNuevo(byte[] Configuracion, byte[] RpmAvance, byte[] Avance, byte[] RpmEficiencia, byte[] EficienciaRpm, byte[] MapEficiencia, byte[] EficienciaMap)
         {
             this.InitDefaultValues();
             ushort rpm = (ushort)this.NDRpmMax.Value;
-            ushort map = (ushort)(this.NDMapMax.Value * 100);
+            ushort map = (ushort)(short)(this.NDMapMax.Value * 100);
             ushort largo;
             Configuracion[0] = this.NCilindros;
             Configuracion[1] = (byte)this.CBTipoIny.SelectedIndex;
@@ -299,7 +299,7 @@ namespace AplicacionGenerica
                 ((ushort*)c)[3] = map;
                 this.SetTabla_Limites((short*)x, (short*)y, (ushort)(Avance.Length / 2), &largo, rpm);
                 this.SetTabla_Limites((short*)x2, (short*)y2, (ushort)(EficienciaRpm.Length / 2), &largo, rpm);
-                this.SetTabla_Limites((short*)x3, (short*)y3, (ushort)(EficienciaMap.Length / 2), &largo, map);
+                this.SetTabla_Limites((short*)x3, (short*)y3, (ushort)(EficienciaMap.Length / 2), &largo, (short)map);
             }
             if (this.VSPortV.StateNuevo != 5)
             {
@@ -310,7 +310,7 @@ namespace AplicacionGenerica
             return this.VSPortV.SPNuevo.PortName;
         }
 
-        public unsafe void SetTabla_Limites(short* VectorX, short* VectorY, ushort Tam, ushort* LargoP, ushort LimiteFinal)
+        public unsafe void SetTabla_Limites(short* VectorX, short* VectorY, ushort Tam, ushort* LargoP, int LimiteFinal)
         {
             byte b = 0;
             bool corte = false;

@@ -62,6 +62,17 @@ public class AsistenteTests
         y = new short[] { 10, 20, 30, 40 };
         Assert.Equal(1, Cortar(f, y, 500));
         Assert.Equal(new short[] { 10, 10, 10, 10 }, y);
+        // A MAP limit below zero, which the box allows once a limit has changed, cuts the MAP
+        // table (X = 0.20 to 3.20) at its first point.
+        NumericUpDown mapMax = Ayuda.Campo<NumericUpDown>(f, "NDMapMax");
+        mapMax.Value = 1m;
+        mapMax.Value = -0.1m;
+        byte[] configuracion = new byte[16], mapX = new byte[32], mapY = new byte[32];
+        for (int i = 0; i < 16; i++) BitConverter.GetBytes((short)(20 * (i + 1))).CopyTo(mapX, 2 * i);
+        for (int i = 0; i < 16; i++) mapY[2 * i] = (byte)(i + 1);
+        Assert.Null(f.SetProyectoNuevo(configuracion, new byte[32], new byte[32], new byte[32], new byte[32], mapX, mapY));
+        Assert.Equal(-10, BitConverter.ToInt16(configuracion, 6));
+        Assert.Equal(1, mapY[30]);
         f.Close();
     }
 
