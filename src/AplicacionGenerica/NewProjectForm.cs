@@ -258,15 +258,16 @@ namespace AplicacionGenerica
         {
             this.ILSig.Images.Clear();
             // Each image is loaded from a path relative to the working directory, under
-            // Recursos\Modelo\Version\VNuevo. A missing file throws here, and the ImageList index
-            // order follows the order of these Add calls.
-            this.ILSig.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VNuevo\\1_0A.png"));
-            this.ILSig.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VNuevo\\1_0V.png"));
-            this.ILSig.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VNuevo\\1_1A.png"));
-            this.ILSig.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VNuevo\\1_1V.png"));
+            // Recursos\Modelo\Version\VNuevo, and a copy is kept, so the file is released. A
+            // missing file throws here, and the ImageList index order follows the order of these
+            // Add calls.
+            using (Image i = Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VNuevo\\1_0A.png")) this.ILSig.Images.Add(new Bitmap(i));
+            using (Image i = Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VNuevo\\1_0V.png")) this.ILSig.Images.Add(new Bitmap(i));
+            using (Image i = Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VNuevo\\1_1A.png")) this.ILSig.Images.Add(new Bitmap(i));
+            using (Image i = Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VNuevo\\1_1V.png")) this.ILSig.Images.Add(new Bitmap(i));
             this.ILAnt.Images.Clear();
-            this.ILAnt.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VNuevo\\2_0A.png"));
-            this.ILAnt.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VNuevo\\2_0V.png"));
+            using (Image i = Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VNuevo\\2_0A.png")) this.ILAnt.Images.Add(new Bitmap(i));
+            using (Image i = Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VNuevo\\2_0V.png")) this.ILAnt.Images.Add(new Bitmap(i));
         }
 
         // The model and version the project is made for, chosen or found by the version panel.
@@ -278,15 +279,15 @@ namespace AplicacionGenerica
         /// <summary>
         /// The finished wizard's choices applied to the model's data: the configuration section
         /// gets the cylinders, the injection and ignition types and the wheel, then the RPM limit
-        /// and the MAP limit in hundredths (little-endian shorts, as the tables); each table is
-        /// cut at its axis's limit. Returns the port the wizard found the ECU on, released for the
-        /// main window, or null offline.
+        /// and the MAP limit in hundredths, which may be below zero (little-endian shorts, as the
+        /// tables); each table is cut at its axis's limit. Returns the port the wizard found the
+        /// ECU on, released for the main window, or null offline.
         /// </summary>
         internal unsafe string SetProyectoNuevo(byte[] Configuracion, byte[] RpmAvance, byte[] Avance, byte[] RpmEficiencia, byte[] EficienciaRpm, byte[] MapEficiencia, byte[] EficienciaMap)
         {
             this.InitDefaultValues();
             ushort rpm = (ushort)this.NDRpmMax.Value;
-            ushort map = (ushort)(this.NDMapMax.Value * 100);
+            ushort map = (ushort)(short)(this.NDMapMax.Value * 100);
             ushort largo;
             Configuracion[0] = this.NCilindros;
             Configuracion[1] = (byte)this.CBTipoIny.SelectedIndex;
@@ -298,7 +299,7 @@ namespace AplicacionGenerica
                 ((ushort*)c)[3] = map;
                 this.SetTabla_Limites((short*)x, (short*)y, (ushort)(Avance.Length / 2), &largo, rpm);
                 this.SetTabla_Limites((short*)x2, (short*)y2, (ushort)(EficienciaRpm.Length / 2), &largo, rpm);
-                this.SetTabla_Limites((short*)x3, (short*)y3, (ushort)(EficienciaMap.Length / 2), &largo, map);
+                this.SetTabla_Limites((short*)x3, (short*)y3, (ushort)(EficienciaMap.Length / 2), &largo, (short)map);
             }
             if (this.VSPortV.StateNuevo != 5)
             {
@@ -309,9 +310,10 @@ namespace AplicacionGenerica
             return this.VSPortV.SPNuevo.PortName;
         }
 
-        public unsafe void SetTabla_Limites(short* VectorX, short* VectorY, ushort Tam, ushort* LargoP, ushort LimiteFinal)
+        public unsafe void SetTabla_Limites(short* VectorX, short* VectorY, ushort Tam, ushort* LargoP, int LimiteFinal)
         {
             byte b = 0;
+            bool corte = false;
             Module1.si = 0u;
             // Module1.si is a shared static counter used as the loop index, so no other code may
             // use it while this runs.
@@ -320,21 +322,23 @@ namespace AplicacionGenerica
                 // At the first X at or above LimiteFinal, the table is cut off at the last point
                 // not above the limit, and its length is written to *LargoP. Example: X =
                 // {0,50,100,150}, limit 120 gives si = 2 and *LargoP = 3.
-                if (b == 0 && VectorX[Module1.si] >= LimiteFinal)
+                if (!corte && VectorX[Module1.si] >= LimiteFinal)
                 {
                     // If the X value overshoots the limit, the last index is stepped back by one.
-                    // If it lands exactly on the limit, that point is kept.
-                    if (VectorX[Module1.si] != LimiteFinal)
+                    // If it lands exactly on the limit, that point is kept, as is the first point,
+                    // which has none before it.
+                    if (VectorX[Module1.si] != LimiteFinal && Module1.si != 0)
                     {
                         Module1.si -= 1u;
                     }
                     *LargoP = (ushort)(Module1.si + 1u);
                     // Every later Y is set equal to Y at the cut point, so the curve stays flat
-                    // past the limit. The index is stored in a byte, and b == 0 also means no cut
-                    // yet, so a cut at index 0 does not flatten the rest.
+                    // past the limit. The index is stored in a byte; corte marks the cut as done,
+                    // so a cut at index 0 flattens the rest too.
                     b = (byte)Module1.si;
+                    corte = true;
                 }
-                else if (b != 0)
+                else if (corte)
                 {
                     VectorY[Module1.si] = VectorY[b];
                 }

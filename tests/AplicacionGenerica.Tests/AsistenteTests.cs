@@ -31,6 +31,51 @@ public class AsistenteTests
         Ayuda.Llamar(f, handler, f, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
     }
 
+    // The wizard's cut of a table at an axis limit, on X = 1000..4000, on its own thread: a cut
+    // that never ends fails the test instead of hanging the run. Returns the length kept.
+    private static unsafe int Cortar(NewProjectForm f, short[] y, ushort limite)
+    {
+        short[] x = { 1000, 2000, 3000, 4000 };
+        int largo = -1;
+        System.Threading.Thread t = new System.Threading.Thread(() =>
+        {
+            ushort l;
+            fixed (short* px = x, py = y) f.SetTabla_Limites(px, py, 4, &l, limite);
+            largo = l;
+        });
+        t.IsBackground = true;
+        t.Start();
+        Assert.True(t.Join(5000));
+        return largo;
+    }
+
+    [Fact]
+    public void UnLimiteAntesDelSegundoPuntoDejaLaTablaEnElPrimero()
+    {
+        NewProjectForm f = Abrir();
+        short[] y = { 10, 20, 30, 40 };
+        Assert.Equal(3, Cortar(f, y, 3500));
+        Assert.Equal(new short[] { 10, 20, 30, 30 }, y);
+        y = new short[] { 10, 20, 30, 40 };
+        Assert.Equal(1, Cortar(f, y, 1400));
+        Assert.Equal(new short[] { 10, 10, 10, 10 }, y);
+        y = new short[] { 10, 20, 30, 40 };
+        Assert.Equal(1, Cortar(f, y, 500));
+        Assert.Equal(new short[] { 10, 10, 10, 10 }, y);
+        // A MAP limit below zero, which the box allows once a limit has changed, cuts the MAP
+        // table (X = 0.20 to 3.20) at its first point.
+        NumericUpDown mapMax = Ayuda.Campo<NumericUpDown>(f, "NDMapMax");
+        mapMax.Value = 1m;
+        mapMax.Value = -0.1m;
+        byte[] configuracion = new byte[16], mapX = new byte[32], mapY = new byte[32];
+        for (int i = 0; i < 16; i++) BitConverter.GetBytes((short)(20 * (i + 1))).CopyTo(mapX, 2 * i);
+        for (int i = 0; i < 16; i++) mapY[2 * i] = (byte)(i + 1);
+        Assert.Null(f.SetProyectoNuevo(configuracion, new byte[32], new byte[32], new byte[32], new byte[32], mapX, mapY));
+        Assert.Equal(-10, BitConverter.ToInt16(configuracion, 6));
+        Assert.Equal(1, mapY[30]);
+        f.Close();
+    }
+
     [Fact]
     public void SiguienteCreaLaCarpetaDelProyectoYRecorreLosPasos()
     {
@@ -54,6 +99,13 @@ public class AsistenteTests
         Soltar(f, "LAnt_MouseUp");
         Assert.Equal(0, pasos.SelectedIndex);
         Assert.False(anterior.Visible);
+
+        // A name ending in a backslash gets its folder with the backslash swapped.
+        Ayuda.Campo<TextBox>(f, "TBNombreArchivo").Text = "Motor2\\";
+        Soltar(f, "LSig_MouseUp");
+        Assert.True(Directory.Exists(Path.Combine(ruta, "Motor2\u2F2F", "Dataloggers")));
+        Assert.Equal(1, pasos.SelectedIndex);
+        Soltar(f, "LAnt_MouseUp");
 
         // Past the last page the wizard is finished and closes.
         for (int i = 0; i < 5; i++) Soltar(f, "LSig_MouseUp");
