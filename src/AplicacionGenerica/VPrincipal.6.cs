@@ -751,8 +751,8 @@ namespace AplicacionGenerica
 		}
 
 		/// <summary>
-		/// The file is deleted before the list item is removed. A missing file throws from
-		/// File.Delete, outside the try block.
+		/// The file is deleted before the list item is removed. A file that cannot be deleted (in
+		/// use, read-only, no rights) stays in the list.
 		/// </summary>
 		private void DeleteSelected_Archivo()
 		{
@@ -764,12 +764,15 @@ namespace AplicacionGenerica
 			Ubicacion = null;
 			IndexItem = Convert.ToInt32(itemSelected.Tag);
 			Ubicacion = VPrincipal.LVCItemX[IndexItem].LVUbicacion;
-			File.Delete(Ubicacion);
 			try
 			{
+				File.Delete(Ubicacion);
 				this.LVArchivo.Items.Remove(VPrincipal.LVCItemX[IndexItem].LVItem);
 			}
-			catch (FileNotFoundException)
+			catch (IOException)
+			{
+			}
+			catch (UnauthorizedAccessException)
 			{
 			}
 			VPrincipal.fFileSystemChanged = 1;
@@ -814,6 +817,12 @@ namespace AplicacionGenerica
 			ListViewItem itemSelected = null;
 			Detalle = null;
 			itemSelected = this.GetSelectedItem(this.LVArchivo);
+			// Nothing is deleted when no file is selected: the Delete key with none, or the menu
+			// of a list refreshed while it was open.
+			if ((VPrincipal.ASelected == 0))
+			{
+				return;
+			}
 			Detalle = null;
 			IndexItem = Convert.ToInt32(itemSelected.Tag);
 			Detalle = "Nombre" + ": " + itemSelected.Text + "\n"

@@ -105,6 +105,34 @@ public class PrincipalTests
     }
 
     [Fact]
+    public void BorrarSinArchivoElegidoOUnoQueNoSePuedeBorrarDejaLaLista()
+    {
+        VPrincipal v = Abrir();
+        // The Delete key with no file selected deletes nothing.
+        Ayuda.Llamar(v, "VPrincipal_KeyDown", v, new KeyEventArgs(Keys.Delete));
+        string carpeta = Path.Combine(VPrincipal.DirectorioPrincipal.Replace('\\', '/'), Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(carpeta);
+        string archivo = Path.Combine(carpeta, "Fijo.rcb");
+        File.WriteAllText(archivo, "");
+        // Made immutable, so that not even root may delete it.
+        System.Diagnostics.Process.Start("chattr", "+i \"" + archivo + "\"").WaitForExit();
+        try
+        {
+            ListView lista = Ayuda.Campo<ListView>(v, "LVArchivo");
+            Assert.True(Ayuda.Esperar(() => { foreach (ListViewItem i in lista.Items) if (i.Text == "Fijo") return i.Selected = true; return false; }));
+            Ayuda.Llamar(v, "DeleteSelected_Archivo");
+            Assert.True(File.Exists(archivo));
+            Assert.True(Listado(v, "Fijo"));
+            v.Dispose();
+        }
+        finally
+        {
+            System.Diagnostics.Process.Start("chattr", "-i \"" + archivo + "\"").WaitForExit();
+            Directory.Delete(carpeta, true);
+        }
+    }
+
+    [Fact]
     public void ElMenuSuperiorCambiaDePaginaYAbreLosDialogos()
     {
         VPrincipal v = Abrir();
