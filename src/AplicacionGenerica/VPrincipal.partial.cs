@@ -395,12 +395,14 @@ namespace AplicacionGenerica
                     MessageBox.Show("No se ha podido abrir el archivo", "Error de lectura", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.ServiceNotification);
                     return;
                 }
-                // The project is replaced only when the file type is 0 or 1. GetFileDatos below
-                // runs in every case.
+                // The project is replaced only when the file type is 0 or 1. The chosen file is
+                // then read by LVArchivo_DoubleClick_Func, now or after the save prompt's answer,
+                // so GetFileDatos below runs only for other types.
                 if (TipoFinalDeArchivo == 0 || TipoFinalDeArchivo == 1)
                 {
                     if (GetStateProyect())
                     {
+                        RutaArchivoAux = OFileGeneral.FileName;
                         e = null;
                         SetFunc_AskGuardarProyecto(e, 1);
                     }
@@ -408,6 +410,7 @@ namespace AplicacionGenerica
                     {
                         LVArchivo_DoubleClick_Func(DirectorioDefaultCompleto);
                     }
+                    return;
                 }
                 GetFileDatos();
                 if (text != "dtg")
