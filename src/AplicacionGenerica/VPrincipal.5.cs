@@ -136,11 +136,13 @@ namespace AplicacionGenerica
                 {
                     Module1.vo = NBytes2ReadMax;
                 }
-                // Every read failure is swallowed. The stored count still holds the requested size
-                // even when fewer bytes, or none, were read.
+                // Every read failure is swallowed. The stored count is the number of bytes read,
+                // 0 when the read fails.
                 try
                 {
-                    this.serialPort.Read(DataRx, 0, (int)Module1.vo);
+                    int pedidos = (int)Module1.vo;
+                    Module1.vo = 0u;
+                    Module1.vo = (uint)this.serialPort.Read(DataRx, 0, pedidos);
                 }
                 catch (TimeoutException exception)
                 {
