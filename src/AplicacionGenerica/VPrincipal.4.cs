@@ -907,8 +907,7 @@ namespace AplicacionGenerica
 			TCGraphicLogX[TabIndex].ChartAreaX.AxisY2.Title = Menu_Op[2][3][IndexOfNivel2[IndexOfNivel0] - 1];
 			TCGraphicLogX[TabIndex].Maximo = 0.0;
 			// The scan starts from Maximo 0 and Minimo 2000, so the extremes only track data
-			// inside that range. A sample can update either the maximum or the minimum, never
-			// both.
+			// inside that range.
 			TCGraphicLogX[TabIndex].Minimo = 2000.0;
 			int num2;
 			for (num2 = 0; num2 < TCGraphicLogX[TabIndex].NPoints; num2++)
@@ -918,7 +917,7 @@ namespace AplicacionGenerica
 				{
 					TCGraphicLogX[TabIndex].Maximo = ValorY;
 				}
-				else if (ValorY < TCGraphicLogX[TabIndex].Minimo)
+				if (ValorY < TCGraphicLogX[TabIndex].Minimo)
 				{
 					TCGraphicLogX[TabIndex].Minimo = ValorY;
 				}

@@ -54,8 +54,8 @@ public class DatalogTests
         StringBuilder palabras = new StringBuilder("2EE264645A1E8A62");
         for (int i = 1; i < 40; i++) palabras.Append((100 * i << 2).ToString("X4") + "000000000000");
         File.WriteAllText(Path.Combine(carpeta, "Pista.dtg"), "{\\rtf1\\ansi R%1.00%4%8%" + palabras + "%$}");
-        // Two samples of the first three channels, one word each.
-        File.WriteAllText(Path.Combine(carpeta, "Corto.dtg"), "{\\rtf1\\ansi R%1.00%4%3%2EE20190%$}");
+        // Two samples of the first three channels, one word each: Rpm rises from 100 to 3000.
+        File.WriteAllText(Path.Combine(carpeta, "Corto.dtg"), "{\\rtf1\\ansi R%1.00%4%3%01902EE2%$}");
         try
         {
             AbrirDeLaLista(v, "Pista");
@@ -95,6 +95,9 @@ public class DatalogTests
             // With a shorter log in a second tab, the first shown again has its 8 channels in white.
             AbrirDeLaLista(v, "Corto");
             Assert.True(Ayuda.Esperar(() => Estatico<byte>("NTablasLog") == 2));
+            // Its axis spans the rising Rpm from its lowest to its highest sample.
+            Assert.Equal(100, Grafico(1).ChartAreaX.AxisY.Minimum);
+            Assert.Equal(3000, Grafico(1).ChartAreaX.AxisY.Maximum);
             TabControl tabs = Estatico<TabControl>("TCGraficoLog");
             tabs.SelectedIndex = 0;
             canales = Estatico<Label[][]>("LSubMenu_X")[2];
