@@ -360,10 +360,7 @@ namespace AplicacionGenerica
                 {
                     ','
                 });
-                // State is written at an offset of NNum_Pin_In here, while the other fields of the
-                // same record use plain i. With 3 records and NNum_Pin_In = 2, records land in
-                // slots 0..2 for magnitude and limits, but their states go to slots 2..4.
-                OpFuncProg_State[i+ NNum_Pin_In] = 0;
+                OpFuncProg_State[i] = 0;
                 OpFuncProgMagnitud[i] = array2[0];
                 // The file stores a divisor and the array keeps its reciprocal. A value of 10
                 // gives a step of 0.1. A zero becomes infinity, not an exception.
@@ -375,10 +372,10 @@ namespace AplicacionGenerica
             // so on, with a 0..1 range and a step of 1. Only the first one starts with state 0.
             for (int i = 0; i < NNum_Pin_In; i++)
             {
-                OpFuncProg_State[i] = 1;
+                OpFuncProg_State[i + array.Length - 1] = 1;
                 if (i == 0)
                 {
-                    OpFuncProg_State[i] = 0;
+                    OpFuncProg_State[i + array.Length - 1] = 0;
                 }
                 OpFuncProgMagnitud[i + array.Length - 1] = "Entrada" + Convert.ToString(i + 1);
                 OpFuncProg_Decimales[i + array.Length - 1] = 1;
@@ -639,9 +636,7 @@ namespace AplicacionGenerica
                 text = Convert.ToString(100) + "\\";
                 for (int j = 0; j < Menu_Op[1][i].Length; j++)
                 {
-                    // Every path is built with item index 0, so all images in one submenu are
-                    // loaded from the same file, and j never enters the name.
-                    path = Convert.ToString(1) + "_" + Convert.ToString(i) + "_" + Convert.ToString(0);
+                    path = Convert.ToString(1) + "_" + Convert.ToString(i) + "_" + Convert.ToString(j);
                     IMenu_Op[i][j] = Image.FromFile("Recursos\\R\\1.00\\VPrincipal\\MenuTools\\" + path + ".bmp");
                 }
             }

@@ -906,7 +906,8 @@ namespace AplicacionGenerica
                     systemColorRed = Color.Transparent;
                     this.LTituloSubMenu.BackColor = systemColorRed;
                     this.LTituloSubMenu.Text = SubMenuAux.Text;
-                    this.PTituloSubMenu.BackgroundImage = IMenu_Op[(int)IndexOfNivel1[(int)this.IndexOfNivel0] - 1][0];
+                    // The chosen tool's own image, found by its row as its level-2 index is above.
+                    this.PTituloSubMenu.BackgroundImage = IMenu_Op[(int)IndexOfNivel1[(int)this.IndexOfNivel0] - 1][TLPanelSubMenu_X[(int)this.IndexOfNivel0 - 1].GetRow(SubMenuAux)];
                 }
                 SubMenuAux.Font = new Font("Mircosoft Sans Serif", 10f, FontStyle.Bold, GraphicsUnit.Point);
                 Color red = Color.Red;

@@ -47,6 +47,17 @@ public class EdicionTests
         Assert.Equal(16000.0, Ayuda.Campo<DataGridView>(v, "DTablaViewX").Rows[0].Cells[15].Value);
         Assert.Equal(11.5, tabla.Rows[0].Cells[1].Value);
         Assert.Equal("Avance (grados) por rpm", Ayuda.Campo<Label>(v, "LTituloTabla1").Text);
+        // The title shows the tool's own image (1_0_1.bmp), not the first tool's.
+        System.Drawing.Image imagen = Ayuda.Campo<Panel>(v, "PTituloSubMenu").BackgroundImage;
+        Assert.Same(Estatico<System.Drawing.Image[][]>("IMenu_Op")[0][1], imagen);
+        using (System.Drawing.Bitmap propia = new System.Drawing.Bitmap("Recursos/R/1.00/VPrincipal/MenuTools/1_0_1.bmp"))
+        {
+            Assert.Equal(propia.GetPixel(4, 5).ToArgb(), ((System.Drawing.Bitmap)imagen).GetPixel(4, 5).ToArgb());
+        }
+        // The pins of Entradas_Independientes.txt: its 2 records, then its 2 numbered inputs, each
+        // state in its own slot; only the first numbered input starts at state 0.
+        Assert.Equal("Entrada2", Estatico<string[]>("OpFuncProgMagnitud")[3]);
+        Assert.Equal(new byte[] { 0, 0, 0, 1 }, Estatico<byte[]>("OpFuncProg_State"));
         // The fold arrow beside the table fits its column, so its mark shows.
         Assert.InRange(Ayuda.Campo<Label>(v, "TSButonDer_2").Width, 1, 16);
         // Under Mono the grid has no focus after Escape, or after another control had it; a click
