@@ -286,9 +286,10 @@ namespace AplicacionGenerica
 				{
 					if (Forma == 1)
 					{
-						double valor_Lower = Convert.ToDouble(dGV.Rows[dGV.RowCount - 1].Cells[NIndice].Value);
-						double max = Convert.ToDouble(dGV.Rows[dGV.RowCount - 1 - 1].Cells[NIndice].Value);
-						PosRealTablaY = num - num5 - dGV.Rows[dGV.RowCount - 1].Height - Convert.ToInt32(GetInterpolado_Double(Variable, valor_Lower, max, 0.0, (dGV.Rows[dGV.RowCount - 1].Height + dGV.Rows[dGV.RowCount - 1 - 1].Height) / 2, 1)) + dGV.Rows[dGV.RowCount - 1 - 1].Height / 2 - 8;
+						// Above the top of the axis: rows 1 and 0, measured down from the grid's top.
+						double valor_Lower = Convert.ToDouble(dGV.Rows[1].Cells[NIndice].Value);
+						double max = Convert.ToDouble(dGV.Rows[0].Cells[NIndice].Value);
+						PosRealTablaY = dGV.Rows[0].Height - Convert.ToInt32(GetInterpolado_Double(Variable, valor_Lower, max, 0.0, (dGV.Rows[1].Height + dGV.Rows[0].Height) / 2, 1)) + dGV.Rows[0].Height / 2 - 8;
 						if (PosRealTablaY < 0)
 						{
 							PosRealTablaY = 0;
@@ -303,9 +304,11 @@ namespace AplicacionGenerica
 				{
 					if (Forma == 1)
 					{
-						double valor_Lower2 = Convert.ToDouble(dGV.Rows[dGV.RowCount - 1 - (dGV.RowCount - 1 - 1)].Cells[NIndice].Value);
-						double max2 = Convert.ToDouble(dGV.Rows[dGV.RowCount - 1 - (dGV.RowCount - 1)].Cells[NIndice].Value);
-						PosRealTablaY = num - num5 - dGV.Rows[dGV.RowCount - 1 - (dGV.RowCount - 1 - 1)].Height - Convert.ToInt32(GetInterpolado_Double(Variable, valor_Lower2, max2, 0.0, (dGV.Rows[dGV.RowCount - 1 - (dGV.RowCount - 1 - 1)].Height + dGV.Rows[dGV.RowCount - 1 - (dGV.RowCount - 1)].Height) / 2, 1)) + dGV.Rows[dGV.RowCount - 1 - (dGV.RowCount - 1)].Height / 2 - 8;
+						// Below the bottom of the axis: the last two rows, measured up from the
+						// grid's bottom.
+						double valor_Lower2 = Convert.ToDouble(dGV.Rows[dGV.RowCount - 1].Cells[NIndice].Value);
+						double max2 = Convert.ToDouble(dGV.Rows[dGV.RowCount - 1 - 1].Cells[NIndice].Value);
+						PosRealTablaY = num - num5 - dGV.Rows[dGV.RowCount - 1].Height - Convert.ToInt32(GetInterpolado_Double(Variable, valor_Lower2, max2, 0.0, (dGV.Rows[dGV.RowCount - 1].Height + dGV.Rows[dGV.RowCount - 1 - 1].Height) / 2, 1)) + dGV.Rows[dGV.RowCount - 1 - 1].Height / 2 - 8;
 						if (PosRealTablaY > num - 8)
 						{
 							PosRealTablaY = num - 8;
@@ -517,7 +520,8 @@ namespace AplicacionGenerica
 			{
 				if (b == 0 && ptrVectorX[(int)Module1.si] >= LimiteFinal)
 				{
-					if (ptrVectorX[(int)Module1.si] != LimiteFinal)
+					// A first breakpoint already above the limit has none before it to step back to.
+					if (ptrVectorX[(int)Module1.si] != LimiteFinal && Module1.si != 0)
 					{
 						Module1.si -= 1u;
 					}
@@ -706,7 +710,7 @@ namespace AplicacionGenerica
 			{
 			}
 		}
-		private void InitOpcionesSensorVel(byte TipoSensorVel, string[] VecSensorVel, [MarshalAs(UnmanagedType.U1)] bool VecSensorVel_Arrastre)
+		private void InitOpcionesSensorVel(byte TipoSensorVel, string[] VecSensorVel, [MarshalAs(UnmanagedType.U1)] ref bool VecSensorVel_Arrastre)
 		{
 			if (TipoSensorVel == 0)
 			{
