@@ -502,6 +502,7 @@ namespace AplicacionGenerica
                 array2[1] = array2[1].Trim();
                 OpPinesFunc_D[i] = array2[1];
             }
+            richTextBox.Dispose();
         }
 
         public void InitTextLeft(int IndexIProgram, byte Offset, string Modelo, string Version)

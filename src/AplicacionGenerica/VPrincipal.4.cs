@@ -53,7 +53,7 @@ namespace AplicacionGenerica
 			}
 			if (Tipo == 1)
 			{
-				graphics.DrawLine(pen, Nivel + num, Begin + num2 + Nivel, Nivel + num, Begin - Nivel * 2);
+				graphics.DrawLine(pen, Nivel + num, Begin + num2 + Nivel, Nivel + num, End - Nivel * 2);
 			}
 		}
 		private void SetColorMarco(Panel PanelX, byte Nivel, byte Tipo, Color ColorX, byte IndexT)
@@ -82,6 +82,8 @@ namespace AplicacionGenerica
 			{
 				graphics.DrawLine(pen, Nivel, num + Nivel, PanelX.Width - Nivel * 2, num + Nivel);
 			}
+			pen.Dispose();
+			graphics.Dispose();
 		}
 
 		private void PDatos_Paint(object sender, PaintEventArgs e)
@@ -669,6 +671,8 @@ namespace AplicacionGenerica
 					PBTabla[num2].Location = PBTablaAux[num2];
 					PBTabla[num2].Visible = true;
 					PBTabla[num2].BringToFront();
+					// The image loaded at the last refresh is let go, with its file.
+					PBTabla[num2].BackgroundImage.Dispose();
 					if (num == fContPBAux - 1)
 					{
 						size = new Size(16, 16);

@@ -392,12 +392,12 @@ namespace AplicacionGenerica
         }
 
         /// <summary>
-        /// Accepts the numeric-keypad minus, the '-' character and the main-keyboard minus key.
+        /// Accepts the numeric-keypad minus and the main-keyboard minus key.
         /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
         private bool KeyIsLess(int ValorKey)
         {
-            if (ValorKey != 109 && ValorKey != 45 && ValorKey != 189)
+            if (ValorKey != 109 && ValorKey != 189)
             {
                 return false;
             }

@@ -604,6 +604,7 @@ namespace AplicacionGenerica
             {
                 '%'
             });
+            richTextBox.Dispose();
             array = array5[0].Split(new char[]
             {
                 ','
@@ -1060,11 +1061,12 @@ namespace AplicacionGenerica
             SolidBrush solidBrush;
             Graphics graphics;
             solidBrush = null;
-            // The Graphics object and brush are not disposed, and whatever is drawn disappears on
-            // the next repaint. Radio is used as the diameter.
+            // Whatever is drawn disappears on the next repaint. Radio is used as the diameter.
             graphics = PrincipalX.CreateGraphics();
             solidBrush = new SolidBrush(ColorX);
             graphics.FillEllipse(solidBrush, PosicionX.X, PosicionX.Y, Radio, Radio);
+            solidBrush.Dispose();
+            graphics.Dispose();
         }
     }
 }
