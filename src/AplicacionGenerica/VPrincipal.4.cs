@@ -53,7 +53,7 @@ namespace AplicacionGenerica
 			}
 			if (Tipo == 1)
 			{
-				graphics.DrawLine(pen, Nivel + num, Begin + num2 + Nivel, Nivel + num, Begin - Nivel * 2);
+				graphics.DrawLine(pen, Nivel + num, Begin + num2 + Nivel, Nivel + num, End - Nivel * 2);
 			}
 		}
 		private void SetColorMarco(Panel PanelX, byte Nivel, byte Tipo, Color ColorX, byte IndexT)
@@ -82,6 +82,8 @@ namespace AplicacionGenerica
 			{
 				graphics.DrawLine(pen, Nivel, num + Nivel, PanelX.Width - Nivel * 2, num + Nivel);
 			}
+			pen.Dispose();
+			graphics.Dispose();
 		}
 
 		private void PDatos_Paint(object sender, PaintEventArgs e)
@@ -286,9 +288,10 @@ namespace AplicacionGenerica
 				{
 					if (Forma == 1)
 					{
-						double valor_Lower = Convert.ToDouble(dGV.Rows[dGV.RowCount - 1].Cells[NIndice].Value);
-						double max = Convert.ToDouble(dGV.Rows[dGV.RowCount - 1 - 1].Cells[NIndice].Value);
-						PosRealTablaY = num - num5 - dGV.Rows[dGV.RowCount - 1].Height - Convert.ToInt32(GetInterpolado_Double(Variable, valor_Lower, max, 0.0, (dGV.Rows[dGV.RowCount - 1].Height + dGV.Rows[dGV.RowCount - 1 - 1].Height) / 2, 1)) + dGV.Rows[dGV.RowCount - 1 - 1].Height / 2 - 8;
+						// Above the top of the axis: rows 1 and 0, measured down from the grid's top.
+						double valor_Lower = Convert.ToDouble(dGV.Rows[1].Cells[NIndice].Value);
+						double max = Convert.ToDouble(dGV.Rows[0].Cells[NIndice].Value);
+						PosRealTablaY = dGV.Rows[0].Height - Convert.ToInt32(GetInterpolado_Double(Variable, valor_Lower, max, 0.0, (dGV.Rows[1].Height + dGV.Rows[0].Height) / 2, 1)) + dGV.Rows[0].Height / 2 - 8;
 						if (PosRealTablaY < 0)
 						{
 							PosRealTablaY = 0;
@@ -303,9 +306,11 @@ namespace AplicacionGenerica
 				{
 					if (Forma == 1)
 					{
-						double valor_Lower2 = Convert.ToDouble(dGV.Rows[dGV.RowCount - 1 - (dGV.RowCount - 1 - 1)].Cells[NIndice].Value);
-						double max2 = Convert.ToDouble(dGV.Rows[dGV.RowCount - 1 - (dGV.RowCount - 1)].Cells[NIndice].Value);
-						PosRealTablaY = num - num5 - dGV.Rows[dGV.RowCount - 1 - (dGV.RowCount - 1 - 1)].Height - Convert.ToInt32(GetInterpolado_Double(Variable, valor_Lower2, max2, 0.0, (dGV.Rows[dGV.RowCount - 1 - (dGV.RowCount - 1 - 1)].Height + dGV.Rows[dGV.RowCount - 1 - (dGV.RowCount - 1)].Height) / 2, 1)) + dGV.Rows[dGV.RowCount - 1 - (dGV.RowCount - 1)].Height / 2 - 8;
+						// Below the bottom of the axis: the last two rows, measured up from the
+						// grid's bottom.
+						double valor_Lower2 = Convert.ToDouble(dGV.Rows[dGV.RowCount - 1].Cells[NIndice].Value);
+						double max2 = Convert.ToDouble(dGV.Rows[dGV.RowCount - 1 - 1].Cells[NIndice].Value);
+						PosRealTablaY = num - num5 - dGV.Rows[dGV.RowCount - 1].Height - Convert.ToInt32(GetInterpolado_Double(Variable, valor_Lower2, max2, 0.0, (dGV.Rows[dGV.RowCount - 1].Height + dGV.Rows[dGV.RowCount - 1 - 1].Height) / 2, 1)) + dGV.Rows[dGV.RowCount - 1 - 1].Height / 2 - 8;
 						if (PosRealTablaY > num - 8)
 						{
 							PosRealTablaY = num - 8;
@@ -517,7 +522,8 @@ namespace AplicacionGenerica
 			{
 				if (b == 0 && ptrVectorX[(int)Module1.si] >= LimiteFinal)
 				{
-					if (ptrVectorX[(int)Module1.si] != LimiteFinal)
+					// A first breakpoint already above the limit has none before it to step back to.
+					if (ptrVectorX[(int)Module1.si] != LimiteFinal && Module1.si != 0)
 					{
 						Module1.si -= 1u;
 					}
@@ -665,6 +671,8 @@ namespace AplicacionGenerica
 					PBTabla[num2].Location = PBTablaAux[num2];
 					PBTabla[num2].Visible = true;
 					PBTabla[num2].BringToFront();
+					// The image loaded at the last refresh is let go, with its file.
+					PBTabla[num2].BackgroundImage.Dispose();
 					if (num == fContPBAux - 1)
 					{
 						size = new Size(16, 16);
@@ -706,7 +714,7 @@ namespace AplicacionGenerica
 			{
 			}
 		}
-		private void InitOpcionesSensorVel(byte TipoSensorVel, string[] VecSensorVel, [MarshalAs(UnmanagedType.U1)] bool VecSensorVel_Arrastre)
+		private void InitOpcionesSensorVel(byte TipoSensorVel, string[] VecSensorVel, [MarshalAs(UnmanagedType.U1)] ref bool VecSensorVel_Arrastre)
 		{
 			if (TipoSensorVel == 0)
 			{
@@ -907,8 +915,7 @@ namespace AplicacionGenerica
 			TCGraphicLogX[TabIndex].ChartAreaX.AxisY2.Title = Menu_Op[2][3][IndexOfNivel2[IndexOfNivel0] - 1];
 			TCGraphicLogX[TabIndex].Maximo = 0.0;
 			// The scan starts from Maximo 0 and Minimo 2000, so the extremes only track data
-			// inside that range. A sample can update either the maximum or the minimum, never
-			// both.
+			// inside that range.
 			TCGraphicLogX[TabIndex].Minimo = 2000.0;
 			int num2;
 			for (num2 = 0; num2 < TCGraphicLogX[TabIndex].NPoints; num2++)
@@ -918,7 +925,7 @@ namespace AplicacionGenerica
 				{
 					TCGraphicLogX[TabIndex].Maximo = ValorY;
 				}
-				else if (ValorY < TCGraphicLogX[TabIndex].Minimo)
+				if (ValorY < TCGraphicLogX[TabIndex].Minimo)
 				{
 					TCGraphicLogX[TabIndex].Minimo = ValorY;
 				}

@@ -136,11 +136,13 @@ namespace AplicacionGenerica
                 {
                     Module1.vo = NBytes2ReadMax;
                 }
-                // Every read failure is swallowed. The stored count still holds the requested size
-                // even when fewer bytes, or none, were read.
+                // Every read failure is swallowed. The stored count is the number of bytes read,
+                // 0 when the read fails.
                 try
                 {
-                    this.serialPort.Read(DataRx, 0, (int)Module1.vo);
+                    int pedidos = (int)Module1.vo;
+                    Module1.vo = 0u;
+                    Module1.vo = (uint)this.serialPort.Read(DataRx, 0, pedidos);
                 }
                 catch (TimeoutException exception)
                 {
@@ -390,12 +392,12 @@ namespace AplicacionGenerica
         }
 
         /// <summary>
-        /// Accepts the numeric-keypad minus, the '-' character and the main-keyboard minus key.
+        /// Accepts the numeric-keypad minus and the main-keyboard minus key.
         /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
         private bool KeyIsLess(int ValorKey)
         {
-            if (ValorKey != 109 && ValorKey != 45 && ValorKey != 189)
+            if (ValorKey != 109 && ValorKey != 189)
             {
                 return false;
             }
@@ -904,7 +906,8 @@ namespace AplicacionGenerica
                     systemColorRed = Color.Transparent;
                     this.LTituloSubMenu.BackColor = systemColorRed;
                     this.LTituloSubMenu.Text = SubMenuAux.Text;
-                    this.PTituloSubMenu.BackgroundImage = IMenu_Op[(int)IndexOfNivel1[(int)this.IndexOfNivel0] - 1][0];
+                    // The chosen tool's own image, found by its row as its level-2 index is above.
+                    this.PTituloSubMenu.BackgroundImage = IMenu_Op[(int)IndexOfNivel1[(int)this.IndexOfNivel0] - 1][TLPanelSubMenu_X[(int)this.IndexOfNivel0 - 1].GetRow(SubMenuAux)];
                 }
                 SubMenuAux.Font = new Font("Mircosoft Sans Serif", 10f, FontStyle.Bold, GraphicsUnit.Point);
                 Color red = Color.Red;
