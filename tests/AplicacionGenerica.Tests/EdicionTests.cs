@@ -79,6 +79,16 @@ public class EdicionTests
         Ayuda.Llamar(v, "SetFunc_BUndoRedo", (byte)1);
         Assert.Equal(11.6, tabla.Rows[0].Cells[1].Value);
         Assert.Equal(116, Dato(4, 1));
+        // A live value at the top or the bottom of an unevenly spaced Y axis (row 0 the top) puts
+        // the marker on that end's row.
+        DataGridView ejeY = Ayuda.Campo<DataGridView>(v, "DTablaViewY");
+        ejeY.Rows.Clear();
+        foreach (double y in new[] { 100.0, 90.0, 10.0 }) ejeY.Rows[ejeY.Rows.Add()].Cells[0].Value = y;
+        int alto = ejeY.Rows[0].Height;
+        Ayuda.Llamar(v, "GetPos_VarOnline", (byte)5, 0, 100.0, 1, (byte)1, (byte)1);
+        Assert.Equal(alto / 2 - 8, Estatico<int>("PosRealTablaY"));
+        Ayuda.Llamar(v, "GetPos_VarOnline", (byte)5, 0, 10.0, 1, (byte)1, (byte)1);
+        Assert.Equal(2 * alto + alto / 2 - 8, Estatico<int>("PosRealTablaY"));
         v.Dispose();
     }
 
