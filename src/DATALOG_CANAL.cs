@@ -48,8 +48,8 @@ internal class DATALOG_CANAL
 		/// </summary>
 		public void InitFlags()
 		{
-			Module1.od = 0u;
-			Module1.oe = 0u;
+			Module1.BitInicioCanal = 0u;
+			Module1.BitFinCanal = 0u;
 		}
 
 		public DATALOG_CANAL(ushort canal_Id, string canal_Nombre, string canal_Unidad, int canal_PosInt16, byte canal_Tipo_Var, short canal_IntervaloLogBase, double canal_IntervaloBase, byte RGB_R, byte RGB_G, byte RGB_B, uint canal_Mask_Datalog_Bits)
@@ -70,19 +70,19 @@ internal class DATALOG_CANAL
 			// Channels flagged in bit 7, or at word position 12, start their field at bit 0.
 			if (SetMaskTo0 != 0 || PosInt16 == 12)
 			{
-				Module1.oe = 0u;
+				Module1.BitFinCanal = 0u;
 			}
 			// Only type 0 advances the cursor; other types reuse the previous od..oe range.
 			if (Tipo_Var == 0)
 			{
-				Module1.od = Module1.oe;
-				Module1.oe += Mask_Datalog_Bits;
+				Module1.BitInicioCanal = Module1.BitFinCanal;
+				Module1.BitFinCanal += Mask_Datalog_Bits;
 			}
 			Mask_Datalog = 0;
 			// Bits are numbered from the most significant one down. Example: od=2, oe=5 gives
 			// 0x2000|0x1000|0x0800 = 0x3800.
-			int num = 32768 >> (int)(Module1.od % 16);
-			for (int i = (int)Module1.od; (uint)i < Module1.oe; i++)
+			int num = 32768 >> (int)(Module1.BitInicioCanal % 16);
+			for (int i = (int)Module1.BitInicioCanal; (uint)i < Module1.BitFinCanal; i++)
 			{
 				Mask_Datalog |= num;
 				num >>= 1;

@@ -57,8 +57,8 @@ public class PROPIEDAD
 		// out-of-range text throws here, is swallowed, and Unidad is kept as given.
 		try
 		{
-			Module1.aaj = System.Convert.ToInt16(Unidad);
-			if(Module1.aaj == 0)
+			Module1.UnidadPropiedad = System.Convert.ToInt16(Unidad);
+			if(Module1.UnidadPropiedad == 0)
 				Unidad = " ";
 		}
 		catch(System.Exception)

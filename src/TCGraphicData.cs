@@ -369,10 +369,10 @@ internal class TCGraphicData
     }
 
     /// <summary>
-    /// The line style follows the global Module1.aak flag; the visible argument is not read.
+    /// The line style follows the global Module1.EstiloLinea flag; the visible argument is not read.
     /// </summary>
     public void SetVisible(byte serie, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool visible) {
-        if (Module1.aak == 1)
+        if (Module1.EstiloLinea == 1)
         {
             SeriesX[serie].BorderDashStyle = System.Windows.Forms.DataVisualization.Charting.ChartDashStyle.Solid;
         }

@@ -427,7 +427,7 @@ public class VSPort
             
        public void  CBModelo_CheckedChanged(object sender, System.EventArgs e)
         {
-            if(Module1.anc!=0) return;
+            if(Module1.fCambioModelo!=0) return;
             // The first model entry keeps the version list disabled.
             if((this.CBModelo.Enabled==true)&&(this.CBModelo.SelectedIndex!=0)) this.CBVersion.Enabled=true;
             else this.CBVersion.Enabled=false;
@@ -563,7 +563,7 @@ public class VSPort
                      this.LCOMN.Visible = false;
                      this.LAnalizando.Visible = false;
                      
-                    Module1.amz=2;
+                    Module1.DispositivoNoEncontrado=2;
                     this.fDispositivoNoEncontrado=2 ;
 
                 }else {
@@ -732,11 +732,11 @@ public class VSPort
             this.StateNuevo = 5;
             this.BDetectar.Text = "Desconectar";
             this.SetSciText("Encontrado", this.SPNuevo.PortName, true);
-            Module1.anc = 1;
+            Module1.fCambioModelo = 1;
             this.CBModelo.SelectedIndex = this.CBModelo.FindStringExact(this.SciModelo);
             this.UpdateCBVersion();
             this.CBVersion.SelectedIndex = this.CBVersion.FindStringExact(this.SciVersionS);
-            Module1.anc = 0;
+            Module1.fCambioModelo = 0;
             return 1;
         }
 

@@ -126,10 +126,10 @@ namespace AplicacionGenerica
 				PuertoSerie = VSPortV.SPNuevo;
 			}
 
-			if (Module1.yv == 5) {
-				Module1.yv = 0;
+			if (Module1.EstadoPuertoNuevo == 5) {
+				Module1.EstadoPuertoNuevo = 0;
 
-				if (Module1.tf != 0) {
+				if (Module1.EstadoConexion != 0) {
 					PVersion.Enabled = false;
 				} else {
 					PVersion.Enabled = true;
@@ -151,10 +151,10 @@ namespace AplicacionGenerica
 			// always returns 0.
 			if (!BWSerialPort.IsBusy) {
 
-				Module1.wn = 1;
+				Module1.PasoPuertoNuevo = 1;
 
-				Module1.yv = 1;
-				Module1.ql = 0;
+				Module1.EstadoPuertoNuevo = 1;
+				Module1.TiempoPuertoNuevo = 0;
 				BWSerialPort.RunWorkerAsync();
 			}
 
@@ -185,10 +185,10 @@ namespace AplicacionGenerica
 
 			// Wizard steps run from 0 to 5. Each failed check below decrements the step, so the
 			// user stays on the current panel.
-			if (Module1.aai < 5) {
-				Module1.aai += 1;
+			if (Module1.PasoAsistente < 5) {
+				Module1.PasoAsistente += 1;
 
-				if (Module1.aai != 4) {
+				if (Module1.PasoAsistente != 4) {
 					ImageIndexSig[0] = 0;
 					ImageIndexSig[1] = 1;
 				} else {
@@ -198,18 +198,18 @@ namespace AplicacionGenerica
 				}
 
 
-				if (Module1.aai == 1) {
+				if (Module1.PasoAsistente == 1) {
 					if (TBNombreArchivo.Text == "") {
 						MessageBox.Show("Escriba un nombre de proyecto", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-						Module1.aai -= 1;
+						Module1.PasoAsistente -= 1;
 
 					} else if (VSPortV.CBVersion.SelectedIndex < 1) {
 						MessageBox.Show("Seleccione una versión", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-						Module1.aai -= 1;
+						Module1.PasoAsistente -= 1;
 					} else if (GetVersionTabla_VectorX(VSPortV.CBModelo.SelectedItem.ToString(), VSPortV.CBVersion.SelectedItem.ToString()) != 0) {
 
 						MessageBox.Show("Archivo de versión no encontrada", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-						Module1.aai -= 1;
+						Module1.PasoAsistente -= 1;
 
 					} else {
 
@@ -229,10 +229,10 @@ namespace AplicacionGenerica
 								Directory.CreateDirectory(Aux);
 								Directory.CreateDirectory(Aux + "Dataloggers");
 
-								SetPanel(Module1.aai);
+								SetPanel(Module1.PasoAsistente);
 
 							} else {
-								Module1.aai -= 1;
+								Module1.PasoAsistente -= 1;
 							}
 						} else if (LFileExist.Visible == false) {
 							int T = 0;
@@ -243,10 +243,10 @@ namespace AplicacionGenerica
 							Directory.CreateDirectory(Aux);
 							Directory.CreateDirectory(Aux + "Dataloggers");
 
-							SetPanel(Module1.aai);
+							SetPanel(Module1.PasoAsistente);
 
 						} else {
-							SetPanel(Module1.aai);
+							SetPanel(Module1.PasoAsistente);
 						}
 					}
 
@@ -254,22 +254,22 @@ namespace AplicacionGenerica
 
 
 
-				} else if (Module1.aai == 2) {
+				} else if (Module1.PasoAsistente == 2) {
 
 					// With fModelo equal to 1, step 2 is skipped going forward. The matching check
 					// in SetFunc_LAnt_Click skips it going back.
 					if (fModelo == 1) {
-						Module1.aai += 1;
-						SetPanel(Module1.aai);
+						Module1.PasoAsistente += 1;
+						SetPanel(Module1.PasoAsistente);
 
 
 					} else {
-						SetPanel(Module1.aai);
+						SetPanel(Module1.PasoAsistente);
 
 					}
 
 				} else {
-					SetPanel(Module1.aai);
+					SetPanel(Module1.PasoAsistente);
 				}
 
 			}
@@ -291,27 +291,27 @@ namespace AplicacionGenerica
 		private void SetFunc_LAnt_Click()
 		{
 
-			if (Module1.aai > 0) {
-				Module1.aai -= 1;
+			if (Module1.PasoAsistente > 0) {
+				Module1.PasoAsistente -= 1;
 			}
 
 
-			if (Module1.aai == 0) {
+			if (Module1.PasoAsistente == 0) {
 				PreviousLabel.Visible = false;
-			} else if (Module1.aai == 2 && fModelo == 1) {
-				Module1.aai -= 1;
+			} else if (Module1.PasoAsistente == 2 && fModelo == 1) {
+				Module1.PasoAsistente -= 1;
 			}
 
 
 
-			if (Module1.aai < 4) {
+			if (Module1.PasoAsistente < 4) {
 				ImageIndexSig[0] = 0;
 				ImageIndexSig[1] = 1;
 
 				NextLabel.ImageIndex = ImageIndexSig[0];
 			}
 
-			SetPanel(Module1.aai);
+			SetPanel(Module1.PasoAsistente);
 
 		}
 
@@ -353,9 +353,9 @@ namespace AplicacionGenerica
 
 		private void VNuevo_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
-			// Step 5 is the last step, so closing at any other step resets Module1.ul.
-			if (Module1.aai != 5) {
-				Module1.ul = 0;
+			// Step 5 is the last step, so closing at any other step resets Module1.fProyectoNuevo.
+			if (Module1.PasoAsistente != 5) {
+				Module1.fProyectoNuevo = 0;
 			}
 		}
 

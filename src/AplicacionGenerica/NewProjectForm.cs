@@ -58,7 +58,7 @@ namespace AplicacionGenerica
             InitializeComponent();
             // The model and version lists are built on PVersion, as VConexion builds its own.
             VSPortV = new VSPort(this.PVersion, 1);
-            VSPortV.SetStateConexion(Module1.tf, Module1.wk, Module1.yu);
+            VSPortV.SetStateConexion(Module1.EstadoConexion, Module1.IndexVersionConexion, Module1.IndexPuertoConexion);
             Init4Lenguaje();
         }
 
@@ -67,8 +67,8 @@ namespace AplicacionGenerica
             this.CBDientes.SelectedIndex = 0;
             this.CBTiempos.SelectedIndex = 0;
             this.CBRampas.SelectedIndex = 0;
-            Module1.aai = 0;
-            this.SetPanel(Module1.aai);
+            Module1.PasoAsistente = 0;
+            this.SetPanel(Module1.PasoAsistente);
         }
 
         // Shows the step's page with the Previous/Next bar and marks the step on the left; past
@@ -79,8 +79,8 @@ namespace AplicacionGenerica
             Panel[] Botones = { this.PPanelBotonPaso1, this.PPanelBotonPaso2, this.PPanelBotonPaso3, this.PPanelBotonPaso4, this.PPanelBotonPaso5 };
             if (Paso >= Pasos.Length)
             {
-                // The wizard is finished: the main window makes its project (Module1.ul).
-                Module1.ul = 1;
+                // The wizard is finished: the main window makes its project (Module1.fProyectoNuevo).
+                Module1.fProyectoNuevo = 1;
                 this.Close();
                 return;
             }
@@ -314,35 +314,35 @@ namespace AplicacionGenerica
         {
             byte b = 0;
             bool corte = false;
-            Module1.si = 0u;
-            // Module1.si is a shared static counter used as the loop index, so no other code may
+            Module1.Indice = 0u;
+            // Module1.Indice is a shared static counter used as the loop index, so no other code may
             // use it while this runs.
-            while (Module1.si < Tam)
+            while (Module1.Indice < Tam)
             {
                 // At the first X at or above LimiteFinal, the table is cut off at the last point
                 // not above the limit, and its length is written to *LargoP. Example: X =
                 // {0,50,100,150}, limit 120 gives si = 2 and *LargoP = 3.
-                if (!corte && VectorX[Module1.si] >= LimiteFinal)
+                if (!corte && VectorX[Module1.Indice] >= LimiteFinal)
                 {
                     // If the X value overshoots the limit, the last index is stepped back by one.
                     // If it lands exactly on the limit, that point is kept, as is the first point,
                     // which has none before it.
-                    if (VectorX[Module1.si] != LimiteFinal && Module1.si != 0)
+                    if (VectorX[Module1.Indice] != LimiteFinal && Module1.Indice != 0)
                     {
-                        Module1.si -= 1u;
+                        Module1.Indice -= 1u;
                     }
-                    *LargoP = (ushort)(Module1.si + 1u);
+                    *LargoP = (ushort)(Module1.Indice + 1u);
                     // Every later Y is set equal to Y at the cut point, so the curve stays flat
                     // past the limit. The index is stored in a byte; corte marks the cut as done,
                     // so a cut at index 0 flattens the rest too.
-                    b = (byte)Module1.si;
+                    b = (byte)Module1.Indice;
                     corte = true;
                 }
                 else if (corte)
                 {
-                    VectorY[Module1.si] = VectorY[b];
+                    VectorY[Module1.Indice] = VectorY[b];
                 }
-                Module1.si += 1u;
+                Module1.Indice += 1u;
             }
         }
         /// <summary>

@@ -238,7 +238,7 @@ namespace AplicacionGenerica
 		/// </summary>
 		private void TMain_Tick(object sender, EventArgs e)
 		{
-			this.SetState(Module1.rs == 0 && Module1.tf != 0);
+			this.SetState(Module1.fActualizando == 0 && Module1.EstadoConexion != 0);
 			this.TBVersion.Text = this.Firma;
 		}
 		private void Init4Lenguaje()
@@ -273,7 +273,7 @@ namespace AplicacionGenerica
 		{
 			// Does anything only while rs is 0; setting rs to 1 below also makes FormClosing
 			// refuse to close the window.
-			if (Module1.rs == 0)
+			if (Module1.fActualizando == 0)
 			{
 				char[] separator = new char[]
 				{
@@ -322,7 +322,7 @@ namespace AplicacionGenerica
 					registro++;
 				}
 				this.LAEstado.Text = "Iniciando Bootloader";
-				Module1.rs = 1;
+				Module1.fActualizando = 1;
 			}
 		}
 		private void VActualizacion_Load(object sender, EventArgs e)
@@ -331,7 +331,7 @@ namespace AplicacionGenerica
 			{
 				this.PBarraRellena.Width = 0;
 				this.LPorcentaje.Text = "0.0%";
-				Module1.qz = 0;
+				Module1.PasoActualizacion = 0;
 				this.BActualizar.Enabled = false;
 				this.TBUbicacionArchivo.Clear();
 				this.TBVersionFut.Clear();
@@ -341,7 +341,7 @@ namespace AplicacionGenerica
 			{
 			}
 			// Set even when the reset above throws.
-			Module1.qu = 1;
+			Module1.fVActualizacionCargada = 1;
 		}
 		private void button1_Click(object sender, EventArgs e)
 		{
@@ -374,11 +374,11 @@ namespace AplicacionGenerica
 		}
 		private void BVersion_Click(object sender, EventArgs e)
 		{
-			Module1.ww = 1;
+			Module1.fDetectarVersion = 1;
 		}
 		private void VActualizacion_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			if (Module1.rs != 0)
+			if (Module1.fActualizando != 0)
 			{
 				MessageBox.Show("No puede cerrar ventana durante la actualización", "EvsaTix", MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1, MessageBoxOptions.ServiceNotification, false);
 				e.Cancel = true;

@@ -7,7 +7,7 @@ namespace AplicacionGenerica
 {
     /// <summary>
     /// Splash form with no border or control box. It closes itself from TCarga_Tick once
-    /// Module1.aag is set, or when it is closed from elsewhere.
+    /// Module1.fCerrarCarga is set, or when it is closed from elsewhere.
     /// </summary>
     public class VCarga : Form
     {
@@ -169,7 +169,7 @@ namespace AplicacionGenerica
             this.label1.Text = "Abriendo";
         }
         /// <summary>
-        /// Fills the bar in proportion to Valor over Module1.rc. Valor equal to rc gives a full bar
+        /// Fills the bar in proportion to Valor over Module1.NBytesCarga. Valor equal to it gives a full bar
         /// and 100%.
         /// </summary>
         private void SetBarra(uint Valor)
@@ -177,7 +177,7 @@ namespace AplicacionGenerica
             uint ancho = 0u;
             // rc is the divisor below, so a zero total resets the bar to empty instead of dividing
             // by zero.
-            if (Module1.rc == 0u)
+            if (Module1.NBytesCarga == 0u)
             {
                 this.PBarraRellena.Width = 0;
                 this.LProgress.Text = "0%";
@@ -188,10 +188,10 @@ namespace AplicacionGenerica
             // The bar uses the outer panel width, which includes the 3D border. With Width 500,
             // Valor 50 and rc 200 the filler is 500 * 50 / 200 = 125 px wide, and integer division
             // drops any fraction.
-            ancho = ((uint)(this.PBarra.Width * (int)Valor) / Module1.rc);
+            ancho = ((uint)(this.PBarra.Width * (int)Valor) / Module1.NBytesCarga);
             // The percentage is truncated, not rounded. Valor 199 of rc 200 gives 19900 / 200 =
             // 99%, so only Valor equal to rc shows 100%.
-            this.LProgress.Text = (System.Convert.ToString((Valor * 100) / Module1.rc) + "%");
+            this.LProgress.Text = (System.Convert.ToString((Valor * 100) / Module1.NBytesCarga) + "%");
             this.PBarraRellena.Width = ((int)(ancho));
         }
 
@@ -204,10 +204,10 @@ namespace AplicacionGenerica
         {
             string sufijo = null;
             sufijo = "...";
-            this.SetBarra(Module1.aac);
+            this.SetBarra(Module1.NBytesCargados);
             // The codes are sparse, and some share a caption (48 to 50, 55 and 56, 184 and 185).
             // Any value without a case falls to default.
-            switch (Module1.xe)
+            switch (Module1.CodigoSeccion)
             {
                 case 1u:
                     {
@@ -717,9 +717,9 @@ namespace AplicacionGenerica
             this.LMensaje.Text = (this.LMensaje.Text + sufijo);
             // A nonzero aag is the signal that loading is done. It is cleared before closing so
             // that a later VCarga does not close on its first tick.
-            if (Module1.aag != 0)
+            if (Module1.fCerrarCarga != 0)
             {
-                Module1.aag = 0;
+                Module1.fCerrarCarga = 0;
                 this.LMensaje.Text = " ";
                 // Disposing the form also disposes components, which holds TCarga, so no further
                 // ticks run on this instance.

@@ -15,7 +15,7 @@ namespace AplicacionGenerica
 			// The serial-port panel is built on PConexion, so it must follow InitializeComponent.
 			VSPortVentana = new VSPort(this.PConexion, 0);
 			// The panel starts with the connection state currently held in Module1.
-			VSPortVentana.SetStateConexion(Module1.tf, Module1.wk, Module1.yu);
+			VSPortVentana.SetStateConexion(Module1.EstadoConexion, Module1.IndexVersionConexion, Module1.IndexPuertoConexion);
 			init4Lenguaje();
 		}
 
@@ -31,14 +31,14 @@ namespace AplicacionGenerica
         private void TSerie_Tick(object sender, System.EventArgs e)
         {
             byte conectado = VSPortVentana.MainTick(0);
-            if (this.Visible && ((conectado == 1 && Module1.tf == 0) || VSPortVentana.fCloseWindow == 1))
+            if (this.Visible && ((conectado == 1 && Module1.EstadoConexion == 0) || VSPortVentana.fCloseWindow == 1))
             {
                 this.Close();
             }
             VSPortVentana.fCloseWindow = 0;
-            Module1.tf = (byte)(conectado == 1 ? 2 : 0);
-            Module1.wk = (byte)VSPortVentana.CBVersion.SelectedIndex;
-            Module1.yu = (byte)VSPortVentana.CBPuerto.SelectedIndex;
+            Module1.EstadoConexion = (byte)(conectado == 1 ? 2 : 0);
+            Module1.IndexVersionConexion = (byte)VSPortVentana.CBVersion.SelectedIndex;
+            Module1.IndexPuertoConexion = (byte)VSPortVentana.CBPuerto.SelectedIndex;
         }
     }
 }

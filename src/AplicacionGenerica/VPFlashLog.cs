@@ -369,19 +369,19 @@ namespace AplicacionGenerica
             this.SetRowSelected();
             if (FileLog_Selected != 0)
             {
-                Module1.wu = 2;
+                Module1.ComandoDatalog = 2;
                 Close();
             }
         }
 
         private void BBorrar_Click(System.Object sender, System.EventArgs e)
         {
-            Module1.wu = 3;
+            Module1.ComandoDatalog = 3;
         }
 
         private void BBorrarTodo_Click(System.Object sender, System.EventArgs e)
         {
-            Module1.wu = 4;
+            Module1.ComandoDatalog = 4;
         }
 
         private void SetRowSelected()
@@ -413,7 +413,7 @@ namespace AplicacionGenerica
 
         private void Timer_Tick(System.Object sender, System.EventArgs e)
         {
-            if (Module1.wu == 1)
+            if (Module1.ComandoDatalog == 1)
             {
                 this.DTablaMemory.RowCount = 16;
                 for (int i = 0; i < 16; i++)
@@ -430,7 +430,7 @@ namespace AplicacionGenerica
                     this.DTablaMemory.Rows[0].Selected = true;
                     StateFirstOpen = 1;
                 }
-                Module1.wu = 0;
+                Module1.ComandoDatalog = 0;
             }
             this.SetRowSelected();
         }

@@ -142,7 +142,7 @@ namespace AplicacionGenerica
             VSPortDestino.CBVersion.SelectedIndex = VSPortOrigen.CBVersion.SelectedIndex;
             VSPortDestino.LAnalizando.Text = VSPortOrigen.LAnalizando.Text;
             VSPortDestino.LCOMN.Text = VSPortOrigen.LCOMN.Text;
-            if (Module1.tf != 0)
+            if (Module1.EstadoConexion != 0)
             {
                 VSPortDestino.LAnalizando.Visible = true;
                 VSPortDestino.LCOMN.Visible = true;
@@ -311,7 +311,7 @@ namespace AplicacionGenerica
         private bool GetStateProyect()
         {
             bool result;
-            if (Module1.tt != 0 && fCerrarPrograma == 0 && fGuardadoProyecto_Exitoso != 0)
+            if (Module1.EstadoProyecto != 0 && fCerrarPrograma == 0 && fGuardadoProyecto_Exitoso != 0)
             {
                 result = true;
                 return result;
@@ -331,7 +331,7 @@ namespace AplicacionGenerica
                 SetFunc_CerrarProyecto();
                 TipoFinalDeArchivo = 1;
                 GetFileDatos();
-                Module1.wr = 1;
+                Module1.fTituloProyecto = 1;
             }
             catch (Exception)
             {
@@ -415,7 +415,7 @@ namespace AplicacionGenerica
                 GetFileDatos();
                 if (text != "dtg")
                 {
-                    Module1.wr = 1;
+                    Module1.fTituloProyecto = 1;
                 }
             }
         }
@@ -796,7 +796,7 @@ namespace AplicacionGenerica
         /// </summary>
         private void SetFunc_GuardarProyecto()
         {
-            if (Module1.tt == 2)
+            if (Module1.EstadoProyecto == 2)
             {
                 IndexOfNivel1[1] = 0;
                 TipoFinalDeArchivo = 0;
@@ -849,7 +849,7 @@ namespace AplicacionGenerica
         /// </summary>
         private void SetFunc_Desconectar()
         {
-            Module1.pk = 0u;
+            Module1.SubState = 0u;
             try
             {
                 serialPort.Close();
@@ -880,7 +880,7 @@ namespace AplicacionGenerica
             VPFlashLogM.SetRestriccion(2);
             Module1.ty = 0;
             SetStateConexion_Func(0);
-            Module1.qq = 0u;
+            Module1.State = 0u;
         }
 
         /// <summary>
@@ -932,7 +932,7 @@ namespace AplicacionGenerica
             string a;
             a = null;
             a = SoftwareName + " - " + SoftwareVersion;
-            if (Module1.wr != 0)
+            if (Module1.fTituloProyecto != 0)
             {
                 if (IndexOfNivel0 <= 2)
                 {
@@ -961,11 +961,11 @@ namespace AplicacionGenerica
             TLSalidas.Controls.Clear();
             TLFunciones.Controls.Clear();
             TLSalidas_Adj.Controls.Clear();
-            Module1.wr = 0;
-            Module1.tt = 0;
+            Module1.fTituloProyecto = 0;
+            Module1.EstadoProyecto = 0;
             fAbrirArchivo = 0;
             TipoFinalDeArchivo = 0;
-            Module1.wu = 0;
+            Module1.ComandoDatalog = 0;
             Module1.yr = 0;
         }
         private void InitTLFunciones()

@@ -67,7 +67,7 @@ namespace AplicacionGenerica
         }
 
         /// <summary>
-        /// The log window's requests (Module1.wu) through the link: 4 lists the ECU's slots, one
+        /// The log window's requests (Module1.ComandoDatalog) through the link: 4 lists the ECU's slots, one
         /// frame each (VarNFile is the slot), and leaves 1 for the window; 3 deletes the selected
         /// slot and lists again; 2 downloads it, 99 words a frame with the loading window, then
         /// saves it as a .dtg and opens it. A refused or missing reply is asked again. False when
@@ -93,43 +93,43 @@ namespace AplicacionGenerica
                 }
                 else if (r == 1 && comando == 0x41)
                 {
-                    Array.Copy(DataRx, 2, DatosLog, Module1.aac, DataRx[1]);
-                    Module1.aac += DataRx[1];
+                    Array.Copy(DataRx, 2, DatosLog, Module1.NBytesCargados, DataRx[1]);
+                    Module1.NBytesCargados += DataRx[1];
                 }
                 else if (r == 1)
                 {
-                    Module1.wu = 4;
+                    Module1.ComandoDatalog = 4;
                 }
                 return true;
             }
-            if (Module1.wu == 4)
+            if (Module1.ComandoDatalog == 4)
             {
                 DataTx[2] = VarNFile;
                 EnviarTrama(0x40, 1, 6);
             }
-            else if (Module1.wu == 3)
+            else if (Module1.ComandoDatalog == 3)
             {
                 DataTx[2] = (byte)(VPFlashLog.FileLog_Selected - 1);
                 EnviarTrama(0x42, 1, 0);
             }
-            else if (Module1.wu == 2 && DatosLog == null)
+            else if (Module1.ComandoDatalog == 2 && DatosLog == null)
             {
                 VarNFile = (byte)(VPFlashLog.FileLog_Selected - 1);
                 DatosLog = new byte[2 * MuestrasLog[VarNFile] * GetPalabrasLog((byte)VPFlashLog.OpPropiedad[VarNFile].Variables)];
                 InitVentanaCarga((uint)DatosLog.Length, "Descargando", "Leyendo el datalog");
-                Module1.xe = 184;
+                Module1.CodigoSeccion = 184;
                 VCargaM.Show(this);
             }
-            else if (Module1.wu == 2 && Module1.aac < DatosLog.Length)
+            else if (Module1.ComandoDatalog == 2 && Module1.NBytesCargados < DatosLog.Length)
             {
-                int largo = Math.Min(198, DatosLog.Length - (int)Module1.aac);
+                int largo = Math.Min(198, DatosLog.Length - (int)Module1.NBytesCargados);
                 DataTx[2] = VarNFile;
-                DataTx[3] = (byte)(Module1.aac >> 9);
-                DataTx[4] = (byte)(Module1.aac >> 1);
+                DataTx[3] = (byte)(Module1.NBytesCargados >> 9);
+                DataTx[4] = (byte)(Module1.NBytesCargados >> 1);
                 DataTx[5] = (byte)(largo / 2);
                 EnviarTrama(0x41, 4, (byte)largo);
             }
-            else if (Module1.wu == 2)
+            else if (Module1.ComandoDatalog == 2)
             {
                 SetFunc_GuardarLog();
             }
@@ -145,7 +145,7 @@ namespace AplicacionGenerica
         /// <summary>
         /// One slot of the list: a log is named by its slot ("Datalog 1" is the first) and shows
         /// its frequency, variables and length. A log being recorded cannot be deleted
-        /// (SetRestriccion). After the 16th the list is ready for the window (Module1.wu 1).
+        /// (SetRestriccion). After the 16th the list is ready for the window (Module1.ComandoDatalog 1).
         /// </summary>
         private void SetFileLog()
         {
@@ -177,7 +177,7 @@ namespace AplicacionGenerica
             if (++VarNFile == VPFlashLog.OpPropiedad.Length)
             {
                 VarNFile = 0;
-                Module1.wu = 1;
+                Module1.ComandoDatalog = 1;
             }
         }
 
@@ -198,8 +198,8 @@ namespace AplicacionGenerica
             string ruta = DirectorioDefaultD + "Dataloggers\\" + log.Nombre + ".dtg";
             Directory.CreateDirectory((DirectorioDefaultD + "Dataloggers").Replace('\\', Path.DirectorySeparatorChar));
             File.WriteAllText(ruta.Replace('\\', Path.DirectorySeparatorChar), "{\\rtf1\\ansi " + texto + "%$}");
-            Module1.aag = 1;
-            Module1.wu = 0;
+            Module1.fCerrarCarga = 1;
+            Module1.ComandoDatalog = 0;
             DatosLog = null;
             VarNFile = 0;
             SetFunc_AbrirLog(ruta);

@@ -74,16 +74,16 @@ namespace AplicacionGenerica
 
         public void GotoState(byte StateX, byte SubStateX, byte SubStateLoadX)
         {
-            Module1.sp = 0;
+            Module1.SeccionCarga = 0;
             // Entering state 4 also clears the save-error counter, so each save attempt gets a
             // fresh count.
             if (StateX == 4)
             {
                 ContErrorGuardar = 0;
             }
-            Module1.qq = StateX;
-            Module1.pk = SubStateX;
-            Module1.qc = SubStateLoadX;
+            Module1.State = StateX;
+            Module1.SubState = SubStateX;
+            Module1.SubStateLoad = SubStateLoadX;
             Module1.qh = 0;
         }
 
@@ -96,8 +96,8 @@ namespace AplicacionGenerica
                 NInvalidos = 0;
                 TimerSerialCont = 0;
                 Module1.xr = 0;
-                Module1.aag = 0;
-                Module1.aac = 0;
+                Module1.fCerrarCarga = 0;
+                Module1.NBytesCargados = 0;
                 Module1.ty = 0;
                 this.GotoState(0, 0, 0);
                 // The port is closed before the message box opens, so no more data is read while
@@ -112,7 +112,7 @@ namespace AplicacionGenerica
 				}), "Error de comunicación", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.ServiceNotification, false);
                 try
                 {
-                    Module1.aag = 1;
+                    Module1.fCerrarCarga = 1;
                 }
                 catch (Exception)
                 {
@@ -123,26 +123,26 @@ namespace AplicacionGenerica
 
         private void RecibirDatos()
         {
-            Module1.vo = 0u;
+            Module1.ReceivedByteCount = 0u;
             
             // Nothing is read unless the port is open and has bytes waiting, so the stored count
             // stays 0 on an idle line.
             if (this.serialPort.IsOpen && this.serialPort.BytesToRead != 0)
             {
-                Module1.vo = (uint)this.serialPort.BytesToRead;
+                Module1.ReceivedByteCount = (uint)this.serialPort.BytesToRead;
                 // The read is capped at NBytes2ReadMax so it never writes past what DataRx is
                 // meant to hold; extra bytes stay in the driver buffer for the next call.
-                if (Module1.vo > NBytes2ReadMax)
+                if (Module1.ReceivedByteCount > NBytes2ReadMax)
                 {
-                    Module1.vo = NBytes2ReadMax;
+                    Module1.ReceivedByteCount = NBytes2ReadMax;
                 }
                 // Every read failure is swallowed. The stored count is the number of bytes read,
                 // 0 when the read fails.
                 try
                 {
-                    int pedidos = (int)Module1.vo;
-                    Module1.vo = 0u;
-                    Module1.vo = (uint)this.serialPort.Read(DataRx, 0, pedidos);
+                    int pedidos = (int)Module1.ReceivedByteCount;
+                    Module1.ReceivedByteCount = 0u;
+                    Module1.ReceivedByteCount = (uint)this.serialPort.Read(DataRx, 0, pedidos);
                 }
                 catch (TimeoutException exception)
                 {
@@ -180,15 +180,15 @@ namespace AplicacionGenerica
                 VCargaM.Close();
             }
             VCargaM = new VCarga();
-            Module1.sp = 0;
-            Module1.aag = 0;
-            Module1.aac = 0;
-            Module1.rc = NumBytesCargaX;
+            Module1.SeccionCarga = 0;
+            Module1.fCerrarCarga = 0;
+            Module1.NBytesCargados = 0;
+            Module1.NBytesCarga = NumBytesCargaX;
             // The limit is the expected byte count plus 5 percent; for example, 2000 expected
             // bytes give 2100. The integer division rounds down.
-            Module1.yz = Module1.rc * 105u / 100u;
+            Module1.NBytesCargaMax = Module1.NBytesCarga * 105u / 100u;
             VCargaM.LCargando.Text = Titulo;
-            Module1.xe = 0u;
+            Module1.CodigoSeccion = 0u;
             VCargaM.LMensaje.Text = Subtitulo;
             VCargaM.PBarraRellena.Width = 0;
             VCargaM.LProgress.Text = "0%";
@@ -660,7 +660,7 @@ namespace AplicacionGenerica
         {
             // GotoState has just written qq, so this check sees 4 rather than the earlier state.
             this.GotoState(4, 0, 0);
-            if (Module1.qq == 3)
+            if (Module1.State == 3)
             {
                 SetState(4);
             }
@@ -677,7 +677,7 @@ namespace AplicacionGenerica
             byte b = (byte)(PTPanelMenu.GetColumn((Label)sender) + 1);
             if (b == 4)
             {
-                SetStateConexion_Func((byte)Module1.qq);
+                SetStateConexion_Func((byte)Module1.State);
                 // ShowDialog on a form that is already visible throws, so the dialog is only
                 // opened when hidden.
                 if (!VConexionM.Visible)

@@ -97,7 +97,7 @@ namespace AplicacionGenerica
 				// When the scaled value is negative but smaller in size than p, integer division c
 				// / p gives 0 and the sign would be lost. Writing "-0" keeps it, so -0.05 with two
 				// decimals becomes "-0" + separator + "05".
-				if ((p > Module1.abs(c) & c < 0))
+				if ((p > Math.Abs(c) & c < 0))
 				{
 					Cadena = "-0";
 				}
@@ -108,7 +108,7 @@ namespace AplicacionGenerica
 				Cadena = Cadena + VPrincipal.S_NDSeparator_Good;
 				// Once the integer part carries the sign, the fraction digits are taken from the
 				// absolute value. This prevents the % 10 results from coming out negative.
-				c = Module1.abs(c);
+				c = Math.Abs(c);
 				j2 = (int)(NDecimales - 1);
 				// Emits the fraction digits from the most significant one down. With c 314, the p
 				// values 10 and then 1 produce the digits 1 and then 4.
@@ -392,7 +392,7 @@ namespace AplicacionGenerica
 			VPrincipal.PCursorWidget = this.POnline.PointToClient(MousePosition);
 
 			this.SetWVerticesState(false, false);
-			Module1.ym = 1;
+			Module1.ComandoPropiedad = 1;
 			VPrincipal.VPropertyM.ShowDialog(this);
 			this.SetFunc_Property();
 		}
@@ -879,7 +879,7 @@ namespace AplicacionGenerica
 			}
 			else
 			{
-				Module1.wr = 6;
+				Module1.fTituloProyecto = 6;
 				this.GotoState(2, 0, 1);
 				VPrincipal.BWorkFuncion = 2;
 				VPrincipal.fRecargarInfo = 3;

@@ -211,9 +211,9 @@ namespace AplicacionGenerica
                 // The wizard starts in the projects folder, so the new project lands in the list.
                 VNuevoM.TBUbicacionArchivo.Text = DirectorioPrincipal;
                 VNuevoM.ShowDialog(this);
-                if (Module1.ul == 1)
+                if (Module1.fProyectoNuevo == 1)
                 {
-                    Module1.ul = 0;
+                    Module1.fProyectoNuevo = 0;
                     SetFunc_ProyectoNuevo();
                 }
                 return;
@@ -226,7 +226,7 @@ namespace AplicacionGenerica
             if (IndexOfNivel0 == 3 && b == 1)
             {
                 // Logs: the ECU's log list, read again each time it opens.
-                Module1.wu = 4;
+                Module1.ComandoDatalog = 4;
                 VPFlashLogM.ShowDialog(this);
                 return;
             }
@@ -307,11 +307,11 @@ namespace AplicacionGenerica
             SetFunc_Edicion();
             if (!enlace)
             {
-                Module1.qq = 0;
+                Module1.State = 0;
             }
             // A reply of other work still awaited is taken first, so the loading never reads it
             // as its own.
-            else if ((Module1.qq == 2 || Module1.qq == 4) && (ComandoEnCurso == 0 || ComandoEnCurso == 0x20 || ComandoEnCurso == 0x21))
+            else if ((Module1.State == 2 || Module1.State == 4) && (ComandoEnCurso == 0 || ComandoEnCurso == 0x20 || ComandoEnCurso == 0x21))
             {
                 SetFunc_Carga();
             }
@@ -360,7 +360,7 @@ namespace AplicacionGenerica
             RecibirDatos();
             byte comando = ComandoEnCurso;
             ComandoEnCurso = 0;
-            if (Module1.vo == NBytes2ReadMax && DataRx[0] == comando && DataRx[1] == NBytes2ReadMax - 2)
+            if (Module1.ReceivedByteCount == NBytes2ReadMax && DataRx[0] == comando && DataRx[1] == NBytes2ReadMax - 2)
             {
                 NInvalidos = 0;
                 return 1;
@@ -370,9 +370,9 @@ namespace AplicacionGenerica
         }
 
         /// <summary>
-        /// The update window's requests: "Detectar" (Module1.ww) asks the ECU its version, and
-        /// "Actualizar" (Module1.rs) sends the file's records to its bootloader, one frame per
-        /// tick. Module1.qz is the step: 0 the S0 header, 1 the data records, 2 the end. False
+        /// The update window's requests: "Detectar" (Module1.fDetectarVersion) asks the ECU its version, and
+        /// "Actualizar" (Module1.fActualizando) sends the file's records to its bootloader, one frame per
+        /// tick. Module1.PasoActualizacion is the step: 0 the S0 header, 1 the data records, 2 the end. False
         /// when it has nothing to do, so the link is free for the next work.
         /// </summary>
         private bool SetFunc_Actualizacion()
@@ -389,24 +389,24 @@ namespace AplicacionGenerica
                 {
                     return true;
                 }
-                if (Module1.ww == 1)
+                if (Module1.fDetectarVersion == 1)
                 {
                     if (r == 1)
                     {
                         v.Firma = Encoding.ASCII.GetString(DataRx, 2, 8).Replace('\0', ' ').Trim() + " " + GetStringVersion(DataRx[10], DataRx[11]);
                     }
-                    Module1.ww = 0;
+                    Module1.fDetectarVersion = 0;
                 }
                 else if (r != 1)
                 {
                     SetFinActualizacion("Error en la actualización");
                 }
-                else if (Module1.qz == 0)
+                else if (Module1.PasoActualizacion == 0)
                 {
-                    Module1.qz = 1;
+                    Module1.PasoActualizacion = 1;
                     iRegistro = 0;
                 }
-                else if (Module1.qz == 1)
+                else if (Module1.PasoActualizacion == 1)
                 {
                     iRegistro++;
                     v.LPorcentaje.Text = (100.0 * iRegistro / v.S19_SData_Total.Length).ToString("0.0") + "%";
@@ -420,11 +420,11 @@ namespace AplicacionGenerica
                 }
                 return true;
             }
-            if (Module1.ww == 1)
+            if (Module1.fDetectarVersion == 1)
             {
                 EnviarTrama(0x01, 0, 11);
             }
-            else if (Module1.rs == 1 && Module1.qz == 0)
+            else if (Module1.fActualizando == 1 && Module1.PasoActualizacion == 0)
             {
                 if (v.S19_SData == null)
                 {
@@ -438,7 +438,7 @@ namespace AplicacionGenerica
                 v.LAEstado.Text = "Actualizando";
                 EnviarTrama(0x10, (byte)v.S19_SData.Length, 0);
             }
-            else if (Module1.rs == 1 && Module1.qz == 1)
+            else if (Module1.fActualizando == 1 && Module1.PasoActualizacion == 1)
             {
                 // Records S1 (16-bit address) and S2 (24-bit, paged) carry data; the others are
                 // skipped. Their addresses go to the ECU as global ones.
@@ -453,7 +453,7 @@ namespace AplicacionGenerica
                 }
                 if (iRegistro >= v.S19_SData_Total.Length)
                 {
-                    Module1.qz = 2;
+                    Module1.PasoActualizacion = 2;
                     EnviarTrama(0x12, 0, 0);
                     return true;
                 }
@@ -480,8 +480,8 @@ namespace AplicacionGenerica
         private void SetFinActualizacion(string Estado)
         {
             VActualizacionM.LAEstado.Text = Estado;
-            Module1.rs = 0;
-            Module1.qz = 0;
+            Module1.fActualizando = 0;
+            Module1.PasoActualizacion = 0;
         }
 
         // The definitions of what the map-editing page shows: the table shown ("T", code, axis
@@ -512,7 +512,7 @@ namespace AplicacionGenerica
                 SetFunc_MostrarItem(IndexOfNivel2[2]);
                 EtapaCargar = 3;
             }
-            if (ItemTabla != null && Module1.qq != 0 && ++RefrescoDGV % 10 == 0)
+            if (ItemTabla != null && Module1.State != 0 && ++RefrescoDGV % 10 == 0)
             {
                 GetPos_VarOnline(4, 0, GetVar_Online(Convert.ToUInt16(ItemTabla[6])), Convert.ToInt32(ItemTabla[4]), 0, 1);
                 byte i = fContPBAux < PBTabla.Length ? fContPBAux++ : fContPBInicio;
@@ -852,37 +852,37 @@ namespace AplicacionGenerica
         // The write starts at its first section.
         private void InitSubSaves(byte Tipo)
         {
-            Module1.sp = Tipo;
-            Module1.pk = 1;
+            Module1.SeccionCarga = Tipo;
+            Module1.SubState = 1;
         }
 
         /// <summary>
         /// Reading the ECU (state 2, Recargar) and writing it (state 4, Guardar), one section a
-        /// frame, with the loading window: Module1.sp is the section, Module1.aac the bytes done,
-        /// which is also where the section lies in the ECU's memory image, and Module1.xe the
+        /// frame, with the loading window: Module1.SeccionCarga is the section, Module1.NBytesCargados the bytes done,
+        /// which is also where the section lies in the ECU's memory image, and Module1.CodigoSeccion the
         /// section that the window names. A refused or missing reply is asked again; GetSCI_Q drops
         /// the link after more than 10 of them.
         /// </summary>
         private void SetFunc_Carga()
         {
-            if (Module1.pk == 0)
+            if (Module1.SubState == 0)
             {
-                InitVentanaCarga(GetNBytesCarga(), Module1.qq == 2 ? "Cargando" : "Guardando", Module1.qq == 2 ? "Leyendo la ECU" : "Escribiendo la ECU");
-                if (Module1.qq == 4)
+                InitVentanaCarga(GetNBytesCarga(), Module1.State == 2 ? "Cargando" : "Guardando", Module1.State == 2 ? "Leyendo la ECU" : "Escribiendo la ECU");
+                if (Module1.State == 4)
                 {
                     InitSaves(1);
                 }
                 else
                 {
-                    Module1.pk = 1;
+                    Module1.SubState = 1;
                 }
-                if (Module1.qc == 1 || fMostrarVentana == 2)
+                if (Module1.SubStateLoad == 1 || fMostrarVentana == 2)
                 {
                     VCargaM.Show(this);
                 }
                 return;
             }
-            byte codigo = VCargaTable_Convert[Module1.sp];
+            byte codigo = VCargaTable_Convert[Module1.SeccionCarga];
             if (ComandoEnCurso != 0)
             {
                 byte r = RecibirTrama();
@@ -893,26 +893,26 @@ namespace AplicacionGenerica
                 }
                 else if (r == 1)
                 {
-                    if (Module1.qq == 2)
+                    if (Module1.State == 2)
                     {
                         Array.Copy(DataRx, 2, VCargaTable[codigo], 0, VCargaTable[codigo].Length);
                     }
-                    Module1.aac += (uint)VCargaTable[codigo].Length;
-                    Module1.sp++;
+                    Module1.NBytesCargados += (uint)VCargaTable[codigo].Length;
+                    Module1.SeccionCarga++;
                 }
                 return;
             }
             if (codigo == 0)
             {
-                Module1.aag = 1;
+                Module1.fCerrarCarga = 1;
                 fMostrarVentana = 0;
-                if (Module1.qq == 2)
+                if (Module1.State == 2)
                 {
                     // The data read is the project's now, not yet saved in a file.
                     fGuardadoProyecto_Exitoso = 1;
-                    if (Module1.tt == 0)
+                    if (Module1.EstadoProyecto == 0)
                     {
-                        Module1.tt = 1;
+                        Module1.EstadoProyecto = 1;
                     }
                     this.Text = GetProgramTitle();
                     LTMenu_X[1].Enabled = true;
@@ -929,18 +929,18 @@ namespace AplicacionGenerica
                 GotoState(1, 0, 0);
                 return;
             }
-            Module1.xe = codigo;
+            Module1.CodigoSeccion = codigo;
             byte largo = (byte)VCargaTable[codigo].Length;
-            DataTx[2] = (byte)(Module1.aac >> 8);
-            DataTx[3] = (byte)Module1.aac;
-            if (Module1.qq == 2)
+            DataTx[2] = (byte)(Module1.NBytesCargados >> 8);
+            DataTx[3] = (byte)Module1.NBytesCargados;
+            if (Module1.State == 2)
             {
                 DataTx[4] = largo;
                 EnviarTrama(0x20, 3, largo);
             }
             else
             {
-                Array.Copy(DatosUChar, Module1.aac, DataTx, 4, largo);
+                Array.Copy(DatosUChar, Module1.NBytesCargados, DataTx, 4, largo);
                 EnviarTrama(0x21, (byte)(2 + largo), 0);
             }
         }
@@ -1072,8 +1072,8 @@ namespace AplicacionGenerica
             NombreDefaultH = NombreDefault;
             DirectorioDefaultH = DirectorioDefault;
             DirectorioDefaultCompletoH = DirectorioDefaultCompleto;
-            Module1.tt = 2;
-            Module1.wr = 1;
+            Module1.EstadoProyecto = 2;
+            Module1.fTituloProyecto = 1;
             fGuardadoProyecto_Exitoso = 0;
             this.Text = GetProgramTitle();
             LTMenu_X[1].Enabled = true;

@@ -289,8 +289,8 @@ namespace AplicacionGenerica
 
         public void InitEdicionWidget(string Modelo, string Version)
         {
-            // Widgets are loaded only when Module1.tt is not 2.
-            if (Module1.tt != 2)
+            // Widgets are loaded only when Module1.EstadoProyecto is not 2.
+            if (Module1.EstadoProyecto != 2)
             {
                 this.InitPropertyWidgets(ModeloProyecto, VersionProyecto);
                 this.InitWidgets(ModeloProyecto, VersionProyecto);

@@ -393,7 +393,7 @@ namespace AplicacionGenerica
 			{
 				try
 				{
-					if (fGuardado_Exitoso != 0 && Module1.qq != 0)
+					if (fGuardado_Exitoso != 0 && Module1.State != 0)
 					{
 						LGuardar.Enabled = true;
 					}
@@ -511,30 +511,30 @@ namespace AplicacionGenerica
 		/// <summary>
 		/// Finds the first X breakpoint at or above LimiteFinal. If it overshoots, it steps back to
 		/// the previous index. With a nonzero Tipo, every Y entry after that index is then
-		/// flattened to the Y value at that index. Module1.si is used as the shared loop counter.
+		/// flattened to the Y value at that index. Module1.Indice is used as the shared loop counter.
 		/// </summary>
 		private unsafe void SetTabla_Limites(short* ptrVectorX, short* ptrVectorY, byte Tam, int LimiteFinal, byte Tipo)
 		{
 			byte b = 0;
 			byte b2 = 0;
-			Module1.si = 0;
-			while (Module1.si < Tam)
+			Module1.Indice = 0;
+			while (Module1.Indice < Tam)
 			{
-				if (b == 0 && ptrVectorX[(int)Module1.si] >= LimiteFinal)
+				if (b == 0 && ptrVectorX[(int)Module1.Indice] >= LimiteFinal)
 				{
 					// A first breakpoint already above the limit has none before it to step back to.
-					if (ptrVectorX[(int)Module1.si] != LimiteFinal && Module1.si != 0)
+					if (ptrVectorX[(int)Module1.Indice] != LimiteFinal && Module1.Indice != 0)
 					{
-						Module1.si -= 1u;
+						Module1.Indice -= 1u;
 					}
-					b2 = (byte)Module1.si;
+					b2 = (byte)Module1.Indice;
 					b = 1;
 				}
 				else if (b != 0 && Tipo != 0)
 				{
-					ptrVectorY[(int)Module1.si] = ptrVectorY[b2];
+					ptrVectorY[(int)Module1.Indice] = ptrVectorY[b2];
 				}
-				Module1.si += 1u;
+				Module1.Indice += 1u;
 			}
 		}
 		/// <summary>
@@ -841,20 +841,20 @@ namespace AplicacionGenerica
 		private unsafe byte InitLcd_VectorSel(byte* ptrVar, string VecOp, byte SizeVecOp)
 		{
 			OpVector_COMANDO = new byte[SizeVecOp];
-			Module1.si = 0;
-			while (Module1.si < (ulong)SizeVecOp)
+			Module1.Indice = 0;
+			while (Module1.Indice < (ulong)SizeVecOp)
 			{
-				OpVector_COMANDO[Module1.si] = (byte)((int)Convert.ToByte(VecOp[(int)Module1.si]) - 48);
-				Module1.si += 1u;
+				OpVector_COMANDO[Module1.Indice] = (byte)((int)Convert.ToByte(VecOp[(int)Module1.Indice]) - 48);
+				Module1.Indice += 1u;
 			}
-			Module1.si = 0;
-			while (Module1.si < (ulong)SizeVecOp)
+			Module1.Indice = 0;
+			while (Module1.Indice < (ulong)SizeVecOp)
 			{
-				if (*ptrVar == OpVector_COMANDO[Module1.si])
+				if (*ptrVar == OpVector_COMANDO[Module1.Indice])
 				{
-					return (byte)Module1.si;
+					return (byte)Module1.Indice;
 				}
-				Module1.si += 1u;
+				Module1.Indice += 1u;
 			}
 			return byte.MaxValue;
 		}
@@ -938,7 +938,7 @@ namespace AplicacionGenerica
 			}
 			TCGraphicLogX[TabIndex].ChartAreaX.AxisY.Maximum = TCGraphicLogX[TabIndex].Maximo;
 			TCGraphicLogX[TabIndex].ChartAreaX.AxisY.Minimum = TCGraphicLogX[TabIndex].Minimo;
-			Module1.uz = (byte)(IndexOfNivel2[IndexOfNivel0] - 1u);
+			Module1.CanalLogSeleccionado = (byte)(IndexOfNivel2[IndexOfNivel0] - 1u);
 			if (Dataloguer_Canal[IndexOfNivel2[IndexOfNivel0] - 1].StateViewLog == flag)
 			{
 				TCGraphicLogX[TabIndex].SetLine((byte)(IndexOfNivel2[IndexOfNivel0] - 1), 3);

@@ -52,7 +52,7 @@ namespace AplicacionGenerica
         // (BWorkDatalog_ProgressChanged, on the window's thread).
         private void BWorkDatalog_DoWork(object sender, DoWorkEventArgs e)
         {
-            while (Module1.qq != 0)
+            while (Module1.State != 0)
             {
                 System.Threading.Thread.Sleep(100);
                 fPedirOnline = 1;
@@ -66,20 +66,20 @@ namespace AplicacionGenerica
         }
 
         /// <summary>
-        /// The picker's answer once it closes: the channel added last (Module1.ym 3, its row
-        /// Module1.tw) goes where the menu was opened, then each widget is placed or taken away as
+        /// The picker's answer once it closes: the channel added last (Module1.ComandoPropiedad 3, its row
+        /// Module1.FilaPropiedad) goes where the menu was opened, then each widget is placed or taken away as
         /// its State says, with the limits edited.
         /// </summary>
         private void SetFunc_Property()
         {
-            if (Module1.ym == 3)
+            if (Module1.ComandoPropiedad == 3)
             {
                 // Where the menu's item was clicked, kept inside the panel so that the widget shows.
                 Point p = (Point)PCursorWidget;
-                VProperty.OpPropiedad[Module1.tw].PosX = Math.Max(0, Math.Min(p.X, POnline.ClientSize.Width - VProperty.OpPropiedad[Module1.tw].SizeX));
-                VProperty.OpPropiedad[Module1.tw].PosY = Math.Max(0, Math.Min(p.Y, POnline.ClientSize.Height - VProperty.OpPropiedad[Module1.tw].SizeY));
+                VProperty.OpPropiedad[Module1.FilaPropiedad].PosX = Math.Max(0, Math.Min(p.X, POnline.ClientSize.Width - VProperty.OpPropiedad[Module1.FilaPropiedad].SizeX));
+                VProperty.OpPropiedad[Module1.FilaPropiedad].PosY = Math.Max(0, Math.Min(p.Y, POnline.ClientSize.Height - VProperty.OpPropiedad[Module1.FilaPropiedad].SizeY));
             }
-            Module1.ym = 0;
+            Module1.ComandoPropiedad = 0;
             Func_Init_Widgets_X();
         }
 

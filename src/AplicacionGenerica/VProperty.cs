@@ -71,12 +71,12 @@ namespace AplicacionGenerica
 				{
 					','
 				});
-				Module1.xy = Convert.ToInt16(VProperty.PropertySubData.Length);
-				Module1.pj = Convert.ToInt16(VProperty.PropertyData.Length);
+				Module1.NCamposPropiedad = Convert.ToInt16(VProperty.PropertySubData.Length);
+				Module1.NPropiedades = Convert.ToInt16(VProperty.PropertyData.Length);
 				// The array is resized to the number of '&'-separated records, replacing the
 				// 300-slot default.
-				VProperty.OpPropiedad = new PROPIEDAD[(int)Module1.pj];
-				for (int i = 0; i < (int)Module1.pj; i++)
+				VProperty.OpPropiedad = new PROPIEDAD[(int)Module1.NPropiedades];
+				for (int i = 0; i < (int)Module1.NPropiedades; i++)
 				{
 					VProperty.PropertySubData = VProperty.PropertyData[i].Split(new char[]
 					{
@@ -346,12 +346,12 @@ namespace AplicacionGenerica
 		}
 		private void Timer_Tick(object sender, EventArgs e)
 		{
-			// Module1.ym acts as a command code shared with other forms: 1 or 2 asks for the grid
+			// Module1.ComandoPropiedad acts as a command code shared with other forms: 1 or 2 asks for the grid
 			// to be rebuilt, 5 is just acknowledged, and this form writes 3 or 4 when a channel is
 			// added or removed. Resetting it to 0 makes each request run once.
-			if (Module1.ym == 1 || Module1.ym == 2)
+			if (Module1.ComandoPropiedad == 1 || Module1.ComandoPropiedad == 2)
 			{
-				Module1.ym = 0;
+				Module1.ComandoPropiedad = 0;
 				this.DTablaProperty.AllowUserToAddRows = true;
 				// The extra row is the new-row placeholder allowed just above; AllowUserToAddRows
 				// is switched off again once the rows are filled, which removes it.
@@ -381,9 +381,9 @@ namespace AplicacionGenerica
 			}
 			else
 			{
-				if (Module1.ym == 5)
+				if (Module1.ComandoPropiedad == 5)
 				{
-					Module1.ym = 0;
+					Module1.ComandoPropiedad = 0;
 				}
 			}
 			// Every tick while visible, the combo text of each row is copied into WidgetIndex, so
@@ -430,15 +430,15 @@ namespace AplicacionGenerica
 			{
 				this.BAceptar.Text = VProperty.Op_BAceptar[1];
 			}
-			// The row index is narrowed to a byte, so only rows 0 to 255 reach Module1.tw intact.
-			Module1.tw = (byte)this.DTablaProperty.CurrentCell.RowIndex;
+			// The row index is narrowed to a byte, so only rows 0 to 255 reach Module1.FilaPropiedad intact.
+			Module1.FilaPropiedad = (byte)this.DTablaProperty.CurrentCell.RowIndex;
 			if (VProperty.OpPropiedad[this.DTablaProperty.CurrentCell.RowIndex].State != 0)
 			{
-				Module1.ym = 3;
+				Module1.ComandoPropiedad = 3;
 			}
 			else
 			{
-				Module1.ym = 4;
+				Module1.ComandoPropiedad = 4;
 			}
 		}
 		private void SetCellSelectedIndex(byte IndexX)

@@ -13,7 +13,7 @@ public class AsistenteTests
 
     private static NewProjectForm Abrir()
     {
-        Module1.tf = 0; Module1.wk = 0; Module1.yu = 0;
+        Module1.EstadoConexion = 0; Module1.IndexVersionConexion = 0; Module1.IndexPuertoConexion = 0;
         NewProjectForm f = new NewProjectForm();
         f.Show();
         return f;
@@ -109,7 +109,7 @@ public class AsistenteTests
 
         // Past the last page the wizard is finished and closes.
         for (int i = 0; i < 5; i++) Soltar(f, "LSig_MouseUp");
-        Assert.Equal(5, Module1.aai);
+        Assert.Equal(5, Module1.PasoAsistente);
         Assert.False(f.Visible);
         Directory.Delete(ruta, true);
     }

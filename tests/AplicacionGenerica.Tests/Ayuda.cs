@@ -43,7 +43,7 @@ internal static class Ayuda
     {
         // The window of a test that failed before closing it stops, so its timers run no more.
         if (principal != null) principal.Dispose();
-        Module1.tf = Module1.wk = Module1.yu = Module1.wu = 0;
+        Module1.EstadoConexion = Module1.IndexVersionConexion = Module1.IndexPuertoConexion = Module1.ComandoDatalog = 0;
         foreach (string nombre in new[] { "fGuardadoProyecto_Exitoso", "fCerrarPrograma" })
         {
             typeof(AplicacionGenerica.VPrincipal).GetField(nombre, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, (byte)0);

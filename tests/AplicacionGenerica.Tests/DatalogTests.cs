@@ -132,8 +132,8 @@ public class DatalogTests
         {
             using (new Ecu())
             {
-                Module1.tt = 0;
-                Assert.True(Ayuda.Esperar(() => Module1.tt == 2, null, 10, () => Ayuda.Llamar(v, "LVArchivo_DoubleClick_Func", ruta.Replace('/', '\\'))));
+                Module1.EstadoProyecto = 0;
+                Assert.True(Ayuda.Esperar(() => Module1.EstadoProyecto == 2, null, 10, () => Ayuda.Llamar(v, "LVArchivo_DoubleClick_Func", ruta.Replace('/', '\\'))));
                 EnlaceTests.Detectar(v, w => EnlaceTests.Conexion(w) == "Conectado", null);
                 Label ingenieria = Estatico<Label[]>("LTMenu_X")[2];
                 Ayuda.Llamar(v, "LTMenu_X_Click", ingenieria, EventArgs.Empty);
@@ -191,7 +191,7 @@ public class DatalogTests
                 Assert.Equal(16, g.NSerie);
                 Assert.Equal(300u, g.NPoints);
                 Assert.True(File.Exists(Path.Combine(carpeta, "Dataloggers", "Datalog 1.dtg")));
-                Assert.Equal(0, Module1.wu);
+                Assert.Equal(0, Module1.ComandoDatalog);
 
                 // Opened again from the projects page, it gives the same series.
                 AbrirDeLaLista(v, "Datalog 1");

@@ -41,8 +41,8 @@ public class DatosTests
     internal static List<string> Abrir(VPrincipal v, string ruta)
     {
         List<string> mensajes = new List<string>();
-        Module1.tt = 0;
-        Ayuda.Esperar(() => Module1.tt == 2 || mensajes.Count > 0, mensajes, 10, () => Ayuda.Llamar(v, "LVArchivo_DoubleClick_Func", ruta));
+        Module1.EstadoProyecto = 0;
+        Ayuda.Esperar(() => Module1.EstadoProyecto == 2 || mensajes.Count > 0, mensajes, 10, () => Ayuda.Llamar(v, "LVArchivo_DoubleClick_Func", ruta));
         return mensajes;
     }
 
@@ -60,14 +60,14 @@ public class DatosTests
             EnlaceTests.Detectar(v, w => EnlaceTests.Conexion(w) == "Conectado", null);
 
             Ayuda.Llamar(v, "BGuardar_Click", v, EventArgs.Empty);
-            Assert.True(Ayuda.Esperar(() => Module1.qq == 1));
+            Assert.True(Ayuda.Esperar(() => Module1.State == 1));
             Array.Clear(Tablas()[4], 0, 32);
             Ayuda.Llamar(v, "BRecargar_Click", v, EventArgs.Empty);
             Assert.True(Ayuda.Esperar(() => Estatico<VCarga>("VCargaM").Visible));
-            Assert.True(Ayuda.Esperar(() => Module1.qq == 1));
+            Assert.True(Ayuda.Esperar(() => Module1.State == 1));
             Assert.Equal(avance, Tablas()[4]);
-            Assert.Equal(21u, Module1.xe);
-            Assert.Equal(Module1.rc, Module1.aac);
+            Assert.Equal(21u, Module1.CodigoSeccion);
+            Assert.Equal(Module1.NBytesCarga, Module1.NBytesCargados);
             Assert.True(Ayuda.Esperar(() => !Estatico<VCarga>("VCargaM").Visible));
 
             // The data read is not saved yet: closing asks first, and Cancel keeps the window.
@@ -122,7 +122,7 @@ public class DatosTests
         File.WriteAllText(ruta.Replace('\\', '/'), "hola");
         VPrincipal v = Ayuda.Principal();
         Assert.Equal(new[] { "No se ha podido abrir el archivo" }, Abrir(v, ruta));
-        Assert.Equal(0, Module1.tt);
+        Assert.Equal(0, Module1.EstadoProyecto);
         v.Dispose();
         Directory.Delete(Path.GetDirectoryName(ruta.Replace('\\', '/')), true);
     }
@@ -169,7 +169,7 @@ public class DatosTests
         Ayuda.Llamar(v, "LBMenu_X_Click_Func", Estatico<Label[]>("LBMenu_X")[0], false);
         string ruta = Path.Combine(carpeta, "Nuevo", "Nuevo.rcb");
         Assert.True(File.Exists(ruta));
-        Assert.True(Ayuda.Esperar(() => Module1.tt == 2));
+        Assert.True(Ayuda.Esperar(() => Module1.EstadoProyecto == 2));
         Assert.Contains("Nuevo.rcb", v.Text);
         Assert.True(Estatico<Label[]>("LTMenu_X")[1].Enabled);
         // The RPM axis is cut at 6000: the advance past it stays at its value there.

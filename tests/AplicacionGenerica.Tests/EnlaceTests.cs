@@ -61,7 +61,7 @@ public class EnlaceTests
             Assert.Equal("R", p.CBModelo.Text);
             Assert.Equal("1.00", p.CBVersion.Text);
             Assert.True(Ayuda_(4).Enabled);
-            Assert.Equal(2, Module1.tf);
+            Assert.Equal(2, Module1.EstadoConexion);
             p.BDetectar_Click(p.BDetectar, EventArgs.Empty);
             Assert.True(Ayuda.Esperar(() => Conexion(v) == "Desconectado"));
             Assert.Equal("Detectar", p.BDetectar.Text);
@@ -108,8 +108,8 @@ public class EnlaceTests
             Ayuda.Campo<TextBox>(a, "TBVersionFut").Text = "R_2.00.bin";
             Assert.True(Ayuda.Esperar(() => Ayuda.Campo<Button>(a, "BActualizar").Enabled));
             Ayuda.Llamar(a, "BActualizar_Click", a, EventArgs.Empty);
-            Assert.Equal(1, Module1.rs);
-            Assert.True(Ayuda.Esperar(() => Module1.rs == 0));
+            Assert.Equal(1, Module1.fActualizando);
+            Assert.True(Ayuda.Esperar(() => Module1.fActualizando == 0));
             Assert.Equal("Actualización finalizada", a.LAEstado.Text);
             Assert.Equal("100.0%", a.LPorcentaje.Text);
             Ayuda.Llamar(a, "BVersion_Click", a, EventArgs.Empty);
@@ -136,7 +136,7 @@ public class EnlaceTests
             Assert.Equal("R_2.00_texto.bin", Ayuda.Campo<TextBox>(a, "TBVersionFut").Text);
             Assert.True(Ayuda.Esperar(() => Ayuda.Campo<Button>(a, "BActualizar").Enabled));
             Ayuda.Llamar(a, "BActualizar_Click", a, EventArgs.Empty);
-            Assert.True(Ayuda.Esperar(() => Module1.rs == 0));
+            Assert.True(Ayuda.Esperar(() => Module1.fActualizando == 0));
             Assert.Equal("Actualización finalizada", a.LAEstado.Text);
             Assert.Equal("100.0%", a.LPorcentaje.Text);
             a.Dispose();

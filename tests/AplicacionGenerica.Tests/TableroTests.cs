@@ -14,7 +14,7 @@ public class TableroTests
     {
         Ayuda.Preparar();
         // No project yet, as the program starts, so the window lays out the model's widgets.
-        Module1.tt = 0;
+        Module1.EstadoProyecto = 0;
     }
 
     [Fact]
@@ -43,7 +43,7 @@ public class TableroTests
         t.Interval = 50;
         t.Tick += delegate
         {
-            if (p.Visible && Module1.ym == 0)
+            if (p.Visible && Module1.ComandoPropiedad == 0)
             {
                 t.Stop();
                 trabajo(Ayuda.Campo<DataGridView>(p, "DTablaProperty"), Ayuda.Campo<Button>(p, "BAceptar"));

@@ -13,7 +13,7 @@ public class VentanasTests
     [Fact]
     public void ElPanelDePuertoListaVersionesYCambiaDeEstado()
     {
-        Module1.tf = 0; Module1.wk = 0; Module1.yu = 0;
+        Module1.EstadoConexion = 0; Module1.IndexVersionConexion = 0; Module1.IndexPuertoConexion = 0;
         VConexion v = new VConexion();
         v.Show();
         VSPort p = v.VSPortVentana;
@@ -56,12 +56,12 @@ public class VentanasTests
     {
         VProperty v = new VProperty();
         v.Show();
-        Assert.Equal(5, Module1.pj);
+        Assert.Equal(5, Module1.NPropiedades);
         DataGridView grid = Ayuda.Campo<DataGridView>(v, "DTablaProperty");
         Button boton = Ayuda.Campo<Button>(v, "BAceptar");
-        Module1.ym = 1;
+        Module1.ComandoPropiedad = 1;
         Ayuda.Tick(v, "Timer_Tick");
-        Assert.Equal(0, Module1.ym);
+        Assert.Equal(0, Module1.ComandoPropiedad);
         Assert.Equal(5, grid.RowCount);
         Assert.Equal("Bateria", grid.Rows[4].Cells[0].Value);
         // Bateria's raw maximum 200 is shown in tenths.
@@ -70,12 +70,12 @@ public class VentanasTests
         grid.CurrentCell = grid.Rows[2].Cells[0];
         Assert.Equal("Agregar", boton.Text);
         boton.PerformClick();
-        Assert.Equal(3, Module1.ym);
-        Assert.Equal(2, Module1.tw);
+        Assert.Equal(3, Module1.ComandoPropiedad);
+        Assert.Equal(2, Module1.FilaPropiedad);
         Assert.Equal(1, VProperty.OpPropiedad[2].State);
         Assert.Equal("Quitar", boton.Text);
         boton.PerformClick();
-        Assert.Equal(4, Module1.ym);
+        Assert.Equal(4, Module1.ComandoPropiedad);
         Assert.Equal(0, VProperty.OpPropiedad[2].State);
 
         // A limit typed in the shown unit is stored raw.
@@ -99,9 +99,9 @@ public class VentanasTests
         VPFlashLog.OpPropiedad[1].Ocupado = true;
         VPFlashLog.OpPropiedad[1].SFrecuencia = "100 Hz";
         VPFlashLog.OpPropiedad[15].Nombre = "Ultimo";
-        Module1.wu = 1;
+        Module1.ComandoDatalog = 1;
         Ayuda.Tick(v, "Timer_Tick");
-        Assert.Equal(0, Module1.wu);
+        Assert.Equal(0, Module1.ComandoDatalog);
         Assert.Equal(16, grid.RowCount);
         Assert.Equal("Ultimo", grid.Rows[15].Cells[1].Value);
         Assert.Equal(16, grid.Rows[15].Cells[0].Value);
@@ -114,11 +114,11 @@ public class VentanasTests
         Assert.Equal(2, VPFlashLog.FileLog_Selected);
         Assert.True(borrar.Enabled);
         borrar.PerformClick();
-        Assert.Equal(3, Module1.wu);
+        Assert.Equal(3, Module1.ComandoDatalog);
         Ayuda.Campo<Button>(v, "BDescargarLog").PerformClick();
-        Assert.Equal(4, Module1.wu);
+        Assert.Equal(4, Module1.ComandoDatalog);
         abrir.PerformClick();
-        Assert.Equal(2, Module1.wu);
+        Assert.Equal(2, Module1.ComandoDatalog);
         Assert.False(v.Visible);
         v.Dispose();
     }
@@ -147,19 +147,19 @@ public class VentanasTests
     {
         VCarga v = new VCarga();
         v.Show();
-        Module1.rc = 200; Module1.aac = 50; Module1.xe = 36; Module1.aag = 0;
+        Module1.NBytesCarga = 200; Module1.NBytesCargados = 50; Module1.CodigoSeccion = 36; Module1.fCerrarCarga = 0;
         Ayuda.Tick(v, "TCarga_Tick");
         Assert.Equal("25%", v.LProgress.Text);
         Assert.Equal(Ayuda.Campo<Panel>(v, "PBarra").Width / 4, v.PBarraRellena.Width);
         Assert.Equal("Tabla de Rpm...", v.LMensaje.Text);
         // A code without a caption keeps the last one.
-        Module1.aac = 199; Module1.xe = 17;
+        Module1.NBytesCargados = 199; Module1.CodigoSeccion = 17;
         Ayuda.Tick(v, "TCarga_Tick");
         Assert.Equal("99%", v.LProgress.Text);
         Assert.Equal("Tabla de Rpm...", v.LMensaje.Text);
-        Module1.aag = 1;
+        Module1.fCerrarCarga = 1;
         Ayuda.Tick(v, "TCarga_Tick");
-        Assert.Equal(0, Module1.aag);
+        Assert.Equal(0, Module1.fCerrarCarga);
         Assert.True(v.IsDisposed);
     }
 }

@@ -13,11 +13,11 @@ namespace msclr.interop
 		}
 
 		/// <summary>
-		/// Frees the native buffer through Module1.bbg.
+		/// Frees the native buffer.
 		/// </summary>
 		private void ReleaseBuffer()
 		{
-			Module1.bbg((void*)_ptr);
+			Marshal.FreeHGlobal((IntPtr)_ptr);
 		}
 
 		protected virtual void Dispose(bool disposing)
