@@ -1,9 +1,9 @@
 namespace AplicacionGenerica
 {
     /// <summary>
-    /// The designer part of the main window, rebuilt because the decompiled program lacked it:
-    /// every control the other parts declare, laid out as their splitters, tables and panels
-    /// imply, with the handlers the other parts define attached by name.
+    /// The designer part of the main window: every control the other parts declare, laid out
+    /// as their splitters, tables and panels imply, with the handlers the other parts define
+    /// attached by name.
     /// </summary>
     partial class VPrincipal
     {

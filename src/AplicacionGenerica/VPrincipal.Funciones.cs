@@ -9,9 +9,9 @@ using System.Windows.Forms;
 namespace AplicacionGenerica
 {
     /// <summary>
-    /// The members the other parts call and the decompiled program lacked: the page switch, the
-    /// top menu and its icon row, the project list and the program options. Members whose work
-    /// belongs to a later job are declared with that job named.
+    /// The page switch, the top menu and its icon row, the project list, the program options,
+    /// and the main loop's work: the serial link, the firmware update, the map-editing page, the
+    /// loading and saving of the ECU's data and the project files.
     /// </summary>
     public partial class VPrincipal : System.Windows.Forms.Form
     {
