@@ -65,22 +65,22 @@ namespace AplicacionGenerica
 			pen = new Pen(ColorX, 1.0f);
 			// The top edge is lowered by half the height of the title label so that the line runs
 			// through the middle of the label.
-			int num = LL_X[IndexT].Height / 2;
+			int MitadTitulo = LL_X[IndexT].Height / 2;
 			if (Tipo == 0 || Tipo == 1)
 			{
 				graphics.DrawLine(pen, Nivel, PanelX.Height - 1 - Nivel, PanelX.Width - Nivel * 2, PanelX.Height - 1 - Nivel);
 			}
 			if (Tipo == 0 || Tipo == 2)
 			{
-				graphics.DrawLine(pen, Nivel, num + Nivel, Nivel, PanelX.Height - Nivel * 2);
+				graphics.DrawLine(pen, Nivel, MitadTitulo + Nivel, Nivel, PanelX.Height - Nivel * 2);
 			}
 			if (Tipo == 0 || Tipo == 3)
 			{
-				graphics.DrawLine(pen, PanelX.Width - 1 - Nivel, num + Nivel, PanelX.Width - 1 - Nivel, PanelX.Height - Nivel * 2);
+				graphics.DrawLine(pen, PanelX.Width - 1 - Nivel, MitadTitulo + Nivel, PanelX.Width - 1 - Nivel, PanelX.Height - Nivel * 2);
 			}
 			if (Tipo == 0 || Tipo == 4)
 			{
-				graphics.DrawLine(pen, Nivel, num + Nivel, PanelX.Width - Nivel * 2, num + Nivel);
+				graphics.DrawLine(pen, Nivel, MitadTitulo + Nivel, PanelX.Width - Nivel * 2, MitadTitulo + Nivel);
 			}
 			pen.Dispose();
 			graphics.Dispose();
@@ -88,19 +88,14 @@ namespace AplicacionGenerica
 
 		private void PDatos_Paint(object sender, PaintEventArgs e)
 		{
-			string text;
-			Panel panel = null;
-			text = null;
-			panel = (Panel)sender;
-			text = null;
-			text = panel.Tag.ToString();
-			Color colorX;
-			Color color = Color.FromArgb(72, 72, 72);
+			Panel panel = (Panel)sender;
+			string Indice = panel.Tag.ToString();
+			Color ColorOscuro = Color.FromArgb(72, 72, 72);
 			// The Tag of each data panel holds its index into PL_X and LL_X. The frame is drawn
 			// twice, one pixel apart, with a darker outer line and a lighter inner one.
-			SetColorMarco(PL_X[Convert.ToByte(text)], 0, 0, color, Convert.ToByte(text));
-			colorX = Color.FromArgb(122, 122, 122);
-			SetColorMarco(PL_X[Convert.ToByte(text)], 1, 0, colorX, Convert.ToByte(text));
+			SetColorMarco(PL_X[Convert.ToByte(Indice)], 0, 0, ColorOscuro, Convert.ToByte(Indice));
+			Color ColorClaro = Color.FromArgb(122, 122, 122);
+			SetColorMarco(PL_X[Convert.ToByte(Indice)], 1, 0, ColorClaro, Convert.ToByte(Indice));
 		}
 		/// <summary>
 		/// Shows a fixed-point integer with one or two decimal places, using the app's separator.
@@ -109,28 +104,26 @@ namespace AplicacionGenerica
 		/// </summary>
 		private string GetInt2String(int Numero, byte Decimales)
 		{
-			string text = null;
-			text = null;
+			string Texto = null;
 			if (Decimales == 1)
 			{
 				// The digits come from the absolute value and the sign is added afterwards.
 				// Otherwise -5 would give "0" and "-5" instead of -0.5.
-				text = Convert.ToString(Math.Abs(Numero) / 10) + S_NDSeparator_Good + Convert.ToString(Math.Abs(Numero) % 10);
+				Texto = Convert.ToString(Math.Abs(Numero) / 10) + S_NDSeparator_Good + Convert.ToString(Math.Abs(Numero) % 10);
 				if (Numero < 0)
 				{
-					text = "-" + text;
+					Texto = "-" + Texto;
 				}
 			}
 			else if (Decimales == 2)
 			{
-				text = Convert.ToString(Math.Abs(Numero) / 100) + S_NDSeparator_Good + Convert.ToString(Math.Abs(Numero) / 10 % 10) + Convert.ToString(Math.Abs(Numero) % 10);
+				Texto = Convert.ToString(Math.Abs(Numero) / 100) + S_NDSeparator_Good + Convert.ToString(Math.Abs(Numero) / 10 % 10) + Convert.ToString(Math.Abs(Numero) % 10);
 				if (Numero < 0)
 				{
-					text = "-" + text;
+					Texto = "-" + Texto;
 				}
 			}
-			string result = text;
-			return result;
+			return Texto;
 		}
 		/// <summary>
 		/// VALOR is in thousandths of the full bar, so a value of 500 fills half the width of PB_X.
@@ -194,22 +187,22 @@ namespace AplicacionGenerica
 			// The caller passes raw units and Divisor scales them to the units shown in the cells,
 			// so a Divisor of zero gives infinity.
 			Variable /= Divisor;
-			int num = 0;
-			int num2 = 0;
-			int num5 = 0;
+			int AltoTotal = 0;
+			int Indice = 0;
+			int AnchoAcumulado = 0;
 			int rowIndex = 0;
 			// Total height of all rows, used as the bottom edge when the Y marker is measured
 			// upward.
 			while (rowIndex < dGV.RowCount)
 			{
-				num += dGV.Rows[rowIndex].Height;
+				AltoTotal += dGV.Rows[rowIndex].Height;
 				rowIndex++;
 			}
 			if (Tipo == 0)
 			{
-				double num3 = Convert.ToDouble(dGV.Rows[NIndice].Cells[dGV.ColumnCount - 1].Value);
-				double num4 = Convert.ToDouble(dGV.Rows[NIndice].Cells[0].Value);
-				if (Variable >= num3)
+				double ValorAlto = Convert.ToDouble(dGV.Rows[NIndice].Cells[dGV.ColumnCount - 1].Value);
+				double ValorBajo = Convert.ToDouble(dGV.Rows[NIndice].Cells[0].Value);
+				if (Variable >= ValorAlto)
 				{
 					if (Forma == 1)
 					{
@@ -224,10 +217,10 @@ namespace AplicacionGenerica
 					}
 					else
 					{
-						num2 = dGV.ColumnCount - 1;
+						Indice = dGV.ColumnCount - 1;
 					}
 				}
-				else if (Variable <= num4)
+				else if (Variable <= ValorBajo)
 				{
 					if (Forma == 1)
 					{
@@ -239,42 +232,42 @@ namespace AplicacionGenerica
 					}
 					else
 					{
-						num2 = 0;
+						Indice = 0;
 					}
 				}
 				else
 				{
-					num5 = 0;
-					int num6 = 1;
-					while (num6 < dGV.ColumnCount)
+					AnchoAcumulado = 0;
+					int Columna = 1;
+					while (Columna < dGV.ColumnCount)
 					{
-						double num7 = Convert.ToDouble(dGV.Rows[NIndice].Cells[num6 - 1].Value);
-						double num8 = Convert.ToDouble(dGV.Rows[NIndice].Cells[num6].Value);
-						double num9 = num8 - num7;
-						if (Variable >= num7 && Variable <= num8)
+						double ValorInferior = Convert.ToDouble(dGV.Rows[NIndice].Cells[Columna - 1].Value);
+						double ValorSuperior = Convert.ToDouble(dGV.Rows[NIndice].Cells[Columna].Value);
+						double Diferencia = ValorSuperior - ValorInferior;
+						if (Variable >= ValorInferior && Variable <= ValorSuperior)
 						{
 							if (Forma == 1)
 							{
-								PosRealTablaX = num5 + dGV.Columns[num6 - 1].Width / 2 + Convert.ToInt32(GetInterpolado_Double(Variable, num7, num8, 0.0, (dGV.Columns[num6 - 1].Width + dGV.Columns[num6].Width) / 2, 0)) - 8;
+								PosRealTablaX = AnchoAcumulado + dGV.Columns[Columna - 1].Width / 2 + Convert.ToInt32(GetInterpolado_Double(Variable, ValorInferior, ValorSuperior, 0.0, (dGV.Columns[Columna - 1].Width + dGV.Columns[Columna].Width) / 2, 0)) - 8;
 								break;
 							}
 							// Chooses whichever of the two bracketing cells is nearer, and the
 							// midpoint goes to the upper one. The loop does not break here, so a
 							// later bracket that also matches overwrites the result.
-							if (Variable < num7 + num9 / 2.0)
+							if (Variable < ValorInferior + Diferencia / 2.0)
 							{
-								num2 = num6 - 1;
+								Indice = Columna - 1;
 							}
 							else
 							{
-								num2 = num6;
+								Indice = Columna;
 							}
 						}
 						if (Forma == 1)
 						{
-							num5 += dGV.Columns[num6 - 1].Width;
+							AnchoAcumulado += dGV.Columns[Columna - 1].Width;
 						}
-						num6++;
+						Columna++;
 					}
 				}
 			}
@@ -282,16 +275,16 @@ namespace AplicacionGenerica
 			{
 				// The column is read bottom-up. The last row holds the low end of the axis and row
 				// 0 holds the high end.
-				double num10 = Convert.ToDouble(dGV.Rows[0].Cells[NIndice].Value);
-				double num11 = Convert.ToDouble(dGV.Rows[dGV.RowCount - 1].Cells[NIndice].Value);
-				if (Variable >= num10)
+				double ValorAlto = Convert.ToDouble(dGV.Rows[0].Cells[NIndice].Value);
+				double ValorBajo = Convert.ToDouble(dGV.Rows[dGV.RowCount - 1].Cells[NIndice].Value);
+				if (Variable >= ValorAlto)
 				{
 					if (Forma == 1)
 					{
 						// Above the top of the axis: rows 1 and 0, measured down from the grid's top.
-						double valor_Lower = Convert.ToDouble(dGV.Rows[1].Cells[NIndice].Value);
-						double max = Convert.ToDouble(dGV.Rows[0].Cells[NIndice].Value);
-						PosRealTablaY = dGV.Rows[0].Height - Convert.ToInt32(GetInterpolado_Double(Variable, valor_Lower, max, 0.0, (dGV.Rows[1].Height + dGV.Rows[0].Height) / 2, 1)) + dGV.Rows[0].Height / 2 - 8;
+						double ValorInferior = Convert.ToDouble(dGV.Rows[1].Cells[NIndice].Value);
+						double ValorSuperior = Convert.ToDouble(dGV.Rows[0].Cells[NIndice].Value);
+						PosRealTablaY = dGV.Rows[0].Height - Convert.ToInt32(GetInterpolado_Double(Variable, ValorInferior, ValorSuperior, 0.0, (dGV.Rows[1].Height + dGV.Rows[0].Height) / 2, 1)) + dGV.Rows[0].Height / 2 - 8;
 						if (PosRealTablaY < 0)
 						{
 							PosRealTablaY = 0;
@@ -299,64 +292,64 @@ namespace AplicacionGenerica
 					}
 					else
 					{
-						num2 = 0;
+						Indice = 0;
 					}
 				}
-				else if (Variable <= num11)
+				else if (Variable <= ValorBajo)
 				{
 					if (Forma == 1)
 					{
 						// Below the bottom of the axis: the last two rows, measured up from the
 						// grid's bottom.
-						double valor_Lower2 = Convert.ToDouble(dGV.Rows[dGV.RowCount - 1].Cells[NIndice].Value);
-						double max2 = Convert.ToDouble(dGV.Rows[dGV.RowCount - 1 - 1].Cells[NIndice].Value);
-						PosRealTablaY = num - num5 - dGV.Rows[dGV.RowCount - 1].Height - Convert.ToInt32(GetInterpolado_Double(Variable, valor_Lower2, max2, 0.0, (dGV.Rows[dGV.RowCount - 1].Height + dGV.Rows[dGV.RowCount - 1 - 1].Height) / 2, 1)) + dGV.Rows[dGV.RowCount - 1 - 1].Height / 2 - 8;
-						if (PosRealTablaY > num - 8)
+						double ValorInferior = Convert.ToDouble(dGV.Rows[dGV.RowCount - 1].Cells[NIndice].Value);
+						double ValorSuperior = Convert.ToDouble(dGV.Rows[dGV.RowCount - 1 - 1].Cells[NIndice].Value);
+						PosRealTablaY = AltoTotal - AnchoAcumulado - dGV.Rows[dGV.RowCount - 1].Height - Convert.ToInt32(GetInterpolado_Double(Variable, ValorInferior, ValorSuperior, 0.0, (dGV.Rows[dGV.RowCount - 1].Height + dGV.Rows[dGV.RowCount - 1 - 1].Height) / 2, 1)) + dGV.Rows[dGV.RowCount - 1 - 1].Height / 2 - 8;
+						if (PosRealTablaY > AltoTotal - 8)
 						{
-							PosRealTablaY = num - 8;
+							PosRealTablaY = AltoTotal - 8;
 						}
 					}
 					else
 					{
-						num2 = dGV.RowCount - 1;
+						Indice = dGV.RowCount - 1;
 					}
 				}
 				else
 				{
-					int num12 = 0;
-					int num13 = 1;
-					while (num13 < dGV.RowCount)
+					int AltoAcumulado = 0;
+					int FilaDesdeAbajo = 1;
+					while (FilaDesdeAbajo < dGV.RowCount)
 					{
-						// num13 counts up from the bottom row, so num14 is the lower breakpoint
-						// and num15 is the one in the row above it.
-						double num14 = Convert.ToDouble(dGV.Rows[dGV.RowCount - 1 - (num13 - 1)].Cells[NIndice].Value);
-						double num15 = Convert.ToDouble(dGV.Rows[dGV.RowCount - 1 - num13].Cells[NIndice].Value);
-						double num16 = num15 - num14;
-						if (Variable >= num14 && Variable <= num15)
+						// FilaDesdeAbajo counts up from the bottom row, so ValorInferior is the lower breakpoint
+						// and ValorSuperior is the one in the row above it.
+						double ValorInferior = Convert.ToDouble(dGV.Rows[dGV.RowCount - 1 - (FilaDesdeAbajo - 1)].Cells[NIndice].Value);
+						double ValorSuperior = Convert.ToDouble(dGV.Rows[dGV.RowCount - 1 - FilaDesdeAbajo].Cells[NIndice].Value);
+						double Diferencia = ValorSuperior - ValorInferior;
+						if (Variable >= ValorInferior && Variable <= ValorSuperior)
 						{
 							if (Forma == 1)
 							{
-								PosRealTablaY = num - num12 - dGV.Rows[dGV.RowCount - 1 - (num13 - 1)].Height - Convert.ToInt32(GetInterpolado_Double(Variable, num14, num15, 0.0, (dGV.Rows[dGV.RowCount - 1 - (num13 - 1)].Height + dGV.Rows[dGV.RowCount - 1 - num13].Height) / 2, 0)) + dGV.Rows[dGV.RowCount - 1 - num13].Height / 2 - 8;
+								PosRealTablaY = AltoTotal - AltoAcumulado - dGV.Rows[dGV.RowCount - 1 - (FilaDesdeAbajo - 1)].Height - Convert.ToInt32(GetInterpolado_Double(Variable, ValorInferior, ValorSuperior, 0.0, (dGV.Rows[dGV.RowCount - 1 - (FilaDesdeAbajo - 1)].Height + dGV.Rows[dGV.RowCount - 1 - FilaDesdeAbajo].Height) / 2, 0)) + dGV.Rows[dGV.RowCount - 1 - FilaDesdeAbajo].Height / 2 - 8;
 								break;
 							}
-							if (Variable < num14 + num16 / 2.0)
+							if (Variable < ValorInferior + Diferencia / 2.0)
 							{
-								num2 = dGV.RowCount - 1 - (num13 - 1);
+								Indice = dGV.RowCount - 1 - (FilaDesdeAbajo - 1);
 							}
 							else
 							{
-								num2 = dGV.RowCount - 1 - num13;
+								Indice = dGV.RowCount - 1 - FilaDesdeAbajo;
 							}
 						}
 						if (Forma == 1)
 						{
-							num12 += dGV.Rows[dGV.RowCount - 1 - (num13 - 1)].Height;
+							AltoAcumulado += dGV.Rows[dGV.RowCount - 1 - (FilaDesdeAbajo - 1)].Height;
 						}
-						num13++;
+						FilaDesdeAbajo++;
 					}
 				}
 			}
-			return num2;
+			return Indice;
 		}
 		/// <summary>
 		/// Counts how many leading 16-bit entries are at or below Limite_Tabla, stopping at the
@@ -365,27 +358,26 @@ namespace AplicacionGenerica
 		/// </summary>
 		private unsafe short GetLargoLimite(byte* ptrTabla, int Largo, short Limite_Tabla, byte SizeOfVar)
 		{
-			int num = 0;
+			int Cuenta = 0;
 			if (SizeOfVar == 1 || SizeOfVar == 2)
 			{
-				num = 0;
+				Cuenta = 0;
 				short* ptr = (short*)ptrTabla;
-				while (num < Largo)
+				while (Cuenta < Largo)
 				{
-					short num2 = ptr[num];
-					if (num2 > Limite_Tabla)
+					short Valor = ptr[Cuenta];
+					if (Valor > Limite_Tabla)
 					{
 						break;
 					}
-					num++;
+					Cuenta++;
 				}
 			}
 			if (SizeOfVar == 2)
 			{
-				num--;
+				Cuenta--;
 			}
-			short result = (short)num;
-			return result;
+			return (short)Cuenta;
 		}
 		private void SetStateGuardar_Func(byte IndexOfNivel0X)
 		{
@@ -411,33 +403,33 @@ namespace AplicacionGenerica
 		{
 			DataGridViewX.RowCount = 0;
 			DataGridViewX.RowHeadersVisible = false;
-			int num;
-			for (num = 0; num < Alto; num++)
+			int Fila;
+			for (Fila = 0; Fila < Alto; Fila++)
 			{
 				DataGridViewX.Rows.Add();
-				DataGridViewX.Rows[num].HeaderCell.Value = " ";
+				DataGridViewX.Rows[Fila].HeaderCell.Value = " ";
 				DataGridViewX.RowHeadersWidth = AnchoRowHeader;
-				DataGridViewX.Rows[num].ReadOnly = false;
+				DataGridViewX.Rows[Fila].ReadOnly = false;
 			}
 		}
 		private void Set_TablaHeader_Mat(DataGridView DataGridViewX, int AnchoInicio, int Ancho, int AltoInicio, int Alto, int AnchoCelda, int AnchoRowHeader)
 		{
-			int num;
-			for (num = 0; num < Ancho; num++)
+			int Columna;
+			for (Columna = 0; Columna < Ancho; Columna++)
 			{
 				// ColumnCount is raised one column at a time so that each new column can be set up
 				// before the next one exists. Columns before AnchoInicio stay hidden.
-				DataGridViewX.ColumnCount = num + 1;
-				DataGridViewX.Columns[num].Resizable = DataGridViewTriState.False;
-				DataGridViewX.Columns[num].MinimumWidth = AnchoCelda;
-				DataGridViewX.Columns[num].DividerWidth = 0;
-				if (num < AnchoInicio)
+				DataGridViewX.ColumnCount = Columna + 1;
+				DataGridViewX.Columns[Columna].Resizable = DataGridViewTriState.False;
+				DataGridViewX.Columns[Columna].MinimumWidth = AnchoCelda;
+				DataGridViewX.Columns[Columna].DividerWidth = 0;
+				if (Columna < AnchoInicio)
 				{
-					DataGridViewX.Columns[num].Visible = false;
+					DataGridViewX.Columns[Columna].Visible = false;
 				}
 				else
 				{
-					DataGridViewX.Columns[num].Visible = true;
+					DataGridViewX.Columns[Columna].Visible = true;
 				}
 			}
 			DataGridViewX.ColumnCount = Ancho;
@@ -450,12 +442,12 @@ namespace AplicacionGenerica
 		/// </summary>
 		private unsafe void Get_LoadTablaInt_Mat(DataGridView DataGridViewX, byte NFila, short* ptrVector, short Divisor, byte Tipo)
 		{
-			int num = 0;
-			while (num < DataGridViewX.ColumnCount)
+			int Columna = 0;
+			while (Columna < DataGridViewX.ColumnCount)
 			{
-				double num2 = Convert.ToDouble(DataGridViewX.Rows[NFila].Cells[num].Value);
-				ptrVector[num] = (short)Convert.ToInt32(num2 * (double)Divisor);
-				num++;
+				double Valor = Convert.ToDouble(DataGridViewX.Rows[NFila].Cells[Columna].Value);
+				ptrVector[Columna] = (short)Convert.ToInt32(Valor * Divisor);
+				Columna++;
 			}
 		}
 		/// <summary>
@@ -464,39 +456,37 @@ namespace AplicacionGenerica
 		/// </summary>
 		private unsafe void Get_LoadTablaInt_MatY(DataGridView DataGridViewX, byte NColumna, short* ptrVector, short Divisor, byte Tipo)
 		{
-			int num;
-			double num2;
+			int Fila;
+			double Valor;
 			if (Tipo == 0)
 			{
-				num = 0;
-				while (num < DataGridViewX.RowCount)
+				Fila = 0;
+				while (Fila < DataGridViewX.RowCount)
 				{
-					num2 = Convert.ToDouble(DataGridViewX.Rows[num].Cells[NColumna].Value);
-					ptrVector[num] = (short)Convert.ToInt32(num2 * (double)Divisor);
-					num++;
+					Valor = Convert.ToDouble(DataGridViewX.Rows[Fila].Cells[NColumna].Value);
+					ptrVector[Fila] = (short)Convert.ToInt32(Valor * Divisor);
+					Fila++;
 				}
 			}
 			else
 			{
-				num = 0;
-				while (num < DataGridViewX.RowCount)
+				Fila = 0;
+				while (Fila < DataGridViewX.RowCount)
 				{
-					num2 = Convert.ToDouble(DataGridViewX.Rows[DataGridViewX.RowCount - 1 - num].Cells[NColumna].Value);
-					ptrVector[num] = (short)Convert.ToInt32(num2 * (double)Divisor);
-					num++;
+					Valor = Convert.ToDouble(DataGridViewX.Rows[DataGridViewX.RowCount - 1 - Fila].Cells[NColumna].Value);
+					ptrVector[Fila] = (short)Convert.ToInt32(Valor * Divisor);
+					Fila++;
 				}
 			}
 		}
 		private void SetColumnWidth(TableLayoutPanel TLPanelX, byte Id, byte WidthX)
 		{
-			TableLayoutColumnStyleCollection columnStyles = null;
-			columnStyles = TLPanelX.ColumnStyles;
+			TableLayoutColumnStyleCollection columnStyles = TLPanelX.ColumnStyles;
 			columnStyles[Id].Width = WidthX;
 		}
 		private void SetRowHeight(TableLayoutPanel TLPanelX, byte Id, byte HeigthX)
 		{
-			TableLayoutRowStyleCollection rowStyles = null;
-			rowStyles = TLPanelX.RowStyles;
+			TableLayoutRowStyleCollection rowStyles = TLPanelX.RowStyles;
 			rowStyles[Id].Height = HeigthX;
 		}
 		/// <summary>
@@ -505,7 +495,7 @@ namespace AplicacionGenerica
 		/// </summary>
 		private uint GetSciVersion_Num(byte Entero, byte Decimal)
 		{
-			uint result = (uint)((ushort)Entero * 100) + (uint)Decimal;
+			uint result = (uint)(Entero * 100) + Decimal;
 			return result;
 		}
 		/// <summary>
@@ -515,24 +505,24 @@ namespace AplicacionGenerica
 		/// </summary>
 		private unsafe void SetTabla_Limites(short* ptrVectorX, short* ptrVectorY, byte Tam, int LimiteFinal, byte Tipo)
 		{
-			byte b = 0;
-			byte b2 = 0;
+			byte Encontrado = 0;
+			byte IndiceLimite = 0;
 			Module1.Indice = 0;
 			while (Module1.Indice < Tam)
 			{
-				if (b == 0 && ptrVectorX[(int)Module1.Indice] >= LimiteFinal)
+				if (Encontrado == 0 && ptrVectorX[(int)Module1.Indice] >= LimiteFinal)
 				{
 					// A first breakpoint already above the limit has none before it to step back to.
 					if (ptrVectorX[(int)Module1.Indice] != LimiteFinal && Module1.Indice != 0)
 					{
 						Module1.Indice -= 1u;
 					}
-					b2 = (byte)Module1.Indice;
-					b = 1;
+					IndiceLimite = (byte)Module1.Indice;
+					Encontrado = 1;
 				}
-				else if (b != 0 && Tipo != 0)
+				else if (Encontrado != 0 && Tipo != 0)
 				{
-					ptrVectorY[(int)Module1.Indice] = ptrVectorY[b2];
+					ptrVectorY[(int)Module1.Indice] = ptrVectorY[IndiceLimite];
 				}
 				Module1.Indice += 1u;
 			}
@@ -545,52 +535,52 @@ namespace AplicacionGenerica
 		/// </summary>
 		private unsafe void SetVectorMat(short* ptrVector, short Minimo, short Maximo, short MAX, short Intervalo, byte Largo, byte Tipo)
 		{
-			int num = Maximo - Minimo;
-			num /= Largo - 1;
-			int num2;
+			int Valor = Maximo - Minimo;
+			Valor /= Largo - 1;
+			int Paso;
 			if (Intervalo > 1)
 			{
-				num2 = num - num % (int)Intervalo + (int)Intervalo;
+				Paso = Valor - Valor % Intervalo + Intervalo;
 			}
 			else
 			{
-				num2 = num;
+				Paso = Valor;
 			}
-			int num3;
+			int Indice;
 			if (Tipo == 0)
 			{
-				num3 = 0;
-				while (num3 < Largo)
+				Indice = 0;
+				while (Indice < Largo)
 				{
 					// Tipo 0 counts up from Minimo + step, so the first breakpoint is never Minimo
 					// itself. Values are capped at MAX.
-					num = Minimo + (num3 + 1) * num2;
-					if (num > MAX)
+					Valor = Minimo + (Indice + 1) * Paso;
+					if (Valor > MAX)
 					{
-						num = MAX;
+						Valor = MAX;
 					}
-					ptrVector[num3] = (short)num;
-					num3++;
+					ptrVector[Indice] = (short)Valor;
+					Indice++;
 				}
 			}
 			else
 			{
-				num3 = 0;
-				while (num3 < Largo)
+				Indice = 0;
+				while (Indice < Largo)
 				{
 					// The other Tipo anchors the last breakpoint at Maximo and counts backwards.
 					// It clamps to the range from Minimo to MAX.
-					num = Maximo - (Largo - 1 - num3) * num2;
-					if (num > MAX)
+					Valor = Maximo - (Largo - 1 - Indice) * Paso;
+					if (Valor > MAX)
 					{
-						num = MAX;
+						Valor = MAX;
 					}
-					if (num < Minimo)
+					if (Valor < Minimo)
 					{
-						num = Minimo;
+						Valor = Minimo;
 					}
-					ptrVector[num3] = (short)num;
-					num3++;
+					ptrVector[Indice] = (short)Valor;
+					Indice++;
 				}
 			}
 		}
@@ -601,7 +591,7 @@ namespace AplicacionGenerica
 		/// </summary>
 		private unsafe short InterpolacionLineal(short* ptrPosAvance_Ram, short PtoX, short* ptrVectorPtoX, byte Largo)
 		{
-			short num;
+			short Valor;
 			short result;
 			if (PtoX >= ptrVectorPtoX[Largo - 1])
 			{
@@ -617,30 +607,30 @@ namespace AplicacionGenerica
 				// The scan runs from the top segment down and takes the first breakpoint below
 				// PtoX. Because the ends were handled above, a segment is always found for
 				// ascending breakpoints.
-				int b = Largo - 2;
-				while (b >= 0)
+				int Indice = Largo - 2;
+				while (Indice >= 0)
 				{
-					if (PtoX > ptrVectorPtoX[b])
+					if (PtoX > ptrVectorPtoX[Indice])
 					{
 						// The segment result is worked in tenths so it can be rounded half up.
 						// Example: breakpoints 100 and 200, values 10 and 15, PtoX 150 gives
 						// 50*10*5/100 + 100 = 125, which rounds to 13.
-						num = (short)((PtoX - ptrVectorPtoX[b]) * 10 * (ptrPosAvance_Ram[b + 1] - ptrPosAvance_Ram[b]) / (ptrVectorPtoX[b + 1] - ptrVectorPtoX[b]) + ptrPosAvance_Ram[b] * 10);
-						if (num % 10 > 4)
+						Valor = (short)((PtoX - ptrVectorPtoX[Indice]) * 10 * (ptrPosAvance_Ram[Indice + 1] - ptrPosAvance_Ram[Indice]) / (ptrVectorPtoX[Indice + 1] - ptrVectorPtoX[Indice]) + ptrPosAvance_Ram[Indice] * 10);
+						if (Valor % 10 > 4)
 						{
-							num += 10;
+							Valor += 10;
 						}
-						num /= 10;
-						result = num;
+						Valor /= 10;
+						result = Valor;
 						break;
 					}
-					if (PtoX == ptrVectorPtoX[b])
+					if (PtoX == ptrVectorPtoX[Indice])
 					{
-						num = ptrPosAvance_Ram[b];
-						result = num;
+						Valor = ptrPosAvance_Ram[Indice];
+						result = Valor;
 						break;
 					}
-					b--;
+					Indice--;
 				}
 			}
 			return result;
@@ -652,41 +642,37 @@ namespace AplicacionGenerica
 		/// </summary>
 		private void RefreshLinesTable()
 		{
-			int num;
-			int num2;
-			int num3;
-			Size size;
-			Size size2;
+			int Orden;
+			int Marcador;
+			int Contador;
 			if (fContPBAux >= 2)
 			{
 				DTablaView.Refresh();
-				num = 0;
-				num2 = fContPBInicio;
-				for (num3 = 0; num3 < fContPBAux; num3++)
+				Orden = 0;
+				Marcador = fContPBInicio;
+				for (Contador = 0; Contador < fContPBAux; Contador++)
 				{
-					if (num2 == fContPBAux)
+					if (Marcador == fContPBAux)
 					{
-						num2 = 0;
+						Marcador = 0;
 					}
-					PBTabla[num2].Location = PBTablaAux[num2];
-					PBTabla[num2].Visible = true;
-					PBTabla[num2].BringToFront();
+					PBTabla[Marcador].Location = PBTablaAux[Marcador];
+					PBTabla[Marcador].Visible = true;
+					PBTabla[Marcador].BringToFront();
 					// The image loaded at the last refresh is let go, with its file.
-					PBTabla[num2].BackgroundImage.Dispose();
-					if (num == fContPBAux - 1)
+					PBTabla[Marcador].BackgroundImage.Dispose();
+					if (Orden == fContPBAux - 1)
 					{
-						size = new Size(16, 16);
-						PBTabla[num2].Size = size;
-						PBTabla[num2].BackgroundImage = Image.FromFile("Recursos\\R\\1.00\\VPrincipal\\PTabla3G.png");
+						PBTabla[Marcador].Size = new Size(16, 16);
+						PBTabla[Marcador].BackgroundImage = Image.FromFile("Recursos\\R\\1.00\\VPrincipal\\PTabla3G.png");
 					}
 					else
 					{
-						size2 = new Size(16, 16);
-						PBTabla[num2].Size = size2;
-						PBTabla[num2].BackgroundImage = Image.FromFile("Recursos\\R\\1.00\\VPrincipal\\PTabla3.png");
+						PBTabla[Marcador].Size = new Size(16, 16);
+						PBTabla[Marcador].BackgroundImage = Image.FromFile("Recursos\\R\\1.00\\VPrincipal\\PTabla3.png");
 					}
-					num2++;
-					num++;
+					Marcador++;
+					Orden++;
 				}
 			}
 		}
@@ -900,15 +886,14 @@ namespace AplicacionGenerica
 		}
 		private void UpdateTCGraphicLogX(byte TabIndex)
 		{
-			bool flag = true;
-			int num;
-			for (num = 0; num < TCGraphicLogX[TabIndex].NSerie; num++)
+			int Canal;
+			for (Canal = 0; Canal < TCGraphicLogX[TabIndex].NSerie; Canal++)
 			{
 				// Every visible channel except the selected one is drawn in style 2. The selected
 				// channel is drawn afterwards in style 3 so it shows on top.
-				if (Dataloguer_Canal[num].StateViewLog == flag && num != IndexOfNivel2[IndexOfNivel0] - 1)
+				if (Dataloguer_Canal[Canal].StateViewLog && Canal != IndexOfNivel2[IndexOfNivel0] - 1)
 				{
-					TCGraphicLogX[TabIndex].SetLine((byte)num, 2);
+					TCGraphicLogX[TabIndex].SetLine((byte)Canal, 2);
 				}
 			}
 			TCGraphicLogX[TabIndex].ChartAreaX.AxisY2.Enabled = AxisEnabled.True;
@@ -917,10 +902,10 @@ namespace AplicacionGenerica
 			// The scan starts from Maximo 0 and Minimo 2000, so the extremes only track data
 			// inside that range.
 			TCGraphicLogX[TabIndex].Minimo = 2000.0;
-			int num2;
-			for (num2 = 0; num2 < TCGraphicLogX[TabIndex].NPoints; num2++)
+			int Punto;
+			for (Punto = 0; Punto < TCGraphicLogX[TabIndex].NPoints; Punto++)
 			{
-				ValorY = Convert.ToDouble(TCGraphicLogX[TabIndex].DataPointRealX[IndexOfNivel2[IndexOfNivel0] - 1][num2].YValues.GetValue(0));
+				ValorY = Convert.ToDouble(TCGraphicLogX[TabIndex].DataPointRealX[IndexOfNivel2[IndexOfNivel0] - 1][Punto].YValues.GetValue(0));
 				if (ValorY > TCGraphicLogX[TabIndex].Maximo)
 				{
 					TCGraphicLogX[TabIndex].Maximo = ValorY;
@@ -939,7 +924,7 @@ namespace AplicacionGenerica
 			TCGraphicLogX[TabIndex].ChartAreaX.AxisY.Maximum = TCGraphicLogX[TabIndex].Maximo;
 			TCGraphicLogX[TabIndex].ChartAreaX.AxisY.Minimum = TCGraphicLogX[TabIndex].Minimo;
 			Module1.CanalLogSeleccionado = (byte)(IndexOfNivel2[IndexOfNivel0] - 1u);
-			if (Dataloguer_Canal[IndexOfNivel2[IndexOfNivel0] - 1].StateViewLog == flag)
+			if (Dataloguer_Canal[IndexOfNivel2[IndexOfNivel0] - 1].StateViewLog)
 			{
 				TCGraphicLogX[TabIndex].SetLine((byte)(IndexOfNivel2[IndexOfNivel0] - 1), 3);
 			}
