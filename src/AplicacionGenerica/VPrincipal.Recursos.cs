@@ -179,20 +179,17 @@ namespace AplicacionGenerica
 
         public void InitLVArchivo(string Modelo, string Version)
         {
-            RichTextBox richTextBox = null;
-            string[] array = null;
-            string[] array2 = null;
-            richTextBox = new RichTextBox();
-            array = null;
-            array2 = null;
+            RichTextBox richTextBox = new RichTextBox();
+            string[] secciones = null;
+            string[] nombres = null;
             // The file name is relative to the working directory. LoadFile expects RTF content and
             // throws if the file is not in that format.
             richTextBox.LoadFile("Recursos\\VConexion\\" + "Versiones.txt");
-            array = richTextBox.Text.Split(new char[]
+            secciones = richTextBox.Text.Split(new char[]
             {
                 '%'
             });
-            array2 = array[0].Split(new char[]
+            nombres = secciones[0].Split(new char[]
             {
                 ','
             });
@@ -203,12 +200,12 @@ namespace AplicacionGenerica
             // Field 0 of the first '%' section is skipped. Fields 1..n name icon files, and the
             // key for image i is field i+1. A missing file ends the loop, so only the icons before
             // the first gap are loaded.
-            for (int i = 0; i < array2.Length - 1; i++)
+            for (int i = 0; i < nombres.Length - 1; i++)
             {
                 try
                 {
-                    this.ILIconos.Images.Add(Image.FromFile("Recursos\\VConexion\\" + array2[i + 1] + ".png"));
-                    this.ILIconos.Images.SetKeyName(i, array2[i + 1]);
+                    this.ILIconos.Images.Add(Image.FromFile("Recursos\\VConexion\\" + nombres[i + 1] + ".png"));
+                    this.ILIconos.Images.SetKeyName(i, nombres[i + 1]);
                 }
                 catch (FileNotFoundException)
                 {
@@ -219,10 +216,8 @@ namespace AplicacionGenerica
 
         public void InitTextLeft_Index1(int IndexIProgram, int IndexI, string Modelo, string Version)
         {
-            RichTextBox richTextBox = null;
-            string[] array = null;
-            richTextBox = new RichTextBox();
-            array = null;
+            RichTextBox richTextBox = new RichTextBox();
+            string[] secciones = null;
             richTextBox.LoadFile(string.Concat(new string[]
             {
                 "Recursos\\",
@@ -231,26 +226,22 @@ namespace AplicacionGenerica
                 Convert.ToString(IndexIProgram),
                 ".txt"
             }));
-            array = richTextBox.Text.Split(new char[]
+            secciones = richTextBox.Text.Split(new char[]
             {
                 '%'
             });
             // Only the outer arrays are sized here, one slot per '%' section. InitTextLeft_Index2
             // fills each row.
-            Conversion_OF_IndexOfNivel2 = new byte[array.Length][];
-            Menu_Op[IndexIProgram] = new string[array.Length][];
+            Conversion_OF_IndexOfNivel2 = new byte[secciones.Length][];
+            Menu_Op[IndexIProgram] = new string[secciones.Length][];
         }
 
         public void InitTextLeft_Index2(int IndexIProgram, int IndexI, string Modelo, string Version)
         {
-            RichTextBox richTextBox = null;
-            string[] array = null;
-            string[] array2 = null;
-            string[] array3 = null;
-            richTextBox = new RichTextBox();
-            array = null;
-            array2 = null;
-            array3 = null;
+            RichTextBox richTextBox = new RichTextBox();
+            string[] secciones = null;
+            string[] elementos = null;
+            string[] campos = null;
             richTextBox.LoadFile(string.Concat(new string[]
             {
                 "Recursos\\",
@@ -259,26 +250,26 @@ namespace AplicacionGenerica
                 Convert.ToString(IndexIProgram),
                 ".txt"
             }));
-            array = richTextBox.Text.Split(new char[]
+            secciones = richTextBox.Text.Split(new char[]
             {
                 '%'
             });
             // Each '%' section is one submenu, whose '&' items are "text,code" pairs. The code
             // must parse as a byte from 0 to 255.
-            array2 = array[IndexI].Split(new char[]
+            elementos = secciones[IndexI].Split(new char[]
             {
                 '&'
             });
-            Menu_Op[IndexIProgram][IndexI] = new string[array2.Length];
-            Conversion_OF_IndexOfNivel2[IndexI] = new byte[array2.Length];
+            Menu_Op[IndexIProgram][IndexI] = new string[elementos.Length];
+            Conversion_OF_IndexOfNivel2[IndexI] = new byte[elementos.Length];
             for (int i = 0; i < Menu_Op[IndexIProgram][IndexI].Length; i++)
             {
-                array3 = array2[i].Split(new char[]
+                campos = elementos[i].Split(new char[]
                 {
                     ','
                 });
-                Menu_Op[IndexIProgram][IndexI][i] = array3[0];
-                Conversion_OF_IndexOfNivel2[IndexI][i] = Convert.ToByte(array3[1]);
+                Menu_Op[IndexIProgram][IndexI][i] = campos[0];
+                Conversion_OF_IndexOfNivel2[IndexI][i] = Convert.ToByte(campos[1]);
                 // An item text of "0" marks an empty slot and is shown as two spaces.
                 if (Menu_Op[IndexIProgram][IndexI][i] == "0")
                 {
@@ -327,12 +318,9 @@ namespace AplicacionGenerica
 
         public void InitOpCombos(string Modelo, string Version)
         {
-            RichTextBox richTextBox = null;
-            string[] array = null;
-            string[] array2 = null;
-            richTextBox = new RichTextBox();
-            array = null;
-            array2 = null;
+            RichTextBox richTextBox = new RichTextBox();
+            string[] registros = null;
+            string[] campos = null;
 
             richTextBox.LoadFile(string.Concat(new string[]
             {
@@ -340,47 +328,47 @@ namespace AplicacionGenerica
                 GetStringDirectory_Modelo(Modelo,Version),
                 "\\VPrincipal\\MenuPines\\Entradas_Independientes.txt"
             }));//lectura de las entradas independientes
-            array = richTextBox.Text.Split(new char[]
+            registros = richTextBox.Text.Split(new char[]
             {
                 '&'
             });
             // The last '&' field of the file is not a record. It holds the count of numbered
             // inputs, and every array below is sized as that count plus the number of real
             // records. The cast to byte wraps any count above 255.
-            NNum_Pin_In = (byte)Convert.ToInt32(array[array.Length - 1]);
-            OpFuncProgMagnitud = new string[array.Length - 1 + NNum_Pin_In];
-            OpFuncProg_Decimales = new double[array.Length - 1 + NNum_Pin_In];
-            OpFuncProg_Maximo = new int[array.Length - 1 + NNum_Pin_In];
-            OpFuncProg_Minimo = new int[array.Length - 1 + NNum_Pin_In];
-            OpFuncProg_State = new byte[array.Length - 1 + NNum_Pin_In];
+            NNum_Pin_In = (byte)Convert.ToInt32(registros[registros.Length - 1]);
+            OpFuncProgMagnitud = new string[registros.Length - 1 + NNum_Pin_In];
+            OpFuncProg_Decimales = new double[registros.Length - 1 + NNum_Pin_In];
+            OpFuncProg_Maximo = new int[registros.Length - 1 + NNum_Pin_In];
+            OpFuncProg_Minimo = new int[registros.Length - 1 + NNum_Pin_In];
+            OpFuncProg_State = new byte[registros.Length - 1 + NNum_Pin_In];
 
-            for (int i = 0; i < array.Length - 1; i++)//este bucle sirve para leer los pines independientes (0vol, +5vol, variables y número)
+            for (int i = 0; i < registros.Length - 1; i++)//este bucle sirve para leer los pines independientes (0vol, +5vol, variables y número)
             {
-                array2 = array[i].Split(new char[]
+                campos = registros[i].Split(new char[]
                 {
                     ','
                 });
                 OpFuncProg_State[i] = 0;
-                OpFuncProgMagnitud[i] = array2[0];
+                OpFuncProgMagnitud[i] = campos[0];
                 // The file stores a divisor and the array keeps its reciprocal. A value of 10
                 // gives a step of 0.1. A zero becomes infinity, not an exception.
-                OpFuncProg_Decimales[i] = 1.0 / Convert.ToDouble(array2[1]);
-                OpFuncProg_Maximo[i] = Convert.ToInt32(array2[2]);
-                OpFuncProg_Minimo[i] = Convert.ToInt32(array2[3]);
+                OpFuncProg_Decimales[i] = 1.0 / Convert.ToDouble(campos[1]);
+                OpFuncProg_Maximo[i] = Convert.ToInt32(campos[2]);
+                OpFuncProg_Minimo[i] = Convert.ToInt32(campos[3]);
             }
             // The generated inputs come after the file records, named "Entrada1", "Entrada2", and
             // so on, with a 0..1 range and a step of 1. Only the first one starts with state 0.
             for (int i = 0; i < NNum_Pin_In; i++)
             {
-                OpFuncProg_State[i + array.Length - 1] = 1;
+                OpFuncProg_State[i + registros.Length - 1] = 1;
                 if (i == 0)
                 {
-                    OpFuncProg_State[i + array.Length - 1] = 0;
+                    OpFuncProg_State[i + registros.Length - 1] = 0;
                 }
-                OpFuncProgMagnitud[i + array.Length - 1] = "Entrada" + Convert.ToString(i + 1);
-                OpFuncProg_Decimales[i + array.Length - 1] = 1;
-                OpFuncProg_Maximo[i + array.Length - 1] = 1;
-                OpFuncProg_Minimo[i + array.Length - 1] = 0;
+                OpFuncProgMagnitud[i + registros.Length - 1] = "Entrada" + Convert.ToString(i + 1);
+                OpFuncProg_Decimales[i + registros.Length - 1] = 1;
+                OpFuncProg_Maximo[i + registros.Length - 1] = 1;
+                OpFuncProg_Minimo[i + registros.Length - 1] = 0;
             }
 
             richTextBox.LoadFile(string.Concat(new string[]
@@ -389,60 +377,60 @@ namespace AplicacionGenerica
                 GetStringDirectory_Modelo(Modelo,Version),
                 "\\VPrincipal\\MenuPines\\Entradas.txt"
             }));//lectura de los pines de las entradas 
-            array = richTextBox.Text.Split(new char[]
+            registros = richTextBox.Text.Split(new char[]
             {
                 '&'
             });
-            OpPinesEntradaA = new string[array.Length];
-            OpPinesEntradaAA = new string[array.Length];
-            IndexOf_TLFuncionX_In = new int[array.Length];
-            IndexOf_TLFuncionX_In2 = new int[array.Length];
-            OpPinesEntrada_Enabled = new int[array.Length];
-            OpFuncProgEnt_Decimales = new double[array.Length];
-            OpFuncProgEnt_Maximo = new int[array.Length];
-            OpFuncProgEnt_Minimo = new int[array.Length];
-            OpFuncProgEnt_State = new byte[array.Length];
-            OpFuncProgEnt_IdReverse = new byte[array.Length];
-            int i2 = 0;
-            for(int i = 0; i < array.Length; i++)
+            OpPinesEntradaA = new string[registros.Length];
+            OpPinesEntradaAA = new string[registros.Length];
+            IndexOf_TLFuncionX_In = new int[registros.Length];
+            IndexOf_TLFuncionX_In2 = new int[registros.Length];
+            OpPinesEntrada_Enabled = new int[registros.Length];
+            OpFuncProgEnt_Decimales = new double[registros.Length];
+            OpFuncProgEnt_Maximo = new int[registros.Length];
+            OpFuncProgEnt_Minimo = new int[registros.Length];
+            OpFuncProgEnt_State = new byte[registros.Length];
+            OpFuncProgEnt_IdReverse = new byte[registros.Length];
+            int nPinesEntrada = 0;
+            for(int i = 0; i < registros.Length; i++)
             {
-                array2 = array[i].Split(new char[]
+                campos = registros[i].Split(new char[]
                 {
                     ','
                 });
-                OpPinesEntradaA[i] = array2[0];
+                OpPinesEntradaA[i] = campos[0];
                 // Field 1 is a pin id used as an index into an array sized by the record count. An
                 // id at or above that count throws IndexOutOfRangeException. Duplicate ids keep
                 // the last record.
-                OpFuncProgEnt_IdReverse[Convert.ToByte(array2[1])] = (byte)i;//pines IdReverse
-                if (Convert.ToInt16(array2[3]) != 0)
+                OpFuncProgEnt_IdReverse[Convert.ToByte(campos[1])] = (byte)i;//pines IdReverse
+                if (Convert.ToInt16(campos[3]) != 0)
                 {
-                    i2++;
+                    nPinesEntrada++;
                     // The array grows by one for each flagged pin, but it is indexed by the record
                     // position i. The write succeeds only while every earlier record was also
                     // flagged.
-                    Array.Resize(ref OpPinesEntrada, i2);
-                    OpPinesEntrada[i] = array2[0];
+                    Array.Resize(ref OpPinesEntrada, nPinesEntrada);
+                    OpPinesEntrada[i] = campos[0];
                 }
                 // The name-only copy and state 1 are used when field 8 is anything other than "_".
                 // Exactly "_" appends the underscore and sets state 0. Records need at least 9
                 // fields.
-                if (array2[8] != "_")
+                if (campos[8] != "_")
                 {
                     OpPinesEntradaAA[i] = OpPinesEntradaA[i];
                     OpFuncProgEnt_State[i] = 1;
                 }
                 else
                 {
-                    OpPinesEntradaAA[i] = OpPinesEntradaA[i] + array2[8];
+                    OpPinesEntradaAA[i] = OpPinesEntradaA[i] + campos[8];
                     OpFuncProgEnt_State[i] = 0;
                 }
-                OpFuncProgEnt_Decimales[i] = 1.0 / Convert.ToDouble(array2[4]);
-                OpFuncProgEnt_Maximo[i] = Convert.ToInt32(array2[5]);
-                OpFuncProgEnt_Minimo[i] = Convert.ToInt32(array2[6]);
-                IndexOf_TLFuncionX_In[i] = Convert.ToByte(array2[1]);
-                IndexOf_TLFuncionX_In2[i] = Convert.ToByte(array2[2]);
-                OpPinesEntrada_Enabled[i] =  Convert.ToByte(array2[7]);
+                OpFuncProgEnt_Decimales[i] = 1.0 / Convert.ToDouble(campos[4]);
+                OpFuncProgEnt_Maximo[i] = Convert.ToInt32(campos[5]);
+                OpFuncProgEnt_Minimo[i] = Convert.ToInt32(campos[6]);
+                IndexOf_TLFuncionX_In[i] = Convert.ToByte(campos[1]);
+                IndexOf_TLFuncionX_In2[i] = Convert.ToByte(campos[2]);
+                OpPinesEntrada_Enabled[i] =  Convert.ToByte(campos[7]);
             }
             // Slot 0 is always relabelled "Entrada", overriding whatever the first record held.
             OpPinesEntradaAA[0] = "Entrada";
@@ -453,30 +441,30 @@ namespace AplicacionGenerica
                 GetStringDirectory_Modelo(Modelo,Version),
                 "\\VPrincipal\\MenuPines\\Salidas.txt"
             }));//lectura de los pines de salida
-            array = richTextBox.Text.Split(new char[]
+            registros = richTextBox.Text.Split(new char[]
             {
                 '&'
             });
-            OpPinesSalida = new string[array.Length];
-            IndexOf_TLFuncionX_Out = new int[array.Length];
-            OpPinesSalida_Enabled = new int[array.Length];
-            int num2 = 0;
-            for (int i = 0; i < array.Length; i++)
+            OpPinesSalida = new string[registros.Length];
+            IndexOf_TLFuncionX_Out = new int[registros.Length];
+            OpPinesSalida_Enabled = new int[registros.Length];
+            int nPinesSalida = 0;
+            for (int i = 0; i < registros.Length; i++)
             {
-                array2 = array[i].Split(new char[]
+                campos = registros[i].Split(new char[]
                 {
                     ','
                 });
-                OpPinesSalida[i] = array2[0];
-                OpPinesSalida_Enabled[i] =  Convert.ToByte(array2[2]);
-                IndexOf_TLFuncionX_Out[i] = Convert.ToByte(array2[1]);
-                if (Convert.ToInt16(array2[3]) != 0)
+                OpPinesSalida[i] = campos[0];
+                OpPinesSalida_Enabled[i] =  Convert.ToByte(campos[2]);
+                IndexOf_TLFuncionX_Out[i] = Convert.ToByte(campos[1]);
+                if (Convert.ToInt16(campos[3]) != 0)
                 {
-                    num2++;
+                    nPinesSalida++;
                     // This follows the same grow-by-count, index-by-position pattern as the input
                     // pins above.
-                    Array.Resize(ref OpPinesSalidaA, num2);
-                    OpPinesSalidaA[i] = array2[0];
+                    Array.Resize(ref OpPinesSalidaA, nPinesSalida);
+                    OpPinesSalidaA[i] = campos[0];
                 }
             }
 
@@ -486,21 +474,21 @@ namespace AplicacionGenerica
                 GetStringDirectory_Modelo(Modelo,Version),
                 "\\VPrincipal\\MenuPines\\Funciones.txt"
             }));//lectura de los pines de funciones de programación
-            array = richTextBox.Text.Split(new char[]
+            registros = richTextBox.Text.Split(new char[]
             {
                 '&'
             });
-            OpPinesFunc = new string[array.Length];
-            OpPinesFunc_D = new string[array.Length];
-            for (int i = 0; i < array.Length; i++)
+            OpPinesFunc = new string[registros.Length];
+            OpPinesFunc_D = new string[registros.Length];
+            for (int i = 0; i < registros.Length; i++)
             {
-                array2 = array[i].Split(new char[]
+                campos = registros[i].Split(new char[]
                 {
                     ','
                 });
-                OpPinesFunc[i] = array2[0];
-                array2[1] = array2[1].Trim();
-                OpPinesFunc_D[i] = array2[1];
+                OpPinesFunc[i] = campos[0];
+                campos[1] = campos[1].Trim();
+                OpPinesFunc_D[i] = campos[1];
             }
             richTextBox.Dispose();
         }
@@ -514,7 +502,7 @@ namespace AplicacionGenerica
             // Offset drops trailing top-menu entries. With 5 top items and Offset 1, submenus 0..3
             // are read. Menu_Top[IndexIProgram] must already be loaded, which is why
             // InitEdicionDeMapas loads the top images first.
-            for (int i = 0; i < Menu_Top[IndexIProgram].Length - (int)Offset; i++)
+            for (int i = 0; i < Menu_Top[IndexIProgram].Length - Offset; i++)
             {
                 this.InitTextLeft_Index2(IndexIProgram, i, Modelo, Version);
             }
@@ -522,46 +510,43 @@ namespace AplicacionGenerica
 
         public void InitImagesTop_Index(int IndexI, string Modelo, string Version)
         {
-            RichTextBox richTextBox = null;
-            string[] array = null;
-            string[] array2 = null;
-            richTextBox = new RichTextBox();
-            array = null;
-            array2 = null;
+            RichTextBox richTextBox = new RichTextBox();
+            string[] filas = null;
+            string[] nombres = null;
             richTextBox.LoadFile(string.Concat(new string[]
             {
                 "Recursos\\",
                 GetStringDirectory_Modelo(Modelo,Version),
                 "\\VPrincipal\\MenuTop\\Nombres.txt"
             }));
-            array = richTextBox.Text.Split(new char[]
+            filas = richTextBox.Text.Split(new char[]
             {
                 '&'
             });
             Label label = new Label();
-            string text = null;
-            int height = 81;
-            int height2 = 64;
+            string prefijo = null;
+            int anchoCaja = 81;
+            int altoCaja = 64;
             // The icon size is derived from an 81x64 box minus half the height of a default Label.
-            // If the label is 23 high, num is 11, width is 70, num2 is 864, and height3 is 55,
-            // which keeps the 81:64 ratio.
-            int num = label.Height / 2;
-            int width = height - num;
-            int num2 = (height - num) * 1000 / height;
-            int height3 = num2 * height2 / 1000;
-            array2 = array[IndexI].Split(new char[]
+            // If the label is 23 high, mitadLabel is 11, anchoIcono is 70, escala is 864, and
+            // altoIcono is 55, which keeps the 81:64 ratio.
+            int mitadLabel = label.Height / 2;
+            int anchoIcono = anchoCaja - mitadLabel;
+            int escala = (anchoCaja - mitadLabel) * 1000 / anchoCaja;
+            int altoIcono = escala * altoCaja / 1000;
+            nombres = filas[IndexI].Split(new char[]
             {
                 ','
             });
-            Menu_Top[IndexI] = new string[array2.Length];
-            ILMenu_Top[IndexI] = new ImageList[array2.Length];
+            Menu_Top[IndexI] = new string[nombres.Length];
+            ILMenu_Top[IndexI] = new ImageList[nombres.Length];
             for (int i = 0; i < Menu_Top[IndexI].Length; i++)
             {
-                Menu_Top[IndexI][i] = array2[i];
-                text = Convert.ToString(IndexI) + "_" + Convert.ToString(i);
+                Menu_Top[IndexI][i] = nombres[i];
+                prefijo = Convert.ToString(IndexI) + "_" + Convert.ToString(i);
                 ILMenu_Top[IndexI][i] = new ImageList();
                 ILMenu_Top[IndexI][i].ColorDepth = ColorDepth.Depth32Bit;
-                Size imageSize = new Size(width, height3);
+                Size imageSize = new Size(anchoIcono, altoIcono);
                 ILMenu_Top[IndexI][i].ImageSize = imageSize;
                 // Every entry ends up with exactly two images, active then alternate, so the keys
                 // set below at indexes 0 and 1 line up. A missing file is swallowed, and
@@ -575,7 +560,7 @@ namespace AplicacionGenerica
                             "Recursos\\",
                             GetStringDirectory_Modelo(Modelo,Version),
                             "\\VPrincipal\\MenuTop\\",
-                            text,
+                            prefijo,
                             "A.png"
                         })));
                         ILMenu_Top[IndexI][i].Images.Add(Image.FromFile(string.Concat(new string[]
@@ -583,7 +568,7 @@ namespace AplicacionGenerica
                             "Recursos\\",
                             GetStringDirectory_Modelo(Modelo,Version),
                             "\\VPrincipal\\MenuTop\\",
-                            text,
+                            prefijo,
                             "V.png"
                         })));
                     }
@@ -607,8 +592,8 @@ namespace AplicacionGenerica
                         //没有啥东西啦 || nothing to do here...
                     }
                 }
-                ILMenu_Top[IndexI][i].Images.SetKeyName(0, text + "A");
-                ILMenu_Top[IndexI][i].Images.SetKeyName(1, text + "V");
+                ILMenu_Top[IndexI][i].Images.SetKeyName(0, prefijo + "A");
+                ILMenu_Top[IndexI][i].Images.SetKeyName(1, prefijo + "V");
             }
         }
 
@@ -625,20 +610,16 @@ namespace AplicacionGenerica
 
         public void InitImagesMenu(string Modelo, string Version)
         {
-            string path = null;
-            string text = null;
-            path = null;
-            text = null;
+            string nombreImagen = null;
             // The last top entry is excluded, matching the Offset of 1 used in InitEdicionDeMapas.
             // Each submenu gets room for 60 images.
             for (int i = 0; i < Menu_Top[1].Length -1; i++)
             {
                 IMenu_Op[i] = new Image[60];
-                text = Convert.ToString(100) + "\\";
                 for (int j = 0; j < Menu_Op[1][i].Length; j++)
                 {
-                    path = Convert.ToString(1) + "_" + Convert.ToString(i) + "_" + Convert.ToString(j);
-                    IMenu_Op[i][j] = Image.FromFile("Recursos\\R\\1.00\\VPrincipal\\MenuTools\\" + path + ".bmp");
+                    nombreImagen = Convert.ToString(1) + "_" + Convert.ToString(i) + "_" + Convert.ToString(j);
+                    IMenu_Op[i][j] = Image.FromFile("Recursos\\R\\1.00\\VPrincipal\\MenuTools\\" + nombreImagen + ".bmp");
                 }
             }
         }
@@ -649,10 +630,8 @@ namespace AplicacionGenerica
 
         public void InitPropertyWidgets(string Modelo, string Version)
         {
-            string[] array = null;
-            string[] array2 = null;
-            array = null;
-            array2 = null;
+            string[] registros = null;
+            string[] campos = null;
             RichTextBox richTextBox = new RichTextBox();
             richTextBox.LoadFile(string.Concat(new string[]
             {
@@ -661,32 +640,30 @@ namespace AplicacionGenerica
                 "\\VWidgets\\Property.txt"
             }));
 
-            array = richTextBox.Text.Split(new char[]
+            registros = richTextBox.Text.Split(new char[]
             {
                 '&'
             });
             // Each '&' record needs 17 comma fields. Field 0 is an id that also indexes the
             // reverse table, so ids must be below the record count. Images come from the fixed
             // "R\1.00" folder, not the project model.
-            VProperty.OpPropiedad = new PROPIEDAD[array.Length];
-            OpPropiedad_Reverse = new byte[array.Length];
-            for (int i = 0; i < array.Length; i++)
+            VProperty.OpPropiedad = new PROPIEDAD[registros.Length];
+            OpPropiedad_Reverse = new byte[registros.Length];
+            for (int i = 0; i < registros.Length; i++)
             {
-                array2 = array[i].Split(new char[]
+                campos = registros[i].Split(new char[]
                 {
                     ','
                 });
-                OpPropiedad_Reverse[Convert.ToInt16(array2[0])] = (byte)i;
-                VProperty.OpPropiedad[i] = new PROPIEDAD((ushort)Convert.ToInt16(array2[0]), Image.FromFile("Recursos\\R\\1.00\\VWidgets\\" + array2[1]), array2[2], array2[3], 1.0 / Convert.ToDouble(array2[4]), Convert.ToDouble(array2[5]), (byte)Convert.ToInt16(array2[6]), Convert.ToDouble(array2[7]), Convert.ToDouble(array2[8]), Convert.ToDouble(array2[9]), (byte)Convert.ToUInt16(array2[10]), (byte)Convert.ToInt16(array2[11]), Convert.ToInt16(array2[12]), Convert.ToInt16(array2[13]), Convert.ToInt16(array2[14]), Convert.ToInt16(array2[15]), (byte)Convert.ToInt16(array2[16]));
+                OpPropiedad_Reverse[Convert.ToInt16(campos[0])] = (byte)i;
+                VProperty.OpPropiedad[i] = new PROPIEDAD((ushort)Convert.ToInt16(campos[0]), Image.FromFile("Recursos\\R\\1.00\\VWidgets\\" + campos[1]), campos[2], campos[3], 1.0 / Convert.ToDouble(campos[4]), Convert.ToDouble(campos[5]), (byte)Convert.ToInt16(campos[6]), Convert.ToDouble(campos[7]), Convert.ToDouble(campos[8]), Convert.ToDouble(campos[9]), (byte)Convert.ToUInt16(campos[10]), (byte)Convert.ToInt16(campos[11]), Convert.ToInt16(campos[12]), Convert.ToInt16(campos[13]), Convert.ToInt16(campos[14]), Convert.ToInt16(campos[15]), (byte)Convert.ToInt16(campos[16]));
             }
         }
 
         public void InitWidgets(string Modelo, string Version)
         {
-            string[] array = null;
-            string[] array2 = null;
-            array = null;
-            array2 = null;
+            string[] registros = null;
+            string[] campos = null;
             RichTextBox richTextBox = new RichTextBox();
             richTextBox.LoadFile(string.Concat(new string[]
             {
@@ -694,7 +671,7 @@ namespace AplicacionGenerica
                 GetStringDirectory_Modelo(Modelo,Version),
                 "\\VWidgets\\Position.txt"
             }));
-            array = richTextBox.Text.Split(new char[]
+            registros = richTextBox.Text.Split(new char[]
             {
                 '&'
             });
@@ -703,20 +680,20 @@ namespace AplicacionGenerica
             // order.
             for (int i = 0; i < VProperty.OpPropiedad.Length; i++)
             {
-                array2 = array[i].Split(new char[]
+                campos = registros[i].Split(new char[]
                 {
                     ','
                 });
-                VProperty.OpPropiedad[i].Divisiones = Convert.ToInt32(array2[0]);
-                VProperty.OpPropiedad[i].Maximo = Convert.ToInt32(array2[1]);
-                VProperty.OpPropiedad[i].Minimo = Convert.ToInt32(array2[2]);
-                VProperty.OpPropiedad[i].PuntoRojo = Convert.ToInt32(array2[3]);
-                VProperty.OpPropiedad[i].WidgetIndex = (byte)Convert.ToInt32(array2[4]);
-                VProperty.OpPropiedad[i].State = (byte)Convert.ToInt32(array2[5]);
-                VProperty.OpPropiedad[i].PosX = Convert.ToInt32(array2[6]);
-                VProperty.OpPropiedad[i].PosY = Convert.ToInt32(array2[7]);
-                VProperty.OpPropiedad[i].SizeX = Convert.ToInt32(array2[8]);
-                VProperty.OpPropiedad[i].SizeY = Convert.ToInt32(array2[9]);
+                VProperty.OpPropiedad[i].Divisiones = Convert.ToInt32(campos[0]);
+                VProperty.OpPropiedad[i].Maximo = Convert.ToInt32(campos[1]);
+                VProperty.OpPropiedad[i].Minimo = Convert.ToInt32(campos[2]);
+                VProperty.OpPropiedad[i].PuntoRojo = Convert.ToInt32(campos[3]);
+                VProperty.OpPropiedad[i].WidgetIndex = (byte)Convert.ToInt32(campos[4]);
+                VProperty.OpPropiedad[i].State = (byte)Convert.ToInt32(campos[5]);
+                VProperty.OpPropiedad[i].PosX = Convert.ToInt32(campos[6]);
+                VProperty.OpPropiedad[i].PosY = Convert.ToInt32(campos[7]);
+                VProperty.OpPropiedad[i].SizeX = Convert.ToInt32(campos[8]);
+                VProperty.OpPropiedad[i].SizeY = Convert.ToInt32(campos[9]);
             }
             // The widgets are built only after every property has its position and size.
             Func_Init_Widgets_X();
