@@ -78,8 +78,7 @@ namespace AplicacionGenerica
         private string GetStringDirectory_Modelo(string Modelo, string Version)
         {
             // Example: model "R" with version "1.00" gives "R\1.00", which sits under "Recursos\".
-            string result = Modelo + "\\" + Version;
-            return result;
+            return Modelo + "\\" + Version;
         }
 
         public void InitMenusModelo()
@@ -706,21 +705,20 @@ namespace AplicacionGenerica
         /// </summary>
         private byte GetInverseCorrimiento16(ushort Variable)
         {
-            int num = 0;
+            int bit = 15;
             byte result = 0;
-            num = 15;
-            ushort num2 = 0;
-            while (num > -1)
+            ushort encontrado = 0;
+            while (bit > -1)
             {
-                // The OR into num2 means the loop stops at the first set bit met from the top, so
-                // bits below it never affect the count.
-                num2 |= (ushort)((Variable & 1 << num) >> num);
-                if (num2 != 0)
+                // The OR into encontrado means the loop stops at the first set bit met from the
+                // top, so bits below it never affect the count.
+                encontrado |= (ushort)((Variable & 1 << bit) >> bit);
+                if (encontrado != 0)
                 {
                     break;
                 }
                 result += 1;
-                num--;
+                bit--;
             }
             return result;
         }
@@ -731,22 +729,18 @@ namespace AplicacionGenerica
         /// </summary>
         private ushort GetInverseBit16(ushort Variable)
         {
-            int num = 0;
-            int num2 = 0;
-            ushort num3 = 0;
-            ushort result = 0;
-            num = 15;
-            num2 = 0;
-            while (num > -1)
+            int origen = 15;
+            int destino = 0;
+            ushort invertido = 0;
+            while (origen > -1)
             {
-                // num walks from 15 down while num2 walks up from 0, so each source bit lands in
-                // the mirrored position.
-                num3 |= (ushort)(((Variable & 1 << num) >> num) << num2);
-                num--;
-                num2++;
+                // origen walks from 15 down while destino walks up from 0, so each source bit lands
+                // in the mirrored position.
+                invertido |= (ushort)(((Variable & 1 << origen) >> origen) << destino);
+                origen--;
+                destino++;
             }
-            result = num3;
-            return result;
+            return invertido;
         }
     }
 }
