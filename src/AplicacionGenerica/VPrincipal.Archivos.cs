@@ -159,9 +159,8 @@ namespace AplicacionGenerica
         /// </summary>
         private string ChangeString_OfExtension(string CadenaS, string ExtensionDestino, string ExtensionOrigen)
         {
-            string text = null;
-            text = CadenaS.Replace("." + ExtensionOrigen, "." + ExtensionDestino);
-            return text;
+            string Cadena = CadenaS.Replace("." + ExtensionOrigen, "." + ExtensionDestino);
+            return Cadena;
         }
         /// <summary>
         /// The first extension in the array that the string ends with wins. The string is returned
@@ -169,14 +168,14 @@ namespace AplicacionGenerica
         /// </summary>
         private string RemoveExtension_OfString(string CadenaS, string[] Extension)
         {
-            int num = 0;
-            while (num < Extension.Length && !CadenaS.EndsWith("." + Extension[num]))
+            int Indice = 0;
+            while (Indice < Extension.Length && !CadenaS.EndsWith("." + Extension[Indice]))
             {
-                num++;
+                Indice++;
             }
-            if (num < Extension.Length)
+            if (Indice < Extension.Length)
             {
-                CadenaS = CadenaS.Remove(CadenaS.LastIndexOf("." + Extension[num]));
+                CadenaS = CadenaS.Remove(CadenaS.LastIndexOf("." + Extension[Indice]));
             }
             return CadenaS;
         }
@@ -186,14 +185,14 @@ namespace AplicacionGenerica
         /// </summary>
         private string String_OfExtension(string CadenaS, string[] Extension)
         {
-            int num = 0;
-            while (num < Extension.Length && !CadenaS.EndsWith("." + Extension[num]))
+            int Indice = 0;
+            while (Indice < Extension.Length && !CadenaS.EndsWith("." + Extension[Indice]))
             {
-                num++;
+                Indice++;
             }
-            if (num < Extension.Length)
+            if (Indice < Extension.Length)
             {
-                return Extension[num];
+                return Extension[Indice];
             }
             return "Error";
         }
@@ -203,21 +202,20 @@ namespace AplicacionGenerica
         /// </summary>
         private byte String_IsEndsWith(string CadenaS, string[] Extension)
         {
-            int num = 0;
-            while (num < Extension.Length && !CadenaS.EndsWith("." + Extension[num]))
+            int Indice = 0;
+            while (Indice < Extension.Length && !CadenaS.EndsWith("." + Extension[Indice]))
             {
-                num++;
+                Indice++;
             }
-            if (num < Extension.Length)
+            if (Indice < Extension.Length)
             {
-                return (byte)(num + 1);
+                return (byte)(Indice + 1);
             }
             return 0;
         }
         private int GetNFiles(string[] Extension)
         {
-            int num = 0;
-            return num;
+            return 0;
         }
         /// <summary>
         /// Each call consumes one pending change, so a counter of n reports true n times.
@@ -270,19 +268,18 @@ namespace AplicacionGenerica
         }
         private void SetFunc_LVArchivo_SelectedIndexChanged()
         {
-            int num;
-            string Text;
+            int Indice;
+            string Detalle;
             ListViewItem selectedItem;
-            Text = null;
+            Detalle = null;
             selectedItem = GetSelectedItem(LVArchivo);
-            Text = null;
             RTAyuda_1.Clear();
             // Tag holds the index into LVCItemX for the item's project details.
             if (ASelected != 0)
             {
-                num = Convert.ToInt32(selectedItem.Tag);
-                Text = "Computadora" + LVCItemX[num].LVComputadora + "\n" + "Versión" + LVCItemX[num].LVVersion + "\n" + "Último acceso" + LVCItemX[num].LVFecha + "\n" + "Ubicación" + LVCItemX[num].LVUbicacion;
-                RTAyuda_1.Text = Text;
+                Indice = Convert.ToInt32(selectedItem.Tag);
+                Detalle = "Computadora" + LVCItemX[Indice].LVComputadora + "\n" + "Versión" + LVCItemX[Indice].LVVersion + "\n" + "Último acceso" + LVCItemX[Indice].LVFecha + "\n" + "Ubicación" + LVCItemX[Indice].LVUbicacion;
+                RTAyuda_1.Text = Detalle;
                 return;
             }
             // With no selection, help text is loaded from a relative path. A missing or unreadable
@@ -344,16 +341,16 @@ namespace AplicacionGenerica
         private void LVArchivo_DoubleClick(object sender, EventArgs e)
         {
             FormClosingEventArgs e2;
-            String text;
+            String Ruta;
             ListViewItem selectedItem;
             ListView listView = (ListView)sender;
             selectedItem = GetSelectedItem(listView);
-            text = LVCItemX[Convert.ToInt32(selectedItem.Tag)].LVUbicacion;
+            Ruta = LVCItemX[Convert.ToInt32(selectedItem.Tag)].LVUbicacion;
             // The path is kept in RutaArchivoAux so that it is still known after the save prompt.
-            RutaArchivoAux = text;
-            if (String_OfExtension(text, Extension_VectorH) == "dtg")
+            RutaArchivoAux = Ruta;
+            if (String_OfExtension(Ruta, Extension_VectorH) == "dtg")
             {
-                SetFunc_AbrirLog(text);
+                SetFunc_AbrirLog(Ruta);
             }
             else if (GetStateProyect())
             {
@@ -367,9 +364,9 @@ namespace AplicacionGenerica
         }
         public void AbrirProyecto(string Filtros, string[] Extension)
         {
-            String text;
+            String ExtensionArchivo;
             FormClosingEventArgs e;
-            text = null;
+            ExtensionArchivo = null;
             OFileGeneral.InitialDirectory = DirectorioDefault;
             OFileGeneral.Filter = Filtros;
             // FilterIndex is 1-based, so this preselects the second filter.
@@ -378,12 +375,12 @@ namespace AplicacionGenerica
             {
                 try
                 {
-                    text = String_OfExtension(OFileGeneral.FileName, Extension);
-                    if (text == "rcf")
+                    ExtensionArchivo = String_OfExtension(OFileGeneral.FileName, Extension);
+                    if (ExtensionArchivo == "rcf")
                     {
                         RFileText.LoadFile(OFileGeneral.FileName);
                     }
-                    else if (text == "Error")
+                    else if (ExtensionArchivo == "Error")
                     {
                         MessageBox.Show("No se ha podido abrir el archivo", "Error de lectura", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.ServiceNotification);
                         return;
@@ -413,7 +410,7 @@ namespace AplicacionGenerica
                     return;
                 }
                 GetFileDatos();
-                if (text != "dtg")
+                if (ExtensionArchivo != "dtg")
                 {
                     Module1.fTituloProyecto = 1;
                 }
@@ -432,24 +429,24 @@ namespace AplicacionGenerica
                 '\\'
             });
             NombreDefault = Directorios[Directorios.Length - 1];
-            byte b = String_IsEndsWith(NombreDefault, Extension);
-            if (b != 0)
+            byte IndiceExtension = String_IsEndsWith(NombreDefault, Extension);
+            if (IndiceExtension != 0)
             {
                 try
                 {
-                    string text = NombreDefault;
-                    NombreDefault = text.Remove(text.LastIndexOf("." + Extension[b - 1]));
+                    string Nombre = NombreDefault;
+                    NombreDefault = Nombre.Remove(Nombre.LastIndexOf("." + Extension[IndiceExtension - 1]));
                 }
                 catch (Exception)
                 {
                 }
             }
             DirectorioDefault = Directorios[0] + "\\";
-            int num = 1;
-            while (num < Directorios.Length - 1)
+            int Indice = 1;
+            while (Indice < Directorios.Length - 1)
             {
-                DirectorioDefault = DirectorioDefault + Directorios[num] + "\\";
-                num++;
+                DirectorioDefault = DirectorioDefault + Directorios[Indice] + "\\";
+                Indice++;
             }
         }
 
@@ -519,17 +516,17 @@ namespace AplicacionGenerica
         /// </summary>
         private void GetCompileConfig()
         {
-            String[] array;
+            String[] Campos;
             RichTextBox richTextBox;
-            array = null;
+            Campos = null;
             richTextBox = new RichTextBox();
             richTextBox.LoadFile("Recursos\\Compiler\\Debug.txt");
-            array = richTextBox.Text.Split(new char[]
+            Campos = richTextBox.Text.Split(new char[]
             {
                 ','
             });
             ND_Sleep.Value = (decimal)ND_SleepI;
-            if (Convert.ToByte(array[0]) != 0)
+            if (Convert.ToByte(Campos[0]) != 0)
             {
                 PEstadoPc.Visible = true;
             }
@@ -537,7 +534,7 @@ namespace AplicacionGenerica
             {
                 PEstadoPc.Visible = false;
             }
-            if (Convert.ToByte(array[0]) != 0)
+            if (Convert.ToByte(Campos[0]) != 0)
             {
                 VActualizacionM.TBoxLine.Visible = true;
             }
@@ -545,7 +542,7 @@ namespace AplicacionGenerica
             {
                 VActualizacionM.TBoxLine.Visible = false;
             }
-            if (Convert.ToByte(array[1]) == 0)
+            if (Convert.ToByte(Campos[1]) == 0)
             {
                 PEstadoPc.SendToBack();
             }
@@ -553,7 +550,7 @@ namespace AplicacionGenerica
             {
                 PEstadoPc.BringToFront();
             }
-            Cont2Init = (byte)Convert.ToInt16(array[2]);
+            Cont2Init = (byte)Convert.ToInt16(Campos[2]);
             if (Cont2Init != 0)
             {
                 Opacity = 0.0;
@@ -562,9 +559,9 @@ namespace AplicacionGenerica
         }
         private void InitDataGridTable(DataGridView DataGridViewX)
         {
-            PropertyInfo c;
+            PropertyInfo Propiedad;
             Type type;
-            c = null;
+            Propiedad = null;
             type = DataGridViewX.GetType();
             DataGridViewX.EnableHeadersVisualStyles = false;
             DataGridViewX.RowTemplate.DividerHeight = 0;
@@ -577,8 +574,8 @@ namespace AplicacionGenerica
             DataGridViewX.RowHeadersDefaultCellStyle.ForeColor = foreColor;
             Color gridColor = Color.FromArgb(34, 34, 34);
             DataGridViewX.GridColor = gridColor;
-            c = type.GetProperty("DoubleBuffered", BindingFlags.Instance | BindingFlags.NonPublic);
-            c.SetValue(DataGridViewX, true, null);
+            Propiedad = type.GetProperty("DoubleBuffered", BindingFlags.Instance | BindingFlags.NonPublic);
+            Propiedad.SetValue(DataGridViewX, true, null);
         }
         /// <summary>
         /// Versiones.txt holds a comma list of models, then '%', then one comma list of versions
@@ -587,47 +584,47 @@ namespace AplicacionGenerica
         /// </summary>
         internal static byte IsExistSoport(string ModeloI, string VersionI)
         {
-            String[] array;
-            int num;
-            String[] array2;
-            String[] array3;
-            String array4;
+            String[] Modelos;
+            int Indice;
+            String[] Versiones;
+            String[] VersionesModelos;
+            String ListaVersiones;
             RichTextBox richTextBox;
-            byte length;
-            array4 = null;
-            array2 = null;
-            array = null;
-            array3 = null;
+            byte IndiceModelo;
+            ListaVersiones = null;
+            Versiones = null;
+            Modelos = null;
+            VersionesModelos = null;
             richTextBox = new RichTextBox();
             richTextBox.LoadFile("Recursos\\VConexion\\Versiones.txt");
-            String[] array5 = richTextBox.Text.Split(new char[]
+            String[] Partes = richTextBox.Text.Split(new char[]
             {
                 '%'
             });
             richTextBox.Dispose();
-            array = array5[0].Split(new char[]
+            Modelos = Partes[0].Split(new char[]
             {
                 ','
             });
-            array3 = array5[1].Split(new char[]
+            VersionesModelos = Partes[1].Split(new char[]
             {
                 '&'
             });
-            length = 0;
-            while (length < array.Length && ModeloI != array[length])
+            IndiceModelo = 0;
+            while (IndiceModelo < Modelos.Length && ModeloI != Modelos[IndiceModelo])
             {
-                length += 1;
+                IndiceModelo += 1;
             }
-            if (length != array.Length)
+            if (IndiceModelo != Modelos.Length)
             {
-                array4 = array3[length];
-                array2 = array4.Split(new char[]
+                ListaVersiones = VersionesModelos[IndiceModelo];
+                Versiones = ListaVersiones.Split(new char[]
                 {
                     ','
                 });
-                for (num = 0; num < array2.Length; num++)
+                for (Indice = 0; Indice < Versiones.Length; Indice++)
                 {
-                    if (VersionI == array2[num])
+                    if (VersionI == Versiones[Indice])
                     {
                         return 1;
                     }
@@ -710,8 +707,6 @@ namespace AplicacionGenerica
         /// </summary>
         private void SetFunc_Loading(byte fMostrarLoadingX)
         {
-            bool c;
-            c = true;
             if (fMostrarLoadingX == 2)
             {
                 if (VProcesoM.Visible == false)
@@ -728,7 +723,7 @@ namespace AplicacionGenerica
                     return;
                 }
             }
-            else if (VProcesoM.Visible == c)
+            else if (VProcesoM.Visible)
             {
                 VProcesoM.Visible = false;
             }
@@ -739,10 +734,8 @@ namespace AplicacionGenerica
         /// </summary>
         private string GetStringVersion(int Entero, int Decimal)
         {
-            string text;
-            text = null;
-            text = Convert.ToString(Entero) + "." + Convert.ToString(Decimal / 10) + Convert.ToString(Decimal % 10);
-            return text;
+            string Cadena = Convert.ToString(Entero) + "." + Convert.ToString(Decimal / 10) + Convert.ToString(Decimal % 10);
+            return Cadena;
         }
         /// <summary>
         /// Example: (1, 5) gives 105, which keeps versions ordered as long as Decimal stays below
@@ -819,18 +812,18 @@ namespace AplicacionGenerica
         }
         private void SetFunc_Conectar()
         {
-            byte b;
+            byte IndicePuerto;
             VConexionM.VSPortVentana.BuscarPuertos(VConexionM.VSPortVentana.CBPuerto);
             // FindString returns -1 when there is no match, which the byte cast turns into 255.
             // Any index of 255 or more is also truncated by the cast.
-            b = (byte)VConexionM.VSPortVentana.CBPuerto.FindString(serialPort.PortName);
-            if (b == byte.MaxValue)
+            IndicePuerto = (byte)VConexionM.VSPortVentana.CBPuerto.FindString(serialPort.PortName);
+            if (IndicePuerto == byte.MaxValue)
             {
                 VConexionM.VSPortVentana.CBPuerto.SelectedIndex = 0;
             }
             else
             {
-                VConexionM.VSPortVentana.CBPuerto.SelectedIndex = (int)b;
+                VConexionM.VSPortVentana.CBPuerto.SelectedIndex = IndicePuerto;
             }
             VConexionM.VSPortVentana.PuertoDefault = serialPort.PortName;
             // Source and destination are the same panel here, so this mainly refreshes the version
@@ -889,25 +882,25 @@ namespace AplicacionGenerica
         /// </summary>
         private void Func_Init_Widgets_X()
         {
-            int num = 0;
-            while (num < VProperty.OpPropiedad.Length)
+            int Indice = 0;
+            while (Indice < VProperty.OpPropiedad.Length)
             {
-                if (VProperty.OpPropiedad[num].State == 1)
+                if (VProperty.OpPropiedad[Indice].State == 1)
                 {
-                    WidgetOL_X[num].SetValueInit(VProperty.OpPropiedad[num].Canal, VProperty.OpPropiedad[num].Unidad);
-                    Point location = new Point(VProperty.OpPropiedad[num].PosX, VProperty.OpPropiedad[num].PosY);
-                    PSizeWidget[num].Location = location;
-                    PSizeWidget[num].Width = VProperty.OpPropiedad[num].SizeX;
-                    PSizeWidget[num].Height = VProperty.OpPropiedad[num].SizeY;
-                    POnline.Controls.Add(PSizeWidget[num]);
-                    Func_SetValue_WidgetOL_X((byte)num);
-                    WidgetOL_X[num].SetSize(VProperty.OpPropiedad[num].SizeX, VProperty.OpPropiedad[num].SizeY);
+                    WidgetOL_X[Indice].SetValueInit(VProperty.OpPropiedad[Indice].Canal, VProperty.OpPropiedad[Indice].Unidad);
+                    Point location = new Point(VProperty.OpPropiedad[Indice].PosX, VProperty.OpPropiedad[Indice].PosY);
+                    PSizeWidget[Indice].Location = location;
+                    PSizeWidget[Indice].Width = VProperty.OpPropiedad[Indice].SizeX;
+                    PSizeWidget[Indice].Height = VProperty.OpPropiedad[Indice].SizeY;
+                    POnline.Controls.Add(PSizeWidget[Indice]);
+                    Func_SetValue_WidgetOL_X((byte)Indice);
+                    WidgetOL_X[Indice].SetSize(VProperty.OpPropiedad[Indice].SizeX, VProperty.OpPropiedad[Indice].SizeY);
                 }
                 else
                 {
-                    POnline.Controls.Remove(PSizeWidget[num]);
+                    POnline.Controls.Remove(PSizeWidget[Indice]);
                 }
-                num++;
+                Indice++;
             }
         }
         /// <summary>
@@ -916,38 +909,36 @@ namespace AplicacionGenerica
         /// </summary>
         private unsafe byte CompareChar(byte* ptrDestino, byte* ptrOrigen, byte Largo)
         {
-            int num = 0;
-            while (num < Largo)
+            int Indice = 0;
+            while (Indice < Largo)
             {
-                if (ptrDestino[num] != ptrOrigen[num])
+                if (ptrDestino[Indice] != ptrOrigen[Indice])
                 {
                     return byte.MaxValue;
                 }
-                num++;
+                Indice++;
             }
             return 0;
         }
         private string GetProgramTitle()
         {
-            string a;
-            a = null;
-            a = SoftwareName + " - " + SoftwareVersion;
+            string Titulo = SoftwareName + " - " + SoftwareVersion;
             if (Module1.fTituloProyecto != 0)
             {
                 if (IndexOfNivel0 <= 2)
                 {
-                    a = a + " - [" + DirectorioDefaultCompletoH + "]";
+                    Titulo = Titulo + " - [" + DirectorioDefaultCompletoH + "]";
                 }
                 else
                 {
-                    a = a + " - [" + DirectorioDefaultCompletoD + "]";
+                    Titulo = Titulo + " - [" + DirectorioDefaultCompletoD + "]";
                 }
             }
             else
             {
-                a = a + " - [" + DirectorioPrincipal + "]";
+                Titulo = Titulo + " - [" + DirectorioPrincipal + "]";
             }
-            return a;
+            return Titulo;
         }
         /// <summary>
         /// Disconnects first, then clears the layout tables and resets the project flags so that no
@@ -974,12 +965,12 @@ namespace AplicacionGenerica
             {
                 TLSalidas_Adj.Controls.Clear();
                 TLFunciones.Controls.Clear();
-                byte b = 0;
-                while ((int)b < OpPinesFunc.Length)
+                byte Indice = 0;
+                while (Indice < OpPinesFunc.Length)
                 {
-                    TLFuncionX_Func[(int)b].SetTitulo(OpPinesFunc[(int)b], OpPinesFunc_D[(int)b]);
-                    TLFunciones.Controls.Add(TLFuncionX_Func[(int)b].TPanel,(int)b, 0);
-                    b += 1;
+                    TLFuncionX_Func[Indice].SetTitulo(OpPinesFunc[Indice], OpPinesFunc_D[Indice]);
+                    TLFunciones.Controls.Add(TLFuncionX_Func[Indice].TPanel,Indice, 0);
+                    Indice += 1;
                 }
                 // TLFuncionX_Func needs one more entry than OpPinesFunc, for the synchronized
                 // panel. Any failure here is swallowed and can leave the tables partly filled.
@@ -1029,11 +1020,11 @@ namespace AplicacionGenerica
         /// </summary>
         private unsafe void SetVectorOnline(short* ptrVectorDestino, short* ptrVectorOrigen, short Size)
         {
-            int num = 0;
-            while (num < Size)
+            int Indice = 0;
+            while (Indice < Size)
             {
-                ptrVectorDestino[num] = ptrVectorOrigen[num];
-                num++;
+                ptrVectorDestino[Indice] = ptrVectorOrigen[Indice];
+                Indice++;
             }
         }
         /// <summary>
