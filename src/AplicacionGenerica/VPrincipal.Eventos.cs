@@ -14,9 +14,9 @@ namespace AplicacionGenerica
 	{
 		//Form reemplaza a los métodos dispose para limpiar la lista de componentes.
 		[HandleProcessCorruptedStateExceptions()]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
@@ -85,8 +85,7 @@ namespace AplicacionGenerica
 		{
 			string Cadena = null;
 			int i;
-			int j2;
-			Cadena = null;
+			int PrimerExponente;
 			Cadena = Convert.ToString(Numero);
 			int p = Convert.ToInt32(Math.Pow(10d, NDecimales));
 			int c = Convert.ToInt32(Numero * p);
@@ -109,13 +108,13 @@ namespace AplicacionGenerica
 				// Once the integer part carries the sign, the fraction digits are taken from the
 				// absolute value. This prevents the % 10 results from coming out negative.
 				c = Math.Abs(c);
-				j2 = (int)(NDecimales - 1);
+				PrimerExponente = NDecimales - 1;
 				// Emits the fraction digits from the most significant one down. With c 314, the p
 				// values 10 and then 1 produce the digits 1 and then 4.
-				for (i = j2; i >= 0; i += -1)
+				for (i = PrimerExponente; i >= 0; i += -1)
 				{
 					p = Convert.ToInt32(Math.Pow(10d, i));
-					Cadena = Cadena + Convert.ToString((int)((c / p % 10)));
+					Cadena = Cadena + Convert.ToString(c / p % 10);
 				}
 			}
 			return Cadena;
@@ -131,14 +130,14 @@ namespace AplicacionGenerica
 			double CantDecimal;
 			string LVA;
 			LVA = null;
-			double loopTemp1 = Dataloguer_Canal[(int)SerieI].IntervaloBase;
+			double Intervalo = Dataloguer_Canal[(int)SerieI].IntervaloBase;
 			CantDecimal = 0d;
 			// The loop only ends once the value reaches 1, so an IntervaloBase of zero or below
 			// keeps it running indefinitely.
 			for (; ; )
 			{
-				if ((loopTemp1 >= 1d) == true) break;
-				loopTemp1 *= 10d;
+				if (Intervalo >= 1d) break;
+				Intervalo *= 10d;
 				CantDecimal += 1d;
 			}
 			Dataloguer_Canal[(int)SerieI].LPosXY.AutoSize = true;
@@ -238,21 +237,21 @@ namespace AplicacionGenerica
 		/// </summary>
 		private double GetIntervaloView(double maximo, double minimo)
 		{
-			double num;
-			num = TCGraphicLogX[(int)VPrincipal.fLog_SelectedIndex[TCGraficoLog.SelectedIndex]].Intervalo;
+			double Intervalo;
+			Intervalo = TCGraphicLogX[(int)VPrincipal.fLog_SelectedIndex[TCGraficoLog.SelectedIndex]].Intervalo;
 			while (true)
 			{
-				double div = (maximo - minimo) / num;
+				double div = (maximo - minimo) / Intervalo;
 				if ((div > 10d))
 				{
-					num *= 2d;
+					Intervalo *= 2d;
 				}
 				else
 				{
 					break;
 				}
 			}
-			return num;
+			return Intervalo;
 		}
 		private void ChartX_AxisViewChanged(object sender, System.Windows.Forms.DataVisualization.Charting.ViewEventArgs e)
 		{
@@ -268,7 +267,7 @@ namespace AplicacionGenerica
 		/// </summary>
 		private void SetCellBackColor(DataGridView DataGridViewX, int y, int x, Color ColorX, Color ColorSelectedX)
 		{
-			double d;
+			double Valor;
 			DataGridView dataGridView = null;
 			object val = null;
 			object val2 = null;
@@ -278,9 +277,9 @@ namespace AplicacionGenerica
 			val2 = null;
 			try
 			{
-				d = Convert.ToDouble(DataGridViewX.Rows[y].Cells[x].Value);
+				Valor = Convert.ToDouble(DataGridViewX.Rows[y].Cells[x].Value);
 				DataGridViewCellXX = (DataGridViewCell)DataGridViewX.Rows[y].Cells[x].Clone();
-				DataGridViewCellXX.Value = d;
+				DataGridViewCellXX.Value = Valor;
 				DataGridViewCellXX.Style.BackColor = ColorX;
 				DataGridViewCellXX.Style.SelectionBackColor = ColorSelectedX;
 				DataGridViewX.Rows[y].Cells[x] = DataGridViewCellXX;
@@ -398,8 +397,7 @@ namespace AplicacionGenerica
 		}
 		private void SetWVerticesState([MarshalAs(UnmanagedType.U1)] bool State, [MarshalAs(UnmanagedType.U1)] bool B2Front)
 		{
-			bool expected = true;
-			if (B2Front == expected)
+			if (B2Front)
 			{
 				this.IVResize.BringToFront();
 				this.IVertice0.BringToFront();
@@ -642,10 +640,9 @@ namespace AplicacionGenerica
 		/// </summary>
 		private void SetState_Events([MarshalAs(UnmanagedType.U1)] bool State)
 		{
-			bool expected = true;
 			try
 			{
-				if ((State == expected))
+				if (State)
 				{
 					int IndexSelect;
 					for (IndexSelect = 0; IndexSelect < 16; IndexSelect++)
@@ -691,8 +688,7 @@ namespace AplicacionGenerica
 
 		private void BHelp_Click(object sender, EventArgs e)
 		{
-			bool expected = true;
-			if ((this.RightSplitContainer.Panel2Collapsed == expected))
+			if (this.RightSplitContainer.Panel2Collapsed)
 			{
 				this.RightSplitContainer.Panel2Collapsed = false;
 			}
@@ -726,7 +722,6 @@ namespace AplicacionGenerica
 
 		private void VPrincipal_KeyUp(object sender, KeyEventArgs e)
 		{
-			bool expected = true;
 			EventArgs args = null;
 			// Nor on the release of a key that the table acts on, Ctrl or Shift let go first: the
 			// grid's own KeyUp (DTablaView_KeyUp) then makes it editable again.
@@ -734,9 +729,8 @@ namespace AplicacionGenerica
 			{
 				this.DTablaView.ReadOnly = true;
 			}
-			if ((this.ProgramPanel.Visible == expected && e.KeyData == Keys.F1))
+			if ((this.ProgramPanel.Visible && e.KeyData == Keys.F1))
 			{
-				args = null;
 				this.BHelp_Click(this.BHelp, args);
 			}
 		}
@@ -838,22 +832,21 @@ namespace AplicacionGenerica
 
 		private void VPrincipal_KeyDown(object sender, KeyEventArgs e)
 		{
-			bool expected = true;
 			// Mono's grid starts typing in its current cell on the letter of Ctrl+C, Ctrl+V and
 			// Ctrl+Z (VPrincipal_KeyUp for their release): the key stops here.
 			e.Handled = e.Control && IsTeclaAtajo(e.KeyCode);
 			// Ctrl+Shift+Z is redo and Ctrl+Z is undo. Each acts only while its button is visible
 			// and enabled, so the keyboard follows the same rules as the buttons.
-			if ((e.KeyCode == Keys.Z && e.Control == expected))
+			if ((e.KeyCode == Keys.Z && e.Control))
 			{
-				if ((e.Shift == expected))
+				if (e.Shift)
 				{
-					if ((this.BRedo.Visible == expected && this.BRedo.Enabled == expected))
+					if ((this.BRedo.Visible && this.BRedo.Enabled))
 					{
 						this.SetFunc_BUndoRedo(1);
 					}
 				}
-				else if ((this.BUndo.Visible == expected && this.BUndo.Enabled == expected))
+				else if ((this.BUndo.Visible && this.BUndo.Enabled))
 				{
 					this.SetFunc_BUndoRedo(0);
 				}
@@ -949,7 +942,7 @@ namespace AplicacionGenerica
 			bool Value;
 
 			Value = this.CBoxSeguir.Checked;
-			if ((Value == true))
+			if (Value)
 			{
 				VPrincipal.fCBoxSeguir = 1;
 			}
