@@ -31,18 +31,18 @@ namespace AplicacionGenerica
 		private IContainer components;
 		public VActualizacion()
 		{
-			bool flag = false;
+			bool creado = false;
 			try
 			{
 				this.InitializeComponent();
 				this.Init4Lenguaje();
-				flag = true;
+				creado = true;
 			}
 			finally
 			{
 				// Disposes the half-built form, with its components and timer, when initialization
 				// throws.
-				if (!flag)
+				if (!creado)
 				{
 					this.Dispose(true);
 				}
@@ -359,9 +359,8 @@ namespace AplicacionGenerica
 		}
 		private void SetState([MarshalAs(UnmanagedType.U1)] bool State)
 		{
-			bool flag = true;
 			// Update is enabled only for a name ending in ".bin", compared case-sensitively.
-			if (State == flag && this.TBVersionFut.Text.EndsWith(".bin"))
+			if (State && this.TBVersionFut.Text.EndsWith(".bin"))
 			{
 				this.BActualizar.Enabled = true;
 			}
@@ -385,9 +384,9 @@ namespace AplicacionGenerica
 			}
 		}
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{

@@ -21,18 +21,18 @@ namespace AplicacionGenerica
         {
             // Set only after both steps succeed. If either throws, the finally disposes the
             // half-built form before the exception leaves the constructor.
-            bool flag = false;
+            bool creado = false;
             try
             {
                 this.InitializeComponent();
                 // Must follow InitializeComponent, since it overwrites the designer captions and
                 // needs BAceptar to exist.
                 this.Init4Lenguaje();
-                flag = true;
+                creado = true;
             }
             finally
             {
-                if (!flag)
+                if (!creado)
                 {
                     base.Dispose(true);
                 }
@@ -40,9 +40,9 @@ namespace AplicacionGenerica
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
