@@ -39,12 +39,12 @@ namespace AplicacionGenerica
         /// </summary>
         private void InitProgramConfig()
         {
-            string[] array;
+            string[] partes;
             try
             {
-                array = File.ReadAllText("Recursos\\Compiler\\Config.txt").Split(',');
-                fCBoxGuardar = Convert.ToByte(array[0]);
-                fCBoxSeguir = Convert.ToByte(array[1]);
+                partes = File.ReadAllText("Recursos\\Compiler\\Config.txt").Split(',');
+                fCBoxGuardar = Convert.ToByte(partes[0]);
+                fCBoxSeguir = Convert.ToByte(partes[1]);
             }
             catch (Exception)
             {
@@ -196,17 +196,17 @@ namespace AplicacionGenerica
         private void LBMenu_X_Click_Func(Label LabelX, bool fCollapsedIzqX)
         {
             int i;
-            byte b = (byte)(TLPanelMenu.GetColumn(LabelX) + 1);
-            IndexOfNivel1[IndexOfNivel0] = b;
+            byte icono = (byte)(TLPanelMenu.GetColumn(LabelX) + 1);
+            IndexOfNivel1[IndexOfNivel0] = icono;
             for (i = 0; i < LBMenu_X.Length; i++)
             {
                 MouseLeaveSup[i] = 0;
                 LBMenu_X[i].BackColor = Color.Transparent;
                 LBMenu_X[i].ImageIndex = 0;
             }
-            MouseLeaveSup[b - 1] = 1;
+            MouseLeaveSup[icono - 1] = 1;
             LabelX.ImageIndex = 1;
-            if (IndexOfNivel0 == 1 && b == 1)
+            if (IndexOfNivel0 == 1 && icono == 1)
             {
                 // The wizard starts in the projects folder, so the new project lands in the list.
                 VNuevoM.TBUbicacionArchivo.Text = DirectorioPrincipal;
@@ -218,12 +218,12 @@ namespace AplicacionGenerica
                 }
                 return;
             }
-            if (IndexOfNivel0 == 1 && b == 2)
+            if (IndexOfNivel0 == 1 && icono == 2)
             {
                 AbrirProyecto(FileFiltro, Extension_VectorH);
                 return;
             }
-            if (IndexOfNivel0 == 3 && b == 1)
+            if (IndexOfNivel0 == 3 && icono == 1)
             {
                 // Logs: the ECU's log list, read again each time it opens.
                 Module1.ComandoDatalog = 4;
@@ -231,7 +231,7 @@ namespace AplicacionGenerica
                 return;
             }
             string[][] submenus = Menu_Op[IndexOfNivel0 - 1];
-            if (submenus == null || b > submenus.Length || submenus[b - 1] == null)
+            if (submenus == null || icono > submenus.Length || submenus[icono - 1] == null)
             {
                 return;
             }
@@ -239,11 +239,11 @@ namespace AplicacionGenerica
             tabla.Controls.Clear();
             tabla.RowStyles.Clear();
             tabla.RowCount = 0;
-            LSubMenu_X[IndexOfNivel0 - 1] = new Label[submenus[b - 1].Length];
-            for (i = 0; i < submenus[b - 1].Length; i++)
+            LSubMenu_X[IndexOfNivel0 - 1] = new Label[submenus[icono - 1].Length];
+            for (i = 0; i < submenus[icono - 1].Length; i++)
             {
                 Label label = new Label();
-                label.Text = submenus[b - 1][i];
+                label.Text = submenus[icono - 1][i];
                 label.ForeColor = Color.White;
                 label.Dock = DockStyle.Fill;
                 label.Click += new EventHandler(this.LSubMenu1_Click);
@@ -254,7 +254,7 @@ namespace AplicacionGenerica
                 tabla.Controls.Add(label, 0, i);
                 tabla.RowCount++;
             }
-            LSubMenuTitle_X[IndexOfNivel0 - 1].Text = Menu_Top[IndexOfNivel0 - 1][b - 1];
+            LSubMenuTitle_X[IndexOfNivel0 - 1].Text = Menu_Top[IndexOfNivel0 - 1][icono - 1];
             SContainerIzq_X[IndexOfNivel0 - 1].Panel1Collapsed = fCollapsedIzqX;
         }
 

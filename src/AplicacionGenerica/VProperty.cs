@@ -56,7 +56,7 @@ namespace AplicacionGenerica
 
 		public VProperty()
 		{
-			bool flag = false;
+			bool creado = false;
 			try
 			{
 				this.InitializeComponent();
@@ -89,13 +89,13 @@ namespace AplicacionGenerica
 					VProperty.OpPropiedad[i] = new PROPIEDAD((ushort)Convert.ToInt16(VProperty.PropertySubData[0]), Image.FromFile("Recursos\\R\\1.00\\VWidgets\\" + VProperty.PropertySubData[1]), VProperty.PropertySubData[2], VProperty.PropertySubData[3], 1.0 / Convert.ToDouble(VProperty.PropertySubData[4]), Convert.ToDouble(VProperty.PropertySubData[5]), (byte)Convert.ToInt16(VProperty.PropertySubData[6]), Convert.ToDouble(VProperty.PropertySubData[7]), Convert.ToDouble(VProperty.PropertySubData[8]), Convert.ToDouble(VProperty.PropertySubData[9]), (byte)Convert.ToUInt16(VProperty.PropertySubData[10]), (byte)Convert.ToInt16(VProperty.PropertySubData[11]), Convert.ToInt16(VProperty.PropertySubData[12]), Convert.ToInt16(VProperty.PropertySubData[13]), Convert.ToInt16(VProperty.PropertySubData[14]), Convert.ToInt16(VProperty.PropertySubData[15]), (byte)Convert.ToInt16(VProperty.PropertySubData[16]));
 				}
 				this.Init4Lenguaje();
-				flag = true;
+				creado = true;
 			}
 			finally
 			{
 				// If loading fails, the partly built form is disposed, with its components and
 				// timer, before the exception leaves the constructor.
-				if (!flag)
+				if (!creado)
 				{
 					this.Dispose(true);
 				}
@@ -495,8 +495,7 @@ namespace AplicacionGenerica
 		}
 		private void GetWidgetIndex(int fila)
 		{
-			string value = null;
-			value = Convert.ToString(this.DTablaProperty.Rows[fila].Cells[6].EditedFormattedValue);
+			string value = Convert.ToString(this.DTablaProperty.Rows[fila].Cells[6].EditedFormattedValue);
 			if (value == "Digital")
 			{
 				VProperty.OpPropiedad[fila].WidgetIndex = 0;
