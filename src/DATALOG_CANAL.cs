@@ -81,25 +81,25 @@ internal class DATALOG_CANAL
 			Mask_Datalog = 0;
 			// Bits are numbered from the most significant one down. Example: od=2, oe=5 gives
 			// 0x2000|0x1000|0x0800 = 0x3800.
-			int num = 32768 >> (int)(Module1.BitInicioCanal % 16);
+			int Bit = 32768 >> (int)(Module1.BitInicioCanal % 16);
 			for (int i = (int)Module1.BitInicioCanal; (uint)i < Module1.BitFinCanal; i++)
 			{
-				Mask_Datalog |= num;
-				num >>= 1;
+				Mask_Datalog |= Bit;
+				Bit >>= 1;
 			}
 			Mask_Datalog_Corrimiento = 0;
-			int num2 = 1;
-			int num3 = 0;
+			int BitPrueba = 1;
+			int Corrimiento = 0;
 			// Corrimiento is the index of the lowest set bit, so (word & Mask_Datalog) >>
 			// Corrimiento yields the raw value; 0x3800 gives 11. An empty mask leaves it at 0.
-			while (num2 != 0 && (Mask_Datalog & num2) == 0)
+			while (BitPrueba != 0 && (Mask_Datalog & BitPrueba) == 0)
 			{
-				num2 <<= 1;
-				num3++;
+				BitPrueba <<= 1;
+				Corrimiento++;
 			}
-			if (num2 != 0)
+			if (BitPrueba != 0)
 			{
-				Mask_Datalog_Corrimiento = (byte)num3;
+				Mask_Datalog_Corrimiento = (byte)Corrimiento;
 			}
 			fStateChannel = false;
 			StateViewLog = false;

@@ -61,12 +61,12 @@ internal class StackControl
 		public StackControl(System.Windows.Forms.DataGridViewSelectedCellCollection CCollection, double[] _Cell_Valor, double[] _Cell_ValorAnt, byte _TableIndex)
 		{
 			TipoOperacion = 0;
-			byte b = byte.MaxValue;
+			byte FilaAnterior = byte.MaxValue;
 			DGVSelectedCellCollection_Cell = CCollection;
 			Cell_Valor = new double[DGVSelectedCellCollection_Cell.Count];
 			Cell_ValorAnt = new double[DGVSelectedCellCollection_Cell.Count];
 			RowsChanged = new byte[DGVSelectedCellCollection_Cell.Count];
-			int num = 0;
+			int NFilas = 0;
 			for (int i = 0; i < DGVSelectedCellCollection_Cell.Count; i++)
 			{
 				Cell_Valor[i] = _Cell_Valor[i];
@@ -74,16 +74,16 @@ internal class StackControl
 				// A row is recorded once per consecutive run of equal row indices, and repeats are
 				// stored as 255. Row indices are cut to a byte, so rows above 254 are mixed up
 				// with this marker.
-				if (DGVSelectedCellCollection_Cell[i].RowIndex != b)
+				if (DGVSelectedCellCollection_Cell[i].RowIndex != FilaAnterior)
 				{
 					RowsChanged[i] = (byte)DGVSelectedCellCollection_Cell[i].RowIndex;
-					num++;
+					NFilas++;
 				}
 				else
 				{
 					RowsChanged[i] = byte.MaxValue;
 				}
-				b = (byte)DGVSelectedCellCollection_Cell[i].RowIndex;
+				FilaAnterior = (byte)DGVSelectedCellCollection_Cell[i].RowIndex;
 			}
 			TableIndex = _TableIndex;
 			TipoOperacion = 3;
@@ -121,8 +121,8 @@ internal class StackControl
 				{
 				case 1:
 				{
-					decimal value3 = System.Convert.ToDecimal(NUD_ValorAnt);
-					NUD.Value = value3;
+					decimal value = System.Convert.ToDecimal(NUD_ValorAnt);
+					NUD.Value = value;
 					break;
 				}
 				case 2:
@@ -130,11 +130,11 @@ internal class StackControl
 					break;
 				case 3:
 				{
-					int num2 = 0;
-					while (num2 < DGVSelectedCellCollection_Cell.Count)
+					int i = 0;
+					while (i < DGVSelectedCellCollection_Cell.Count)
 					{
-						DGVSelectedCellCollection_Cell[num2].Value = Cell_ValorAnt[num2];
-						num2++;
+						DGVSelectedCellCollection_Cell[i].Value = Cell_ValorAnt[i];
+						i++;
 					}
 					break;
 				}
@@ -157,8 +157,8 @@ internal class StackControl
 				{
 				case 1:
 				{
-					decimal value2 = System.Convert.ToDecimal(NUD_Valor);
-					NUD.Value = value2;
+					decimal value = System.Convert.ToDecimal(NUD_Valor);
+					NUD.Value = value;
 					break;
 				}
 				case 2:
