@@ -386,14 +386,12 @@ namespace AplicacionGenerica
 
         private void SetRowSelected()
         {
-            bool Band = true;
-            DataGridViewSelectedRowCollection grp=null;
-            grp = this.DTablaMemory.SelectedRows;
-            if (grp.Count != 0)
+            DataGridViewSelectedRowCollection filas = this.DTablaMemory.SelectedRows;
+            if (filas.Count != 0)
             {
-                FileLog_Selected = (byte)(grp[0].Index + 1);
-                if (OpPropiedad[FileLog_Selected - 1].Ocupado == Band)
-                    this.SetStateSelected(Band);
+                FileLog_Selected = (byte)(filas[0].Index + 1);
+                if (OpPropiedad[FileLog_Selected - 1].Ocupado)
+                    this.SetStateSelected(true);
                 else
                 {
                     this.SetStateSelected(false);
