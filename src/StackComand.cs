@@ -170,13 +170,12 @@ internal class StackComand
 
 		public void RedoCommand()
 		{
-			bool state = true;
 			if (NumOp != 0)
 			{
 				Inicio = 0;
 				// The cursor moves forward only when the current entry is applied; after undoing
 				// down to entry 0, redo reapplies entry 0 itself.
-				if (SControl[NumOpI].State == state && NumOpI < NumOp - 1)
+				if (SControl[NumOpI].State && NumOpI < NumOp - 1)
 				{
 					NumOpI++;
 				}

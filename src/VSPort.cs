@@ -107,8 +107,7 @@ public class VSPort
 
         public void InitPosition(Panel PConexion, byte Type)
         {
-            RichTextBox RTB_Versiones = null;
-            RTB_Versiones = new RichTextBox();
+            RichTextBox RTB_Versiones = new RichTextBox();
             RTB_Versiones.LoadFile("Recursos\\VConexion\\Versiones.txt");
             // Versiones.txt holds the model list before the first '%' and the per-model version
             // lists after it. The version lists are separated by '&' and their entries by ','. For
@@ -359,8 +358,7 @@ public class VSPort
 
         public string ReplaceString(string PString, byte PDigitos)
         {
-            string PStringAux = null;
-            PStringAux=PString;
+            string PStringAux = PString;
             for (int i = 0; i < PDigitos; i++)
             {
                 // Each pass replaces every NUL with a space. A PDigitos of 0 returns the string
@@ -440,13 +438,12 @@ public class VSPort
 
         public void SetStateCheckSerial()
         {
-            bool CheckBool = true;
             // Offline, the model and version are chosen by hand and the port controls are
             // disabled.
             if (this.CBOnline.Checked == true)
             {
                 this.CBModelo.Enabled = true;
-                if((CBModelo.Enabled==CheckBool)&&(CBModelo.SelectedIndex!=0))
+                if((CBModelo.Enabled)&&(CBModelo.SelectedIndex!=0))
                     CBVersion.Enabled = true;
                 else
                     CBVersion.Enabled = false;
