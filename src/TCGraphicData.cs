@@ -335,8 +335,7 @@ internal class TCGraphicData
                 SetVarTemp = (x - DataPointRealX[serie][IDVx1].XValue) * (System.Convert.ToDouble(DataPointRealX[serie][IDVx2].YValues.GetValue(0)) - System.Convert.ToDouble(DataPointRealX[serie][IDVx1].YValues.GetValue(0))) / (DataPointRealX[serie][IDVx2].XValue - DataPointRealX[serie][IDVx1].XValue) + System.Convert.ToDouble(DataPointRealX[serie][IDVx1].YValues.GetValue(0));
             }
         }
-        double aux_ret = SetVarTemp;
-        return aux_ret;
+        return SetVarTemp;
     }
 
 
@@ -349,8 +348,7 @@ internal class TCGraphicData
     }
 
     public void AddTableRow(System.Windows.Forms.TableLayoutPanel Tabla, int x) {
-        System.Windows.Forms.RowStyle rs = null;
-        rs = new System.Windows.Forms.RowStyle();
+        System.Windows.Forms.RowStyle rs = new System.Windows.Forms.RowStyle();
         rs.SizeType = System.Windows.Forms.SizeType.Absolute;
         rs.Height = 30;
         // The row is inserted at position x, which must be between 0 and the current RowStyles
@@ -359,13 +357,11 @@ internal class TCGraphicData
     }
 
     public System.Windows.Forms.TabPage GetTabPage() {
-        var getTabPage_aux = TabPageX;
-        return getTabPage_aux;
+        return TabPageX;
     }
 
     public double GetPointY(byte serie, int indice) {
-        var getPointY_aux = System.Convert.ToDouble(DataPointX[serie][indice].YValues.GetValue(0));
-        return getPointY_aux;
+        return System.Convert.ToDouble(DataPointX[serie][indice].YValues.GetValue(0));
     }
 
     /// <summary>
@@ -501,8 +497,7 @@ internal class TLFuncion
     }
 
     public void AddColumn(int ancho) {
-        System.Windows.Forms.ColumnStyle cs = null;
-        cs = new System.Windows.Forms.ColumnStyle();
+        System.Windows.Forms.ColumnStyle cs = new System.Windows.Forms.ColumnStyle();
 
         if (ancho != 0) {
             cs.SizeType = System.Windows.Forms.SizeType.Absolute;

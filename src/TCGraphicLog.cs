@@ -63,8 +63,7 @@ partial class TCGraphicLog
     {
        
         int i;
-        CustomLabel CLAux = null;
-        CLAux = new CustomLabel();
+        CustomLabel CLAux = new CustomLabel();
 
         
         TabPageX = new TabPage();
@@ -479,10 +478,9 @@ partial class TCGraphicLog
    
     public void AddTableRow(TableLayoutPanel Tabla, int x)
     {
-        RowStyle rowStyle = null;
-        rowStyle = new RowStyle();
+        RowStyle rowStyle = new RowStyle();
         rowStyle.SizeType = SizeType.Absolute;
-        rowStyle.Height = (float)0;
+        rowStyle.Height = 0;
         Tabla.RowStyles.Insert(x, rowStyle);
 
     }
@@ -492,16 +490,12 @@ partial class TCGraphicLog
     //---------------
     public TabPage GetTabPage()
     {
-        TabPage TabPageAux;
-        TabPageAux = TabPageX;
-        return TabPageAux;
+        return TabPageX;
     }
 
     public double GetPointY(byte A_NSerie, int A_NPunto)
     {
-        double RetornaValor;
-        RetornaValor = Convert.ToDouble(DataPointX[A_NSerie][A_NPunto].YValues.GetValue(0));
-        return RetornaValor;
+        return Convert.ToDouble(DataPointX[A_NSerie][A_NPunto].YValues.GetValue(0));
     }
 
     public void InsertSerie(byte A_NSerie)
@@ -569,14 +563,12 @@ partial class TCGraphicLog
     public void SetVisible(byte A_NSerie, bool A_Visible, byte A_NSerieGraficable)
     {
 
-        bool e = true;
-
         // Only series below NSerieVisible are changed. The series equal to A_NSerieGraficable is
         // shown thick from the real data, and the others are shown from the filtered data.
         if (A_NSerie < NSerieVisible)
         {
             
-            if (A_Visible == e)
+            if (A_Visible)
             {
                 if (A_NSerie == A_NSerieGraficable) SetLineState(A_NSerie, 2); else SetLineState(A_NSerie, 1);
 
