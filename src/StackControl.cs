@@ -139,7 +139,7 @@ internal class StackControl
 					break;
 				}
 				case 4:
-					DGViewCell.Value = System.Convert.ToDouble(CellEdit_ValorAnt);
+					DGViewCell.Value = CellEdit_ValorAnt;
 					break;
 				}
 			}
@@ -173,7 +173,7 @@ internal class StackControl
 					break;
 				}
 				case 4:
-					DGViewCell.Value = System.Convert.ToDouble(CellEdit_Valor);
+					DGViewCell.Value = CellEdit_Valor;
 					break;
 				}
 			}

@@ -113,10 +113,10 @@ public class VSPort
             // lists after it. The version lists are separated by '&' and their entries by ','. For
             // example, "A,B%1.0,1.1&2.0" gives models A and B, versions 1.0 and 1.1 for A, and 2.0
             // for B. A file without '%' makes PContenido[1] throw.
-            this.PContenido = RTB_Versiones.Text.Split(Convert.ToChar(Convert.ToChar('%')));
-            this.PContenido_Modelo = this.PContenido[0].Split(Convert.ToChar(Convert.ToChar(',')));
-            this.PContenido_Versiones = this.PContenido[1].Split(Convert.ToChar(Convert.ToChar('&')));
-            this.PContenido_Version = this.PContenido_Versiones[0].Split(Convert.ToChar(Convert.ToChar(',')));
+            this.PContenido = RTB_Versiones.Text.Split('%');
+            this.PContenido_Modelo = this.PContenido[0].Split(',');
+            this.PContenido_Versiones = this.PContenido[1].Split('&');
+            this.PContenido_Version = this.PContenido_Versiones[0].Split(',');
             
          LTitleVersion= new System.Windows.Forms.Label();
         this.CBPuerto= new System.Windows.Forms.ComboBox();
@@ -363,7 +363,7 @@ public class VSPort
             {
                 // Each pass replaces every NUL with a space. A PDigitos of 0 returns the string
                 // unchanged.
-                PStringAux = PStringAux.Replace('\0',Convert.ToChar(' '));
+                PStringAux = PStringAux.Replace('\0',' ');
             }
             return PStringAux;
         }
@@ -403,7 +403,7 @@ public class VSPort
         {
             // The selected model's index picks its '&' group, so the file needs at least as many
             // version groups as models, or this indexing throws.
-            this.PContenido_Version=this.PContenido_Versiones[this.CBModelo.SelectedIndex].Split(Convert.ToChar(Convert.ToChar(',')));
+            this.PContenido_Version=this.PContenido_Versiones[this.CBModelo.SelectedIndex].Split(',');
             this.CBVersion.Items.Clear();
             this.CBVersion.Items.AddRange(this.PContenido_Version);
             this.CBVersion.SelectedIndex = 0;
