@@ -64,8 +64,7 @@ internal class DATALOG_CANAL
 			SetMaskTo0 = (byte)((canal_Tipo_Var & 128) >> 7);
 			IntervaloLogBase = canal_IntervaloLogBase;
 			IntervaloBase = canal_IntervaloBase;
-			Color color = Color.FromArgb(RGB_R, RGB_G, RGB_B);
-			ColorLogBase = color;
+			ColorLogBase = Color.FromArgb(RGB_R, RGB_G, RGB_B);
 			Mask_Datalog_Bits = (byte)canal_Mask_Datalog_Bits;
 			// Channels flagged in bit 7, or at word position 12, start their field at bit 0.
 			if (SetMaskTo0 != 0 || PosInt16 == 12)

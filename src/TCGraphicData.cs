@@ -95,7 +95,7 @@ internal class TCGraphicData
         CrossPointX1.SetValueY(y);
         // The horizontal line runs from 0 to NPoints in X units. This matches the data extent only
         // when the X step is 1.
-        CrossPointX2.XValue = (double)(NPoints);
+        CrossPointX2.XValue = NPoints;
         CrossPointX2.SetValueY(y);
         CrossPointY1.XValue = x;
         // A span of -1e6 to 1e6 is used so the vertical line covers any Y range that is plotted.
@@ -318,24 +318,24 @@ internal class TCGraphicData
         int IDVx1 = (int)(System.Math.Floor(x / Intervalo));
         int IDVx2 = (IDVx1 + 1);
 
-        double SetVarTemp;
+        double Interpolacion;
 
         {
             // Past the last sample, or before the first, it returns the last real Y value rather
             // than extrapolating. With NPoints 0, NPoints - 1 wraps to uint.MaxValue and the index
             // fails.
             if (IDVx1 < 0 || (uint)IDVx2 >= NPoints)
-                SetVarTemp = System.Convert.ToDouble(DataPointRealX[serie][NPoints - 1].YValues.GetValue(0));
+                Interpolacion = System.Convert.ToDouble(DataPointRealX[serie][NPoints - 1].YValues.GetValue(0));
             else
             {
                 // Linear interpolation between the two stored samples around x. Example: Intervalo
                 // 0.5, x 1.2 gives IDVx1 2 and IDVx2 3; with points (1.0, 10) and (1.5, 20) the
                 // result is 10 + 0.2 * 10 / 0.5 = 14. It assumes sample i sits near i * Intervalo,
                 // and equal XValues in the pair would divide by zero.
-                SetVarTemp = (x - DataPointRealX[serie][IDVx1].XValue) * (System.Convert.ToDouble(DataPointRealX[serie][IDVx2].YValues.GetValue(0)) - System.Convert.ToDouble(DataPointRealX[serie][IDVx1].YValues.GetValue(0))) / (DataPointRealX[serie][IDVx2].XValue - DataPointRealX[serie][IDVx1].XValue) + System.Convert.ToDouble(DataPointRealX[serie][IDVx1].YValues.GetValue(0));
+                Interpolacion = (x - DataPointRealX[serie][IDVx1].XValue) * (System.Convert.ToDouble(DataPointRealX[serie][IDVx2].YValues.GetValue(0)) - System.Convert.ToDouble(DataPointRealX[serie][IDVx1].YValues.GetValue(0))) / (DataPointRealX[serie][IDVx2].XValue - DataPointRealX[serie][IDVx1].XValue) + System.Convert.ToDouble(DataPointRealX[serie][IDVx1].YValues.GetValue(0));
             }
         }
-        return SetVarTemp;
+        return Interpolacion;
     }
 
 

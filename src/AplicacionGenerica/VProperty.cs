@@ -487,10 +487,10 @@ namespace AplicacionGenerica
 			}
 			else
 			{
-				Color backColor2 = SystemColors.HighlightText;
-				this.DTablaProperty.Rows[IndexX].DefaultCellStyle.BackColor = backColor2;
-				Color selectionBackColor2 = SystemColors.Highlight;
-				this.DTablaProperty.Rows[IndexX].DefaultCellStyle.SelectionBackColor = selectionBackColor2;
+				Color backColor = SystemColors.HighlightText;
+				this.DTablaProperty.Rows[IndexX].DefaultCellStyle.BackColor = backColor;
+				Color selectionBackColor = SystemColors.Highlight;
+				this.DTablaProperty.Rows[IndexX].DefaultCellStyle.SelectionBackColor = selectionBackColor;
 			}
 		}
 		private void GetWidgetIndex(int fila)

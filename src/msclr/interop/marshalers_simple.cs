@@ -51,8 +51,7 @@ namespace msclr.interop
 		{
 			// The text is copied as UTF-16 with a trailing null; this object keeps the handle so
 			// it can free it later.
-			IntPtr ip = Marshal.StringToHGlobalUni(_from_object);
-			_ip = ip;
+			_ip = Marshal.StringToHGlobalUni(_from_object);
 			*_to_object = (char*)_ip.ToPointer();
 		}
 
