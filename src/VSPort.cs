@@ -107,17 +107,16 @@ public class VSPort
 
         public void InitPosition(Panel PConexion, byte Type)
         {
-            RichTextBox RTB_Versiones = null;
-            RTB_Versiones = new RichTextBox();
+            RichTextBox RTB_Versiones = new RichTextBox();
             RTB_Versiones.LoadFile("Recursos\\VConexion\\Versiones.txt");
             // Versiones.txt holds the model list before the first '%' and the per-model version
             // lists after it. The version lists are separated by '&' and their entries by ','. For
             // example, "A,B%1.0,1.1&2.0" gives models A and B, versions 1.0 and 1.1 for A, and 2.0
             // for B. A file without '%' makes PContenido[1] throw.
-            this.PContenido = RTB_Versiones.Text.Split(Convert.ToChar(Convert.ToChar('%')));
-            this.PContenido_Modelo = this.PContenido[0].Split(Convert.ToChar(Convert.ToChar(',')));
-            this.PContenido_Versiones = this.PContenido[1].Split(Convert.ToChar(Convert.ToChar('&')));
-            this.PContenido_Version = this.PContenido_Versiones[0].Split(Convert.ToChar(Convert.ToChar(',')));
+            this.PContenido = RTB_Versiones.Text.Split('%');
+            this.PContenido_Modelo = this.PContenido[0].Split(',');
+            this.PContenido_Versiones = this.PContenido[1].Split('&');
+            this.PContenido_Version = this.PContenido_Versiones[0].Split(',');
             
          LTitleVersion= new System.Windows.Forms.Label();
         this.CBPuerto= new System.Windows.Forms.ComboBox();
@@ -359,13 +358,12 @@ public class VSPort
 
         public string ReplaceString(string PString, byte PDigitos)
         {
-            string PStringAux = null;
-            PStringAux=PString;
+            string PStringAux = PString;
             for (int i = 0; i < PDigitos; i++)
             {
                 // Each pass replaces every NUL with a space. A PDigitos of 0 returns the string
                 // unchanged.
-                PStringAux = PStringAux.Replace('\0',Convert.ToChar(' '));
+                PStringAux = PStringAux.Replace('\0',' ');
             }
             return PStringAux;
         }
@@ -405,7 +403,7 @@ public class VSPort
         {
             // The selected model's index picks its '&' group, so the file needs at least as many
             // version groups as models, or this indexing throws.
-            this.PContenido_Version=this.PContenido_Versiones[this.CBModelo.SelectedIndex].Split(Convert.ToChar(Convert.ToChar(',')));
+            this.PContenido_Version=this.PContenido_Versiones[this.CBModelo.SelectedIndex].Split(',');
             this.CBVersion.Items.Clear();
             this.CBVersion.Items.AddRange(this.PContenido_Version);
             this.CBVersion.SelectedIndex = 0;
@@ -440,13 +438,12 @@ public class VSPort
 
         public void SetStateCheckSerial()
         {
-            bool CheckBool = true;
             // Offline, the model and version are chosen by hand and the port controls are
             // disabled.
             if (this.CBOnline.Checked == true)
             {
                 this.CBModelo.Enabled = true;
-                if((CBModelo.Enabled==CheckBool)&&(CBModelo.SelectedIndex!=0))
+                if((CBModelo.Enabled)&&(CBModelo.SelectedIndex!=0))
                     CBVersion.Enabled = true;
                 else
                     CBVersion.Enabled = false;
