@@ -71,14 +71,14 @@ internal class DATALOG_CANAL
 			{
 				Module1.BitFinCanal = 0u;
 			}
-			// Only type 0 advances the cursor; other types reuse the previous od..oe range.
+			// Only type 0 advances the cursor; other types reuse the previous BitInicioCanal..BitFinCanal range.
 			if (Tipo_Var == 0)
 			{
 				Module1.BitInicioCanal = Module1.BitFinCanal;
 				Module1.BitFinCanal += Mask_Datalog_Bits;
 			}
 			Mask_Datalog = 0;
-			// Bits are numbered from the most significant one down. Example: od=2, oe=5 gives
+			// Bits are numbered from the most significant one down. Example: BitInicioCanal=2, BitFinCanal=5 gives
 			// 0x2000|0x1000|0x0800 = 0x3800.
 			int Bit = 32768 >> (int)(Module1.BitInicioCanal % 16);
 			for (int i = (int)Module1.BitInicioCanal; (uint)i < Module1.BitFinCanal; i++)

@@ -321,7 +321,7 @@ namespace AplicacionGenerica
             {
                 // At the first X at or above LimiteFinal, the table is cut off at the last point
                 // not above the limit, and its length is written to *LargoP. Example: X =
-                // {0,50,100,150}, limit 120 gives si = 2 and *LargoP = 3.
+                // {0,50,100,150}, limit 120 gives Module1.Indice = 2 and *LargoP = 3.
                 if (!corte && VectorX[Module1.Indice] >= LimiteFinal)
                 {
                     // If the X value overshoots the limit, the last index is stepped back by one.

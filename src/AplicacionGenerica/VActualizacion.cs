@@ -271,7 +271,7 @@ namespace AplicacionGenerica
 		}
 		private void BActualizar_Click(object sender, EventArgs e)
 		{
-			// Does anything only while rs is 0; setting rs to 1 below also makes FormClosing
+			// Does anything only while Module1.fActualizando is 0; setting Module1.fActualizando to 1 below also makes FormClosing
 			// refuse to close the window.
 			if (Module1.fActualizando == 0)
 			{

@@ -175,7 +175,7 @@ namespace AplicacionGenerica
         private void SetBarra(uint Valor)
         {
             uint ancho = 0u;
-            // rc is the divisor below, so a zero total resets the bar to empty instead of dividing
+            // NBytesCarga is the divisor below, so a zero total resets the bar to empty instead of dividing
             // by zero.
             if (Module1.NBytesCarga == 0u)
             {
@@ -186,19 +186,19 @@ namespace AplicacionGenerica
             }
 
             // The bar uses the outer panel width, which includes the 3D border. With Width 500,
-            // Valor 50 and rc 200 the filler is 500 * 50 / 200 = 125 px wide, and integer division
+            // Valor 50 and NBytesCarga 200 the filler is 500 * 50 / 200 = 125 px wide, and integer division
             // drops any fraction.
             ancho = ((uint)(this.PBarra.Width * (int)Valor) / Module1.NBytesCarga);
-            // The percentage is truncated, not rounded. Valor 199 of rc 200 gives 19900 / 200 =
-            // 99%, so only Valor equal to rc shows 100%.
+            // The percentage is truncated, not rounded. Valor 199 of NBytesCarga 200 gives 19900 / 200 =
+            // 99%, so only Valor equal to NBytesCarga shows 100%.
             this.LProgress.Text = (System.Convert.ToString((Valor * 100) / Module1.NBytesCarga) + "%");
             this.PBarraRellena.Width = ((int)(ancho));
         }
 
         /// <summary>
         /// This runs on the UI thread each time TCarga fires and polls the shared values in
-        /// Module1. aac is passed to SetBarra as the progress value against the total rc, xe
-        /// selects the section caption, and aag ends the window.
+        /// Module1.NBytesCargados is passed to SetBarra as the progress value against the total NBytesCarga, CodigoSeccion
+        /// selects the section caption, and fCerrarCarga ends the window.
         /// </summary>
         private void TCarga_Tick(object sender, System.EventArgs e)
         {
@@ -715,7 +715,7 @@ namespace AplicacionGenerica
             // Every code that has a case gets "..." appended, so the label reads, for example,
             // "Tabla de Rpm...".
             this.LMensaje.Text = (this.LMensaje.Text + sufijo);
-            // A nonzero aag is the signal that loading is done. It is cleared before closing so
+            // A nonzero fCerrarCarga is the signal that loading is done. It is cleared before closing so
             // that a later VCarga does not close on its first tick.
             if (Module1.fCerrarCarga != 0)
             {

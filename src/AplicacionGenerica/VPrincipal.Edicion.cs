@@ -658,7 +658,7 @@ namespace AplicacionGenerica
 
         private void BGuardar_Click(object sender, EventArgs e)
         {
-            // GotoState has just written qq, so this check sees 4 rather than the earlier state.
+            // GotoState has just written Module1.State, so this check sees 4 rather than the earlier state.
             this.GotoState(4, 0, 0);
             if (Module1.State == 3)
             {
