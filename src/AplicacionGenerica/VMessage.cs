@@ -171,8 +171,8 @@ namespace AplicacionGenerica
 
         private void Init4Lenguaje()
         {
-            this.Text = The.GetAvailableString(id.MensajeAlerta);
-            this.BAceptar.Text = The.GetAvailableString(id.BotonAceptar);
+            this.Text = Textos.GetAvailableString(IdTexto.MensajeAlerta);
+            this.BAceptar.Text = Textos.GetAvailableString(IdTexto.BotonAceptar);
         }
 
         private void BAceptar_Click(object sender, EventArgs e)

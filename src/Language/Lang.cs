@@ -1,16 +1,16 @@
 namespace Language.Lang
 {
     /// <summary>The texts a window asks for by id.</summary>
-    public enum id { MensajeAlerta, BotonAceptar }
+    public enum IdTexto { MensajeAlerta, BotonAceptar }
 
-    public static class The
+    public static class Textos
     {
-        public static string GetAvailableString(id Id)
+        public static string GetAvailableString(IdTexto Id)
         {
             switch (Id)
             {
-                case id.MensajeAlerta: return "Alerta";
-                case id.BotonAceptar: return "Aceptar";
+                case IdTexto.MensajeAlerta: return "Alerta";
+                case IdTexto.BotonAceptar: return "Aceptar";
             }
             return Id.ToString();
         }
