@@ -18,23 +18,21 @@ namespace AplicacionGenerica
         /// </summary>
         private void SetFuelPin(ComboBox ComboBoxSel, string SPines, int PinSelectIndex, [MarshalAs(UnmanagedType.U1)] bool fSetRampaX)
         {
-            bool flag = true;
-            int num;
+            int Indice;
             string str = null;
-            str = null;
             ComboBoxSel.Items.Clear();
-            for (num = 0; num < SPines.Length; num = num + 1)
+            for (Indice = 0; Indice < SPines.Length; Indice = Indice + 1)
             {
-                str = Convert.ToString(SPines[num]);
-                if (fSetRampaX == flag)
+                str = Convert.ToString(SPines[Indice]);
+                if (fSetRampaX)
                 {
                     // 65 to 90 is 'A' to 'Z', and 97 to 122 is 'a' to 'z'. Digits and other
                     // characters get no tag.
-                    if (SPines[num] >= 65 && SPines[num] <= 90)
+                    if (SPines[Indice] >= 65 && SPines[Indice] <= 90)
                     {
                         str += " (Rampa 1)";
                     }
-                    else if (SPines[num] >= 97 && SPines[num] <= 122)
+                    else if (SPines[Indice] >= 97 && SPines[Indice] <= 122)
                     {
                         str += " (Rampa 2)";
                     }
@@ -59,10 +57,10 @@ namespace AplicacionGenerica
         /// </summary>
         private byte GetExcepcionString(string OpPin, string[] OpExcepcion)
         {
-            int num;
-            for (num = 0; num < OpExcepcion.Length; num = num + 1)
+            int Indice;
+            for (Indice = 0; Indice < OpExcepcion.Length; Indice = Indice + 1)
             {
-                if (OpPin == OpExcepcion[num])
+                if (OpPin == OpExcepcion[Indice])
                 {
                     return 1;
                 }
@@ -144,25 +142,25 @@ namespace AplicacionGenerica
                     Module1.ReceivedByteCount = 0u;
                     Module1.ReceivedByteCount = (uint)this.serialPort.Read(DataRx, 0, pedidos);
                 }
-                catch (TimeoutException exception)
+                catch (TimeoutException)
                 {
                 }
-                catch (ArgumentNullException exception2)
+                catch (ArgumentNullException)
                 {
                 }
-                catch (InvalidOperationException exception3)
+                catch (InvalidOperationException)
                 {
                 }
-                catch (ArgumentOutOfRangeException exception4)
+                catch (ArgumentOutOfRangeException)
                 {
                 }
-                catch (ArgumentException exception5)
+                catch (ArgumentException)
                 {
                 }
-                catch (UnauthorizedAccessException exception6)
+                catch (UnauthorizedAccessException)
                 {
                 }
-                catch (IOException exception7)
+                catch (IOException)
                 {
                 }
             }
@@ -244,7 +242,6 @@ namespace AplicacionGenerica
 
         private void TSButonDer_Click(object sender, EventArgs e)
         {
-            bool flag = true;
             SplitContainer splitContainer;
             Label DTablaSButon = null;
             splitContainer = null;
@@ -259,7 +256,7 @@ namespace AplicacionGenerica
             {
                 splitContainer = RightSplitContainer;
             }
-            if (splitContainer.Panel2Collapsed == flag)
+            if (splitContainer.Panel2Collapsed)
             {
                 splitContainer.Panel2Collapsed = false;
             }
@@ -272,7 +269,6 @@ namespace AplicacionGenerica
 
         private void TSButonIzq_Click(object sender, EventArgs e)
         {
-            bool flag = true;
             SplitContainer splitContainer;
             Label DTablaSButon = null;
             splitContainer = null;
@@ -289,7 +285,7 @@ namespace AplicacionGenerica
             {
                 splitContainer = SContainerIzq_3;
             }
-            if (splitContainer.Panel1Collapsed == flag)
+            if (splitContainer.Panel1Collapsed)
             {
                 splitContainer.Panel1Collapsed = false;
             }
@@ -335,10 +331,9 @@ namespace AplicacionGenerica
         /// </summary>
         private int GetFirstColumnVisible(DataGridView DataGridViewX)
         {
-            bool flag = true;
             for (int i = 0; i < DataGridViewX.ColumnCount; i = i + 1)
             {
-                if (DataGridViewX.Columns[i].Visible == flag)
+                if (DataGridViewX.Columns[i].Visible)
                 {
                     return i;
                 }
@@ -384,7 +379,7 @@ namespace AplicacionGenerica
         [return: MarshalAs(UnmanagedType.U1)]
         private bool KeyIsPlus(int ValorKey)
         {
-            if (ValorKey != 107 && ValorKey != 43 && ValorKey != 187)
+            if (ValorKey != (int)Keys.Add && ValorKey != '+' && ValorKey != (int)Keys.Oemplus)
             {
                 return false;
             }
@@ -397,7 +392,7 @@ namespace AplicacionGenerica
         [return: MarshalAs(UnmanagedType.U1)]
         private bool KeyIsLess(int ValorKey)
         {
-            if (ValorKey != 109 && ValorKey != 189)
+            if (ValorKey != (int)Keys.Subtract && ValorKey != (int)Keys.OemMinus)
             {
                 return false;
             }
@@ -410,7 +405,6 @@ namespace AplicacionGenerica
         /// </summary>
         private void DTablaView_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
-            bool flag = true;
             DataGridView DataGridViewAux = null;
             DataGridViewAux = (DataGridView)sender;
             if (sender == DTablaView)
@@ -430,24 +424,24 @@ namespace AplicacionGenerica
                 RowOffset = 3;
             }
 
-            if (this.KeyIsPlus(e.KeyValue) == flag)
+            if (this.KeyIsPlus(e.KeyValue))
             {
                 fBotonPlus = 1;
                 // Step is ±1, or ±0.1 with Shift, as chosen inside SetTecladoPlus.
                 SetTecladoPlus(DataGridViewAux, 1.0, 0.1, e.Shift, RowOffset, 0);
             }
-            else if (this.KeyIsLess(e.KeyValue) == flag)
+            else if (this.KeyIsLess(e.KeyValue))
             {
                 fBotonPlus = 1;
                 SetTecladoPlus(DataGridViewAux, -1.0, -0.1, e.Shift, RowOffset, 0);
             }
 
             // 67 and 86 are the C and V keys, so Ctrl+C copies and Ctrl+V pastes the selection.
-            if (e.Control == flag && e.KeyValue == 67)
+            if (e.Control && e.KeyValue == (int)Keys.C)
             {
                 this.CopySelectedCells(DataGridViewAux, RowOffset);
             }
-            if (e.Control == flag && e.KeyValue == 86)
+            if (e.Control && e.KeyValue == (int)Keys.V)
             {
                 this.PasteSelectedCells(DataGridViewAux, RowOffset);
             }
@@ -478,10 +472,9 @@ namespace AplicacionGenerica
                 if (e.KeyData == Keys.Return)
                 {
                     Point currentCellAddress = DataGridViewAux.CurrentCellAddress;
-                    Point point2 = DataGridViewAux.CurrentCellAddress;
                     // After Enter the grid has already moved down one row; this moves the current
                     // cell back up so the edited cell stays selected.
-                    DataGridViewAux.CurrentCell = DataGridViewAux.Rows[point2.Y - 1].Cells[currentCellAddress.X];
+                    DataGridViewAux.CurrentCell = DataGridViewAux.Rows[currentCellAddress.Y - 1].Cells[currentCellAddress.X];
                 }
                 // Clears the flag set in PreviewKeyDown once the key is released, so the next key
                 // press starts clean.
@@ -492,7 +485,7 @@ namespace AplicacionGenerica
                 // The grid is made editable again after each key release.
                 DataGridViewAux.ReadOnly = false;
             }
-            catch (Exception exception1)
+            catch (Exception)
             {
             }
         }
@@ -528,7 +521,6 @@ namespace AplicacionGenerica
         /// </summary>
         private void CopySelectedCells(DataGridView DataGridViewAuxX, byte RowOffsetX)
         {
-            bool id = true;
             DataGridViewSelectedCellCollection selectedCells1 = null;
             selectedCells1 = DataGridViewAuxX.SelectedCells;
             byte RowIndexInicial = (byte)selectedCells1[0].RowIndex;
@@ -544,10 +536,10 @@ namespace AplicacionGenerica
                     RowIndexFinal = (byte)selectedCells1[i].RowIndex;
                 }
             }
-            byte b = (byte)(RowIndexFinal - RowIndexInicial + 1);
+            byte NFilas = (byte)(RowIndexFinal - RowIndexInicial + 1);
             // Rows between the first and last selected row with no selected cells remain empty
             // arrays.
-            CopyClipboard_Table = new double[(int)b][];
+            CopyClipboard_Table = new double[NFilas][];
             for (int j = 0; j < CopyClipboard_Table.Length; j = j + 1)
             {
                 CopyClipboard_Table[j] = new double[0];
@@ -558,20 +550,16 @@ namespace AplicacionGenerica
             {
                 for (int l = 0; l < DataGridViewAuxX.ColumnCount; l = l + 1)
                 {
-                    if (DataGridViewAuxX.Rows[k].Cells[l].Selected == id)
+                    if (DataGridViewAuxX.Rows[k].Cells[l].Selected)
                     {
                         byte RowIndexX = (byte)k;
-                        byte b2 = (byte)(RowIndexX - RowIndexInicial);
-                        byte b3 = (byte)CopyClipboard_Table[(int)b2].Length;
-                        Array.Resize<double>(ref CopyClipboard_Table[(int)b2], (int)(b3 + 1));
-                        double[] iD = CopyClipboard_Table[(int)b2];
-                        int index = (int)b3;
-                        ref double local = ref iD[index];
-                        local = Convert.ToDouble(DataGridViewAuxX.Rows[k].Cells[l].Value);
+                        byte Fila = (byte)(RowIndexX - RowIndexInicial);
+                        byte Largo = (byte)CopyClipboard_Table[Fila].Length;
+                        Array.Resize<double>(ref CopyClipboard_Table[Fila], Largo + 1);
+                        CopyClipboard_Table[Fila][Largo] = Convert.ToDouble(DataGridViewAuxX.Rows[k].Cells[l].Value);
                     }
                 }
             }
-            return;
         }
 
         /// <summary>
@@ -674,8 +662,8 @@ namespace AplicacionGenerica
             }
             // Menu columns are 0-based; adding 1 gives the option number: 1 to 3 open panels, 4
             // opens the connection dialog and 5 opens the update dialog.
-            byte b = (byte)(PTPanelMenu.GetColumn((Label)sender) + 1);
-            if (b == 4)
+            byte Opcion = (byte)(PTPanelMenu.GetColumn((Label)sender) + 1);
+            if (Opcion == 4)
             {
                 SetStateConexion_Func((byte)Module1.State);
                 // ShowDialog on a form that is already visible throws, so the dialog is only
@@ -685,30 +673,30 @@ namespace AplicacionGenerica
                     VConexionM.ShowDialog(this);
                 }
             }
-            else if (b == 5)
+            else if (Opcion == 5)
             {
                 VActualizacionM.ShowDialog(this);
             }
-            else if ((int)b == (int)IndexOfNivel0)
+            else if (Opcion == IndexOfNivel0)
             {
                 LTMenu_X_Click_Func((System.Windows.Forms.Label)sender, false);
-                if ((int)b == 2)
+                if (Opcion == 2)
                 {
-                    LBMenu_X[(int)IndexOfNivel1[(int)b] - 1].ImageIndex = 1;
+                    LBMenu_X[IndexOfNivel1[Opcion] - 1].ImageIndex = 1;
                     MouseLeaveSup[(int)IndexOfNivel1[(int)IndexOfNivel0] - 1] = 1;
                 }
             }
             else
             {
-                if (b == 1)
+                if (Opcion == 1)
                 {
                     SetPanel(0);
                 }
-                else if (b == 2)
+                else if (Opcion == 2)
                 {
                     SetPanel(7);
                 }
-                else if (b == 3)
+                else if (Opcion == 3)
                 {
                     SetPanel(6);
                 }
@@ -716,7 +704,7 @@ namespace AplicacionGenerica
                 byte up, izq;
                 // Restores each panel's last collapsed state for the upper and left areas when
                 // switching to that option.
-                if (fCollapsedIzq[(int)b] != 0)
+                if (fCollapsedIzq[Opcion] != 0)
                 {
                     izq = 1;
                 }
@@ -724,7 +712,7 @@ namespace AplicacionGenerica
                 {
                     izq = 0;
                 }
-                if (fCollapsedUp[(int)b] != 0)
+                if (fCollapsedUp[Opcion] != 0)
                 {
                     up = 1;
                 }
@@ -732,11 +720,11 @@ namespace AplicacionGenerica
                 {
                     up = 0;
                 }
-                SetOpcion(b, 0, 0, (up != 0), (izq != 0));
+                SetOpcion(Opcion, 0, 0, (up != 0), (izq != 0));
 
-                if ((int)b == 2)
+                if (Opcion == 2)
                 {
-                    LBMenu_X[(int)IndexOfNivel1[(int)b] - 1].ImageIndex = 1;
+                    LBMenu_X[IndexOfNivel1[Opcion] - 1].ImageIndex = 1;
                     MouseLeaveSup[(int)IndexOfNivel1[(int)IndexOfNivel0] - 1] = 1;
                 }
             }
@@ -778,18 +766,16 @@ namespace AplicacionGenerica
         private string GetTimeInt2String(uint Time)
         {
             string str = null;
-            str = null;
             // Hours are not wrapped at 24 and only the last two digits are printed, so 100 hours
             // or more loses its leading digits.
-            uint num2 = Time / 360000;
-            uint num3 = Time / 6000 % 60;
-            uint num4 = Time / 100 % 60;
-            uint num5 = Time % 100;
+            uint Horas = Time / 360000;
+            uint Minutos = Time / 6000 % 60;
+            uint Segundos = Time / 100 % 60;
+            uint Centesimas = Time % 100;
             // Each field is written as tens digit then units digit, giving two-digit zero-padded
             // fields without a format string.
-            str = str + (num2 / 10) + (num2 % 10) + ":" + (num3 / 10) + (num3 % 10) + ":" + (num4 / 10) + (num4 % 10) + ":" + (num5 / 10) + (num5 % 10);
-            string text2 = str;
-            return text2;
+            str = str + (Horas / 10) + (Horas % 10) + ":" + (Minutos / 10) + (Minutos % 10) + ":" + (Segundos / 10) + (Segundos % 10) + ":" + (Centesimas / 10) + (Centesimas % 10);
+            return str;
         }
 
         private void SetFileName_Empty(int NFile)
