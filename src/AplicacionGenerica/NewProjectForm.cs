@@ -312,7 +312,7 @@ namespace AplicacionGenerica
 
         public unsafe void SetTabla_Limites(short* VectorX, short* VectorY, ushort Tam, ushort* LargoP, int LimiteFinal)
         {
-            byte b = 0;
+            byte IndiceCorte = 0;
             bool corte = false;
             Module1.Indice = 0u;
             // Module1.Indice is a shared static counter used as the loop index, so no other code may
@@ -335,12 +335,12 @@ namespace AplicacionGenerica
                     // Every later Y is set equal to Y at the cut point, so the curve stays flat
                     // past the limit. The index is stored in a byte; corte marks the cut as done,
                     // so a cut at index 0 flattens the rest too.
-                    b = (byte)Module1.Indice;
+                    IndiceCorte = (byte)Module1.Indice;
                     corte = true;
                 }
                 else if (corte)
                 {
-                    VectorY[Module1.Indice] = VectorY[b];
+                    VectorY[Module1.Indice] = VectorY[IndiceCorte];
                 }
                 Module1.Indice += 1u;
             }
@@ -352,29 +352,28 @@ namespace AplicacionGenerica
         /// </summary>
         private unsafe int GetIndexFirstValue(short* ptrVar, int VariableX, int Largo)
         {
-            int num2;
+            int Posicion;
             for (int i = 0; i < Largo; i = checked(i + 1))
             {
                 if (ptrVar[i] > VariableX)
                 {
                     if (i != 0)
                     {
-                        num2 = i - 1;
+                        Posicion = i - 1;
                     }
                     else
                     {
-                        num2 = 0;
+                        Posicion = 0;
                     }
-                    return num2;
+                    return Posicion;
                 }
                 if (ptrVar[i] == VariableX)
                 {
-                    num2 = i;
-                    return num2;
+                    Posicion = i;
+                    return Posicion;
                 }
             }
-            num2 = 0;
-            return num2;
+            return 0;
         }
         private void InitDefaultValues()
         {
@@ -521,34 +520,34 @@ namespace AplicacionGenerica
         }
         private void SetFunc_CBTipoEnc_SelectedIndexChanged()
         {
-            int num2;
+            int OffsetCiclo;
             if (this.CBTiempos.SelectedIndex != 2)
             {
-                num2 = 0;
+                OffsetCiclo = 0;
             }
             else
             {
-                num2 = 3;
+                OffsetCiclo = 3;
             }
-            int num3 = 0;
+            int TipoEnc = 0;
             // The selected ignition type is matched by text against STipoEnc; an item matching
-            // none of the three leaves num3 at 0, which is the same pin string as STipoEnc[0].
+            // none of the three leaves TipoEnc at 0, which is the same pin string as STipoEnc[0].
             if (this.CBTipoEnc.SelectedItem.ToString() == this.STipoEnc[0])
             {
-                num3 = 0;
+                TipoEnc = 0;
             }
             else if (this.CBTipoEnc.SelectedItem.ToString() == this.STipoEnc[1])
             {
-                num3 = 1;
+                TipoEnc = 1;
             }
             else if (this.CBTipoEnc.SelectedItem.ToString() == this.STipoEnc[2])
             {
-                num3 = 2;
+                TipoEnc = 2;
             }
             // SeqPinesEnc is laid out in blocks of six strings per cylinder count: three ignition
             // types for the normal cycle, then three for the cycle at index 2. Example: 4
             // cylinders, Secuencial, normal cycle gives (4-1)*6 + 0 + 1 = 19.
-            this.SetFuelPinCBAll(this.SeqPinesEnc[(this.NCilindros - 1) * 6 + num2 + num3], 1);
+            this.SetFuelPinCBAll(this.SeqPinesEnc[(this.NCilindros - 1) * 6 + OffsetCiclo + TipoEnc], 1);
         }
         private void CBTipoEnc_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -565,12 +564,10 @@ namespace AplicacionGenerica
             }
             if (this.CBTiempos.SelectedIndex != 2)
             {
-                int num = NCilindrosX;
-                num = num - 1;
                 // The cases run from count minus one. Without a cam sensor STipoEnc[0] is never
                 // offered. Counts 5, 6 and 8 never offer it either, and a count of 7 (case 6)
                 // leaves the list empty, so setting SelectedIndex = 0 below would throw.
-                switch (num)
+                switch (NCilindrosX - 1)
                 {
                     case 0:
                         if (fLevaX != 0)
@@ -748,9 +745,9 @@ namespace AplicacionGenerica
             // Only the first NPines pin rows are changed and rows from NPines up are left as they
             // are, so hiding extra rows needs a separate call. Counts above 16 change nothing
             // beyond row 15.
-            for (int num = 0; num < NPines; num = checked(num + 1))
+            for (int Pin = 0; Pin < NPines; Pin = checked(Pin + 1))
             {
-                switch (num)
+                switch (Pin)
                 {
                     case 0:
                         this.LPin0.Visible = State;
@@ -821,9 +818,9 @@ namespace AplicacionGenerica
         }
         private void SetNPinesEnc(int NPines, int State)
         {
-            for (int num = 0; num < NPines; num = checked(num + 1))
+            for (int Pin = 0; Pin < NPines; Pin = checked(Pin + 1))
             {
-                switch (num)
+                switch (Pin)
                 {
                     case 0:
                         this.LPinEnc0.Visible = State != 0;
@@ -934,10 +931,9 @@ namespace AplicacionGenerica
         }
         private void NDFonicaTriguer_ValueChanged(object sender, EventArgs e)
         {
-            int num = 0;
             // The "Desactivado" label is shown only while the filter value is zero, since zero
             // switches that filter off.
-            if (this.NDFonicaTriguer.Value == num)
+            if (this.NDFonicaTriguer.Value == 0)
             {
                 this.LCigTriguer.Visible = true;
                 return;
@@ -946,8 +942,7 @@ namespace AplicacionGenerica
         }
         private void NDFonicaRechazo_ValueChanged(object sender, EventArgs e)
         {
-            int num = 0;
-            if (this.NDFonicaRechazo.Value == num)
+            if (this.NDFonicaRechazo.Value == 0)
             {
                 this.LCigRechazo.Visible = true;
                 return;
@@ -956,8 +951,7 @@ namespace AplicacionGenerica
         }
         private void NDFonicaVentana_ValueChanged(object sender, EventArgs e)
         {
-            int num = 0;
-            if (this.NDFonicaVentana.Value == num)
+            if (this.NDFonicaVentana.Value == 0)
             {
                 this.LCigVentana.Visible = true;
                 return;
@@ -966,8 +960,7 @@ namespace AplicacionGenerica
         }
         private void NDLevaTriguer_ValueChanged(object sender, EventArgs e)
         {
-            int num = 0;
-            if (this.NDLevaTriguer.Value == num)
+            if (this.NDLevaTriguer.Value == 0)
             {
                 this.LLevaTriguer.Visible = true;
                 return;
@@ -976,8 +969,7 @@ namespace AplicacionGenerica
         }
         private void NDLevaRechazo_ValueChanged(object sender, EventArgs e)
         {
-            int num = 0;
-            if (this.NDLevaRechazo.Value == num)
+            if (this.NDLevaRechazo.Value == 0)
             {
                 this.LLevaRechazo.Visible = true;
                 return;
