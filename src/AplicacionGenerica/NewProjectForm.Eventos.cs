@@ -45,9 +45,6 @@ namespace AplicacionGenerica
 			string Dir = null;
 			string Aux = null;
 
-			Dir = null;
-			Aux = null;
-
 			int I = 0;
 			byte Flag = 0;
 
@@ -61,8 +58,8 @@ namespace AplicacionGenerica
 
 				// A backslash anywhere in the name is swapped for a look-alike character so the
 				// name cannot add an extra folder level to the rebuilt path.
-				if (Dir.IndexOf((char)('\\')) >= 0) {
-					Dir = Dir.Replace((char)('\\'), (char)('⼯'));
+				if (Dir.IndexOf('\\') >= 0) {
+					Dir = Dir.Replace('\\', '⼯');
 				}
 			}
 
@@ -159,8 +156,7 @@ namespace AplicacionGenerica
 			}
 
 
-			int functionReturnValue = 0;
-			return functionReturnValue;
+			return 0;
 		}
 		#endregion
 		#region "Panel Numerico Version"
@@ -171,7 +167,7 @@ namespace AplicacionGenerica
 
 			if (CBCorreccion.SelectedIndex == 1) {
 				// Index 1 caps the maximum at 0.4. Any other selection allows up to 6.
-				NDMapMax.Maximum = System.Convert.ToDecimal(System.Convert.ToDouble(0.4));
+				NDMapMax.Maximum = System.Convert.ToDecimal(0.4);
 			} else {
 				NDMapMax.Maximum = (decimal)Ajustado;
 			}
@@ -179,9 +175,7 @@ namespace AplicacionGenerica
 		#region "Carrusel 1"
 		private void SetFunc_LSig_Click()
 		{
-			bool Revisar = true;
 			string Aux = null;
-			Aux = null;
 
 			// Wizard steps run from 0 to 5. Each failed check below decrements the step, so the
 			// user stays on the current panel.
@@ -215,14 +209,14 @@ namespace AplicacionGenerica
 
 						// A visible warning here means the file exists, so replacing it needs
 						// confirmation before any folders are created.
-						if (LFileExist.Visible == Revisar) {
+						if (LFileExist.Visible) {
 							int T = 0;
 							Aux = TBUbicacionArchivo.Text;
 
 							// Cuts at the last occurrence of the name, which is the file part, with
 							// its backslashes swapped as in the location. "C:\P\New\New.rcb"
 							// becomes "C:\P\New\", the project folder to create.
-							T = Aux.LastIndexOf(TBNombreArchivo.Text.Replace((char)('\\'), (char)('⼯')));
+							T = Aux.LastIndexOf(TBNombreArchivo.Text.Replace('\\', '⼯'));
 							Aux = Aux.Remove(T);
 
 							if (MessageBox.Show(TBNombreArchivo.Text + ".rcb " + "ya existe ¿Desea reemplazarlo?", "Confirmar creación de proyecto", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes) {
@@ -238,7 +232,7 @@ namespace AplicacionGenerica
 							int T = 0;
 							Aux = TBUbicacionArchivo.Text;
 
-							T = Aux.LastIndexOf(TBNombreArchivo.Text.Replace((char)('\\'), (char)('⼯')));
+							T = Aux.LastIndexOf(TBNombreArchivo.Text.Replace('\\', '⼯'));
 							Aux = Aux.Remove(T);
 							Directory.CreateDirectory(Aux);
 							Directory.CreateDirectory(Aux + "Dataloggers");
@@ -343,9 +337,7 @@ namespace AplicacionGenerica
 				Lay = Min;
 			}
 
-			int functionReturnValue = 0;
-			functionReturnValue = Lay;
-			return functionReturnValue;
+			return Lay;
 		}
 
 		#endregion
@@ -364,8 +356,7 @@ namespace AplicacionGenerica
 			int x = 1;
 			int xx = 100;
 			int xz = 10;
-			NumericUpDown ND = null;
-			ND = (NumericUpDown)(sender);
+			NumericUpDown ND = (NumericUpDown)(sender);
 
 			if (sender == NDRpmMax) {
 				// Rounds the value down to a multiple of Increment, scaled first so the modulo
