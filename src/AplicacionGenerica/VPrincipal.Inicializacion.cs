@@ -167,7 +167,7 @@ namespace AplicacionGenerica
             // column.
             Label control = new Label();
             this.PTPanelMenu.Controls.Add(control, (byte)Module1.MenuNodeCount, 0);
-            int j = this.PTPanelMenu.ColumnCount++;
+            this.PTPanelMenu.ColumnCount++;
             // Index 0 of the left container, submenu panel and title arrays is a dummy new
             // control. Indexes 1 and 2 point at the real designer controls.
             SContainerIzq_X[0] = new SplitContainer();
@@ -267,8 +267,7 @@ namespace AplicacionGenerica
             this.SetDoubleBuffered(NDFactor);
             this.SetDoubleBuffered(POnline);
 
-            Image image = null;
-            image = Image.FromFile("Recursos\\R\\1.00\\VPrincipal\\MenuTopBackground_Sup.png");
+            Image image = Image.FromFile("Recursos\\R\\1.00\\VPrincipal\\MenuTopBackground_Sup.png");
             this.PTituloSubMenu_Sup.BackgroundImage = image;
             this.PTituloSubMenu_Sup.Height = image.Height;
             this.InitDataGridTable(this.DTablaView);
@@ -496,8 +495,8 @@ namespace AplicacionGenerica
             factor = Math.Round(factor, 4);
             if (factor >= 1.0)
             {
-                byte num = (byte)(Math.Round(factor, 0));
-                return (double)value / num;
+                byte Divisor = (byte)(Math.Round(factor, 0));
+                return (double)value / Divisor;
             }
             return (value) / factor;
         }
@@ -507,8 +506,7 @@ namespace AplicacionGenerica
         /// </summary>
         public uint GetDouble_2_UInt32(double value, byte factor)
         {
-            uint num = (uint)(value * factor);
-            return num;
+            return (uint)(value * factor);
         }
         /// <summary>
         /// Truncates toward zero like the unsigned version, for example 2.57 times 100 gives 257.
@@ -610,7 +608,7 @@ namespace AplicacionGenerica
             LTMenu_X[index].Padding = new Padding(0, 5, 0, 0);
             this.PTPanelMenu.ColumnStyles.Insert(index, item);
             this.PTPanelMenu.Controls.Add(LTMenu_X[index], index, 0);
-            int columnCount = this.PTPanelMenu.ColumnCount++;
+            this.PTPanelMenu.ColumnCount++;
         }
 
         public void ShowSubNodoTop(Label parentLabel, string text, Control control)
