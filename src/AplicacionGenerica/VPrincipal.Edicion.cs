@@ -734,18 +734,14 @@ namespace AplicacionGenerica
         {
             Label label = null;
             label = (System.Windows.Forms.Label)sender;
-            Color transparent = Color.AliceBlue;
             label.BackColor = Color.White;
-            Color black = Color.Black;
             label.ForeColor = Color.Black;
             // A column whose flag is 0 goes back to transparent with white text; a flagged column
             // stays highlighted as the active one.
             if (MouseLeaveTop[PTPanelMenu.GetColumn(label)] == 0)
             {
-                transparent = Color.Transparent;
-                label.BackColor = transparent;
-                black = Color.White;
-                label.ForeColor = black;
+                label.BackColor = Color.Transparent;
+                label.ForeColor = Color.White;
             }
         }
 
@@ -823,7 +819,7 @@ namespace AplicacionGenerica
         private void LSubMenu1_Click_Func(Label SubMenuAux)
         {
             int i, j;
-            Color systemColorControlLightLight, systemColorRed, transparent, systemColorWhite;
+            Color ColorTexto, ColorFondo, transparent, systemColorWhite;
             // On menu 2, a submenu row with zero height is hidden, so a click on it is ignored.
             if (IndexOfNivel0 == 2 && TLPanelSubMenu_X[IndexOfNivel0 - 1].RowStyles[TLPanelSubMenu_X[IndexOfNivel0 - 1].GetRow(SubMenuAux)].Height == 0.0)
             {
@@ -850,13 +846,13 @@ namespace AplicacionGenerica
                     }
                     else if (i < TCGraphicLogX[(int)fLog_SelectedIndex[TCGraficoLog.SelectedIndex]].NSerie)
                     {
-                        systemColorControlLightLight = Color.White;
-                        LSubMenu_X[this.IndexOfNivel0 - 1][i].ForeColor = systemColorControlLightLight;
+                        ColorTexto = Color.White;
+                        LSubMenu_X[this.IndexOfNivel0 - 1][i].ForeColor = ColorTexto;
                     }
                     else
                     {
-                        systemColorControlLightLight = Color.Gray;
-                        LSubMenu_X[this.IndexOfNivel0 - 1][i].ForeColor = systemColorControlLightLight;
+                        ColorTexto = Color.Gray;
+                        LSubMenu_X[this.IndexOfNivel0 - 1][i].ForeColor = ColorTexto;
                     }
                 }
                 if (NTablasLog != 0 && (int)this.IndexOfNivel0 == 3)
@@ -889,8 +885,8 @@ namespace AplicacionGenerica
                 }
                 if ((int)this.IndexOfNivel0 == 2 && (int)IndexOfNivel1[(int)this.IndexOfNivel0] != 9)
                 {
-                    systemColorRed = Color.Transparent;
-                    this.LTituloSubMenu.BackColor = systemColorRed;
+                    ColorFondo = Color.Transparent;
+                    this.LTituloSubMenu.BackColor = ColorFondo;
                     this.LTituloSubMenu.Text = SubMenuAux.Text;
                     // The chosen tool's own image, found by its row as its level-2 index is above.
                     this.PTituloSubMenu.BackgroundImage = IMenu_Op[(int)IndexOfNivel1[(int)this.IndexOfNivel0] - 1][TLPanelSubMenu_X[(int)this.IndexOfNivel0 - 1].GetRow(SubMenuAux)];

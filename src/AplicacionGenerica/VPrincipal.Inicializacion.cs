@@ -157,8 +157,8 @@ namespace AplicacionGenerica
             this.PTPanelMenu.ColumnCount = 0;
             // The count is stored as a byte, so Menu_Up must hold no more than 255 entries.
             Module1.MenuNodeCount = (byte)Menu_Up.Length;
-            PTMenu_X = new Panel[(byte)Module1.MenuNodeCount];
-            LTMenu_X = new Label[(byte)Module1.MenuNodeCount];
+            PTMenu_X = new Panel[Module1.MenuNodeCount];
+            LTMenu_X = new Label[Module1.MenuNodeCount];
             for (int i = 0; i < Module1.MenuNodeCount; i++)
             {
                 this.ShowNodoUp(Menu_Up[i], i);
@@ -166,7 +166,7 @@ namespace AplicacionGenerica
             // An empty label fills the column after the last menu item, which adds one more
             // column.
             Label control = new Label();
-            this.PTPanelMenu.Controls.Add(control, (byte)Module1.MenuNodeCount, 0);
+            this.PTPanelMenu.Controls.Add(control, Module1.MenuNodeCount, 0);
             this.PTPanelMenu.ColumnCount++;
             // Index 0 of the left container, submenu panel and title arrays is a dummy new
             // control. Indexes 1 and 2 point at the real designer controls.
