@@ -125,14 +125,12 @@ internal class TCGraphicData
         // new point is painted white. Order matters: swapping these steps would copy white onto
         // the old point.
         DataPointX[IdSerieMarkerAnt][PosXMarkerAnt].MarkerBorderWidth = 1;
-        System.Drawing.Color SetColor = DataPointX[IdSerieMarker][PosXMarker].MarkerBorderColor;
-        DataPointX[IdSerieMarkerAnt][PosXMarkerAnt].MarkerBorderColor = SetColor;
+        DataPointX[IdSerieMarkerAnt][PosXMarkerAnt].MarkerBorderColor = DataPointX[IdSerieMarker][PosXMarker].MarkerBorderColor;
 
         // The width 5 white border marks the highlighted point. Calling twice with the same point
         // leaves it highlighted, because the reset above is undone here.
         DataPointX[IdSerieMarker][PosXMarker].MarkerBorderWidth = 5;
-        System.Drawing.Color SetColor2 = System.Drawing.Color.White;
-        DataPointX[IdSerieMarker][PosXMarker].MarkerBorderColor = SetColor2;
+        DataPointX[IdSerieMarker][PosXMarker].MarkerBorderColor = System.Drawing.Color.White;
     }
 
     public void UpdateTable(byte indice) {
@@ -178,22 +176,14 @@ internal class TCGraphicData
         ChartAreaX = new System.Windows.Forms.DataVisualization.Charting.ChartArea();
         ChartAreaX.AxisY.Enabled = System.Windows.Forms.DataVisualization.Charting.AxisEnabled.Auto;
         ChartAreaX.AxisY2.Enabled = System.Windows.Forms.DataVisualization.Charting.AxisEnabled.Auto;
-        System.Drawing.Color SetColor = System.Drawing.Color.White;
-        ChartAreaX.AxisY.LabelStyle.ForeColor = SetColor;
-        System.Drawing.Color SetColor1 = System.Drawing.Color.White;
-        ChartAreaX.AxisX.LabelStyle.ForeColor = SetColor1;
-        System.Drawing.Color SetColor2 = System.Drawing.Color.White;
-        ChartAreaX.AxisY2.LabelStyle.ForeColor = SetColor2;
-        System.Drawing.Color SetColor3 = System.Drawing.Color.White;
-        ChartAreaX.AxisX2.LabelStyle.ForeColor = SetColor3;
-        System.Drawing.Color SetColor4 = System.Drawing.Color.White;
-        ChartAreaX.AxisY.TitleForeColor = SetColor4;
-        System.Drawing.Color SetColor5 = System.Drawing.Color.White;
-        ChartAreaX.AxisX.TitleForeColor = SetColor5;
-        System.Drawing.Color SetColor6 = System.Drawing.Color.White;
-        ChartAreaX.AxisY2.TitleForeColor = SetColor6;
-        System.Drawing.Color SetColor7 = System.Drawing.Color.White;
-        ChartAreaX.AxisX2.TitleForeColor = SetColor7;
+        ChartAreaX.AxisY.LabelStyle.ForeColor = System.Drawing.Color.White;
+        ChartAreaX.AxisX.LabelStyle.ForeColor = System.Drawing.Color.White;
+        ChartAreaX.AxisY2.LabelStyle.ForeColor = System.Drawing.Color.White;
+        ChartAreaX.AxisX2.LabelStyle.ForeColor = System.Drawing.Color.White;
+        ChartAreaX.AxisY.TitleForeColor = System.Drawing.Color.White;
+        ChartAreaX.AxisX.TitleForeColor = System.Drawing.Color.White;
+        ChartAreaX.AxisY2.TitleForeColor = System.Drawing.Color.White;
+        ChartAreaX.AxisX2.TitleForeColor = System.Drawing.Color.White;
         ChartAreaX.InnerPlotPosition.Auto = true;
         ChartAreaX.Position.Auto = true;
         ChartAreaX.Position.X = 0;
@@ -205,27 +195,19 @@ internal class TCGraphicData
 
 
         ChartX.Dock = System.Windows.Forms.DockStyle.Fill;
-        System.Windows.Forms.Padding SetPadding = new System.Windows.Forms.Padding(0);
-        ChartX.Margin = SetPadding;
+        ChartX.Margin = new System.Windows.Forms.Padding(0);
 
         // It is called only after ChartAreaX is rebuilt above, so the interval lands on the area
         // that is actually added to the chart.
         SetPeriodo(periodo);
-        System.Drawing.Color SetColor8 = System.Drawing.Color.White;
-        ChartAreaX.AxisX.ScrollBar.BackColor = SetColor8;
-        System.Drawing.Color SetColor9 = System.Drawing.Color.Yellow;
-        ChartAreaX.AxisX.ScrollBar.ButtonColor = SetColor9;
-        System.Drawing.Color SetColor10 = System.Drawing.Color.DarkGray;
-        ChartAreaX.AxisX.ScrollBar.LineColor = SetColor10;
+        ChartAreaX.AxisX.ScrollBar.BackColor = System.Drawing.Color.White;
+        ChartAreaX.AxisX.ScrollBar.ButtonColor = System.Drawing.Color.Yellow;
+        ChartAreaX.AxisX.ScrollBar.LineColor = System.Drawing.Color.DarkGray;
         ChartAreaX.BorderDashStyle = System.Windows.Forms.DataVisualization.Charting.ChartDashStyle.Solid;
-        System.Drawing.Color SetColor11 = System.Drawing.Color.Transparent;
-        ChartAreaX.BorderColor = SetColor11;
-        System.Drawing.Color SetColor12 = System.Drawing.Color.Transparent;
-        ChartAreaX.AxisX.LineColor = SetColor12;
-        System.Drawing.Color SetColor13 = System.Drawing.Color.Transparent;
-        ChartAreaX.AxisY.LineColor = SetColor13;
-        System.Drawing.Color SetColor14 = System.Drawing.Color.Transparent;
-        ChartAreaX.AxisY2.LineColor = SetColor14;
+        ChartAreaX.BorderColor = System.Drawing.Color.Transparent;
+        ChartAreaX.AxisX.LineColor = System.Drawing.Color.Transparent;
+        ChartAreaX.AxisY.LineColor = System.Drawing.Color.Transparent;
+        ChartAreaX.AxisY2.LineColor = System.Drawing.Color.Transparent;
         ChartAreaX.BorderWidth = 2;
         ChartAreaX.AxisX.IsMarginVisible = false;
         ChartAreaX.AxisY.IsMarginVisible = false;
@@ -242,34 +224,20 @@ internal class TCGraphicData
         ChartAreaX.AxisY2.MinorGrid.Enabled = false;
         ChartAreaX.AxisY2.MinorTickMark.Enabled = false;
         ChartAreaX.AxisY2.MajorTickMark.Enabled = false;
-        System.Drawing.Color SetColor15 = System.Drawing.Color.FromArgb(20, 20, 20);
-        ChartAreaX.AxisY.MajorGrid.LineColor = SetColor15;
-        System.Drawing.Color SetColor16 = System.Drawing.Color.FromArgb(20, 20, 20);
-        ChartAreaX.AxisX.MajorGrid.LineColor = SetColor16;
-        System.Drawing.Color SetColor17 = System.Drawing.Color.FromArgb(20, 20, 20);
-        ChartAreaX.AxisY.MinorGrid.LineColor = SetColor17;
-        System.Drawing.Color SetColor18 = System.Drawing.Color.FromArgb(20, 20, 20);
-        ChartAreaX.AxisX.MinorGrid.LineColor = SetColor18;
-        System.Drawing.Color SetColor19 = System.Drawing.Color.FromArgb(20, 20, 20);
-        ChartAreaX.AxisY.MinorTickMark.LineColor = SetColor19;
-        System.Drawing.Color SetColor20 = System.Drawing.Color.FromArgb(20, 20, 20);
-        ChartAreaX.AxisX.MajorTickMark.LineColor = SetColor20;
-        System.Drawing.Color SetColor21 = System.Drawing.Color.FromArgb(20, 20, 20);
-        ChartAreaX.AxisY.MajorTickMark.LineColor = SetColor21;
-        System.Drawing.Color SetColor22 = System.Drawing.Color.FromArgb(20, 20, 20);
-        ChartAreaX.AxisX.MinorTickMark.LineColor = SetColor22;
-        System.Drawing.Color SetColor23 = System.Drawing.Color.FromArgb(20, 20, 20);
-        ChartAreaX.AxisY2.MajorGrid.LineColor = SetColor23;
-        System.Drawing.Color SetColor24 = System.Drawing.Color.FromArgb(20, 20, 20);
-        ChartAreaX.AxisY2.MinorGrid.LineColor = SetColor24;
-        System.Drawing.Color SetColor25 = System.Drawing.Color.FromArgb(20, 20, 20);
-        ChartAreaX.AxisY2.MinorTickMark.LineColor = SetColor25;
-        System.Drawing.Color SetColor26 = System.Drawing.Color.FromArgb(20, 20, 20);
-        ChartAreaX.AxisY2.MajorTickMark.LineColor = SetColor26;
-        System.Drawing.Color SetColor27 = System.Drawing.Color.Black;
-        ChartAreaX.BackColor = SetColor27;
-        System.Drawing.Color SetColor28 = System.Drawing.Color.Black;
-        ChartX.BackColor = SetColor28;
+        ChartAreaX.AxisY.MajorGrid.LineColor = System.Drawing.Color.FromArgb(20, 20, 20);
+        ChartAreaX.AxisX.MajorGrid.LineColor = System.Drawing.Color.FromArgb(20, 20, 20);
+        ChartAreaX.AxisY.MinorGrid.LineColor = System.Drawing.Color.FromArgb(20, 20, 20);
+        ChartAreaX.AxisX.MinorGrid.LineColor = System.Drawing.Color.FromArgb(20, 20, 20);
+        ChartAreaX.AxisY.MinorTickMark.LineColor = System.Drawing.Color.FromArgb(20, 20, 20);
+        ChartAreaX.AxisX.MajorTickMark.LineColor = System.Drawing.Color.FromArgb(20, 20, 20);
+        ChartAreaX.AxisY.MajorTickMark.LineColor = System.Drawing.Color.FromArgb(20, 20, 20);
+        ChartAreaX.AxisX.MinorTickMark.LineColor = System.Drawing.Color.FromArgb(20, 20, 20);
+        ChartAreaX.AxisY2.MajorGrid.LineColor = System.Drawing.Color.FromArgb(20, 20, 20);
+        ChartAreaX.AxisY2.MinorGrid.LineColor = System.Drawing.Color.FromArgb(20, 20, 20);
+        ChartAreaX.AxisY2.MinorTickMark.LineColor = System.Drawing.Color.FromArgb(20, 20, 20);
+        ChartAreaX.AxisY2.MajorTickMark.LineColor = System.Drawing.Color.FromArgb(20, 20, 20);
+        ChartAreaX.BackColor = System.Drawing.Color.Black;
+        ChartX.BackColor = System.Drawing.Color.Black;
         ChartAreaX.AlignmentStyle = System.Windows.Forms.DataVisualization.Charting.AreaAlignmentStyles.All;
         ChartAreaX.Position.X = 0;
         Maximo = 0;
@@ -436,13 +404,11 @@ internal class TLFuncion
             ImageVerde = System.Drawing.Image.FromFile("Recursos\\R\\1.00\\VPrincipal\\CircleVerde.png");
             ImageBlue = System.Drawing.Image.FromFile("Recursos\\R\\1.00\\VPrincipal\\CircleAzul.png");
 
-            System.Windows.Forms.Padding SetPadding = new System.Windows.Forms.Padding(0);
-            TPanel.Margin = SetPadding;
+            TPanel.Margin = new System.Windows.Forms.Padding(0);
             TPanel.AutoSize = true;
             TPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             TPanel.Visible = true;
-            System.Windows.Forms.Padding SetPadding1 = new System.Windows.Forms.Padding(0, 0, 0, 0);
-            TPanel.Padding = SetPadding1;
+            TPanel.Padding = new System.Windows.Forms.Padding(0, 0, 0, 0);
 
             Titulo.Text = titulo;
             TPanel.ColumnCount = 2;
@@ -451,13 +417,11 @@ internal class TLFuncion
 
             TPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             Titulo.AutoEllipsis = true;
-            System.Windows.Forms.Padding SetPadding2 = new System.Windows.Forms.Padding(0);
-            Titulo.Margin = SetPadding2;
+            Titulo.Margin = new System.Windows.Forms.Padding(0);
             Titulo.TextAlign = System.Drawing.ContentAlignment.TopLeft;
             Titulo.Dock = System.Windows.Forms.DockStyle.Fill;
             Titulo.Visible = true;
-            System.Windows.Forms.Padding SetPadding3 = new System.Windows.Forms.Padding(0, 5, 0, 0);
-            Titulo.Padding = SetPadding3;
+            Titulo.Padding = new System.Windows.Forms.Padding(0, 5, 0, 0);
 
             PictureFinal.Image = ImageRojo;
             PictureFinal.Dock = System.Windows.Forms.DockStyle.None;
@@ -468,10 +432,8 @@ internal class TLFuncion
             // column.
             PictureFinal.Size = SetSize1;
             PictureFinal.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-            System.Windows.Forms.Padding SetPadding4 = new System.Windows.Forms.Padding(0, 0, 0, 0);
-            PictureFinal.Padding = SetPadding4;
-            System.Windows.Forms.Padding SetPadding5 = new System.Windows.Forms.Padding(0);
-            PictureFinal.Margin = SetPadding5;
+            PictureFinal.Padding = new System.Windows.Forms.Padding(0, 0, 0, 0);
+            PictureFinal.Margin = new System.Windows.Forms.Padding(0);
             PictureFinal.Visible = true;
 
             TPanel.Controls.Add(PictureFinal, 0, 0);
@@ -545,14 +507,12 @@ internal class TLFuncion
         if (habilitado != 0) {
             PictureFinal.Enabled = true;
             Titulo.Enabled = true;
-            System.Drawing.Color SetColor = System.Drawing.Color.Black;
-            Titulo.ForeColor = SetColor;
+            Titulo.ForeColor = System.Drawing.Color.Black;
         }
         else {
             PictureFinal.Enabled = true;
             Titulo.Enabled = true;
-            System.Drawing.Color SetColor1 = System.Drawing.Color.Gray;
-            Titulo.ForeColor = SetColor1;
+            Titulo.ForeColor = System.Drawing.Color.Gray;
         }
     }
 

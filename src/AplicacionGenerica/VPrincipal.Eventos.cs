@@ -34,38 +34,29 @@ namespace AplicacionGenerica
 		}
 		private void BSuma_MouseLeave(object sender, EventArgs e)
 		{
-			Color @default;
-			object @object = sender;
-
-			if (@object == this.BSuma)
+			if (sender == this.BSuma)
 			{
-				@default = Color.Transparent;
-				this.BSuma.BackColor = @default;
+				this.BSuma.BackColor = Color.Transparent;
 			}
-			if (@object == this.BResta)
+			if (sender == this.BResta)
 			{
-				@default = Color.Transparent;
-				this.BResta.BackColor = @default;
+				this.BResta.BackColor = Color.Transparent;
 			}
-			if (@object == this.BProducto)
+			if (sender == this.BProducto)
 			{
-				@default = Color.Transparent;
-				this.BProducto.BackColor = @default;
+				this.BProducto.BackColor = Color.Transparent;
 			}
-			if (@object == this.BProductoLess)
+			if (sender == this.BProductoLess)
 			{
-				@default = Color.Transparent;
-				this.BProductoLess.BackColor = @default;
+				this.BProductoLess.BackColor = Color.Transparent;
 			}
-			if (@object == this.BIgual)
+			if (sender == this.BIgual)
 			{
-				@default = Color.Transparent;
-				this.BIgual.BackColor = @default;
+				this.BIgual.BackColor = Color.Transparent;
 			}
-			if (@object == this.BInterpolado)
+			if (sender == this.BInterpolado)
 			{
-				@default = Color.Transparent;
-				this.BInterpolado.BackColor = @default;
+				this.BInterpolado.BackColor = Color.Transparent;
 			}
 		}
 		private void SContainerIzq_SplitterMoved(object sender, SplitterEventArgs e)

@@ -95,38 +95,32 @@ namespace AplicacionGenerica
             // Each button gets a two-image list: index 0 is the normal image, and index 1 is the
             // grey one. All paths are relative, so the working directory must contain "Recursos".
             // A missing file throws.
-            Size size = new Size(28, 23);
-            this.ILSuma.ImageSize = size;
+            this.ILSuma.ImageSize = new Size(28, 23);
             this.ILSuma.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VPrincipal\\Calculos\\" + "Op_Plus.png"));
             this.ILSuma.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VPrincipal\\Calculos\\" + "Op_PlusGray.png"));
             this.BSuma.ImageList = this.ILSuma;
             this.BSuma.ImageIndex = 0;
-            Size size2 = new Size(28, 23);
-            this.ILResta.ImageSize = size2;
+            this.ILResta.ImageSize = new Size(28, 23);
             this.ILResta.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VPrincipal\\Calculos\\" + "Op_Less.png"));
             this.ILResta.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VPrincipal\\Calculos\\" + "Op_LessGray.png"));
             this.BResta.ImageList = this.ILResta;
             this.BResta.ImageIndex = 0;
-            Size size3 = new Size(28, 23);
-            this.ILPorcientoPlus.ImageSize = size3;
+            this.ILPorcientoPlus.ImageSize = new Size(28, 23);
             this.ILPorcientoPlus.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VPrincipal\\Calculos\\" + "Op_PlusPorCiento.png"));
             this.ILPorcientoPlus.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VPrincipal\\Calculos\\" + "Op_PlusPorCientoGray.png"));
             this.BProducto.ImageList = this.ILPorcientoPlus;
             this.BProducto.ImageIndex = 0;
-            Size size4 = new Size(28, 23);
-            this.ILPorcientoLess.ImageSize = size4;
+            this.ILPorcientoLess.ImageSize = new Size(28, 23);
             this.ILPorcientoLess.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VPrincipal\\Calculos\\" + "Op_LessPorciento.png"));
             this.ILPorcientoLess.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VPrincipal\\Calculos\\" + "Op_LessPorcientoGray.png"));
             this.BProductoLess.ImageList = this.ILPorcientoLess;
             this.BProductoLess.ImageIndex = 0;
-            Size size5 = new Size(28, 23);
-            this.ILIgual.ImageSize = size5;
+            this.ILIgual.ImageSize = new Size(28, 23);
             this.ILIgual.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VPrincipal\\Calculos\\" + "Op_Equals.png"));
             this.ILIgual.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VPrincipal\\Calculos\\" + "Op_EqualsGray.png"));
             this.BIgual.ImageList = this.ILIgual;
             this.BIgual.ImageIndex = 0;
-            Size size6 = new Size(28, 23);
-            this.ILInterpolado.ImageSize = size6;
+            this.ILInterpolado.ImageSize = new Size(28, 23);
             this.ILInterpolado.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VPrincipal\\Calculos\\" + "Op_Interpolado.png"));
             this.ILInterpolado.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VPrincipal\\Calculos\\" + "Op_InterpoladoGray.png"));
             this.BInterpolado.ImageList = this.ILInterpolado;
@@ -138,38 +132,32 @@ namespace AplicacionGenerica
 
             // The first three lists are sized to their buttons, so the images scale to the current
             // button size. The rest use fixed sizes.
-            Size size = new Size(this.BClose2.Width, this.BClose2.Height);
-            this.ILClose2.ImageSize = size;
+            this.ILClose2.ImageSize = new Size(this.BClose2.Width, this.BClose2.Height);
             this.ILClose2.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VPrincipal\\MenuProyecto\\" + "BClose2.png"));
             this.ILClose2.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VPrincipal\\MenuProyecto\\" + "BClose2V.png"));
             this.BClose2.ImageList = this.ILClose2;
             this.BClose2.ImageIndex = 0;
-            Size size2 = new Size(this.BHelp.Width, this.BHelp.Height);
-            this.ILHelp.ImageSize = size2;
+            this.ILHelp.ImageSize = new Size(this.BHelp.Width, this.BHelp.Height);
             this.ILHelp.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VPrincipal\\MenuProyecto\\" + "BHelp.png"));
             this.ILHelp.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VPrincipal\\MenuProyecto\\" + "BHelpV.png"));
             this.BHelp.ImageList = this.ILHelp;
             this.BHelp.ImageIndex = 0;
-            Size size3 = new Size(this.BFullScreen.Width, this.BFullScreen.Height);
-            this.ILFullScreen.ImageSize = size3;
+            this.ILFullScreen.ImageSize = new Size(this.BFullScreen.Width, this.BFullScreen.Height);
             this.ILFullScreen.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VPrincipal\\MenuProyecto\\" + "BFullScreen.png"));
             this.ILFullScreen.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VPrincipal\\MenuProyecto\\" + "BFullScreenV.png"));
             this.BFullScreen.ImageList = this.ILFullScreen;
             this.BFullScreen.ImageIndex = 0;
-            Size size4 = new Size(28, 23);
-            this.ILUndo.ImageSize = size4;
+            this.ILUndo.ImageSize = new Size(28, 23);
             this.ILUndo.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VPrincipal\\MenuProyecto\\" + "BUndo.png"));
             this.ILUndo.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VPrincipal\\MenuProyecto\\" + "BUndoV.png"));
             this.BUndo.ImageList = this.ILUndo;
             this.BUndo.ImageIndex = 0;
-            Size size5 = new Size(28, 23);
-            this.ILRedo.ImageSize = size5;
+            this.ILRedo.ImageSize = new Size(28, 23);
             this.ILRedo.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VPrincipal\\MenuProyecto\\" + "BRedo.png"));
             this.ILRedo.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VPrincipal\\MenuProyecto\\" + "BRedoV.png"));
             this.BRedo.ImageList = this.ILRedo;
             this.BRedo.ImageIndex = 0;
-            Size size6 = new Size(55, 55);
-            this.ILGuardar.ImageSize = size6;
+            this.ILGuardar.ImageSize = new Size(55, 55);
             this.ILGuardar.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VPrincipal\\MenuProyecto\\" + "LGuardar.png"));
             this.ILGuardar.Images.Add(Image.FromFile("Recursos\\" + this.GetStringDirectory_Modelo(Modelo, Version) + "\\VPrincipal\\MenuProyecto\\" + "LGuardarV.png"));
             this.LGuardar.ImageList = this.ILGuardar;
@@ -194,8 +182,7 @@ namespace AplicacionGenerica
             });
             this.LVArchivo.LargeImageList = this.ILIconos;
             this.ILIconos.ColorDepth = ColorDepth.Depth32Bit;
-            Size size = new Size(140, 100);
-            this.ILIconos.ImageSize = size;
+            this.ILIconos.ImageSize = new Size(140, 100);
             // Field 0 of the first '%' section is skipped. Fields 1..n name icon files, and the
             // key for image i is field i+1. A missing file ends the loop, so only the icons before
             // the first gap are loaded.
